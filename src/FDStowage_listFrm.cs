@@ -9,8 +9,6 @@ using NORRORIO.API;
 using System.Xml.Serialization;
 using System.Net.Sockets;
 using System.Collections.Generic;
-using BarcodeLib.BarcodeReader;
-using BarcodeLib;
 using System.Drawing.Printing;
 using ComponentFactory.Krypton.Toolkit;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Xml;
 using System.Diagnostics;
 using NORRORIO;
 using NORRORIO.API;
-using NORRORIO.Sys;
 
 namespace NORRORIO
 {

@@ -5,11 +5,6 @@ using System.Drawing.Printing;
 using ComponentFactory.Krypton.Toolkit;//窗体特效命名空间
 using NORRORIO.API;
 using FastReport;
-using FastReport.Data;
-using FastReport.Dialog;
-using FastReport.Barcode;
-using FastReport.Table;
-using FastReport.Design;
 
 
 namespace NORRORIO

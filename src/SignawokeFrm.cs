@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using NORRORIO.API;
 using System.Security.Cryptography;
-using RemotableObjects;
 
 namespace NORRORIO
 {
