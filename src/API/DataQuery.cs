@@ -1,0 +1,9 @@
+namespace NORRORIO.API
+{
+    /// <summary>
+    /// Query helper the document editors hold; nothing of it is called yet.
+    /// </summary>
+    class DataQuery
+    {
+    }
+}

@@ -1,0 +1,14 @@
+// SKELETON: compile-level placeholder of a missing form, replaced by the real form.
+using System;
+using System.Windows.Forms;
+
+namespace NORRORIO
+{
+    public partial class OilstationFrm : Form
+    {
+        public event EventHandler refreshData;
+        public OilstationFrm(int id)
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+// SKELETON: compile-level placeholder of a missing form, replaced by the real form.
+using System;
+using System.Windows.Forms;
+
+namespace NORRORIO
+{
+    public partial class SmsdiyFrm : Form
+    {
+        public SmsdiyFrm(string mobile)
+        {
+        }
+    }
+}
