@@ -22,7 +22,7 @@ namespace NORRORIO
             // Settings are read by child position under licenseInfo/main: item 5 is the host name,
             // 12 the connection mode, 13 the connection string. Inserting or reordering child
             // elements in Sys.XML shifts these indexes.
-            xDoc.Load(xmlPath + "\\Sys.XML");
+            xDoc.Load(System.IO.Path.Combine(xmlPath, "Sys.XML"));
             XmlNodeList xNodeMain = xDoc.SelectSingleNode("//licenseInfo/main").ChildNodes;
             XmlNode node = null;
 
@@ -40,12 +40,12 @@ namespace NORRORIO
                 string hostname = System.Environment.UserDomainName;
                 try
                 {
-                    xDoc.Load(xmlPath + "\\Sys.XML");
+                    xDoc.Load(System.IO.Path.Combine(xmlPath, "Sys.XML"));
                     XmlNodeList xNodeMain2 = xDoc.SelectSingleNode("//licenseInfo/main").ChildNodes;
                     XmlNode node2 = null;
                     node2 = xNodeMain2.Item(5);
                     node2.InnerText = hostname;
-                    xDoc.Save(xmlPath + "\\Sys.XML");
+                    xDoc.Save(System.IO.Path.Combine(xmlPath, "Sys.XML"));
                     btn_test_Click(null, null);
                 }
                 catch (Exception ex)
@@ -87,7 +87,7 @@ namespace NORRORIO
                 // now.
                 XmlDocument xDoc = new XmlDocument();
                 string path = System.Windows.Forms.Application.StartupPath;
-                xDoc.Load(path + "\\Sys.XML");
+                xDoc.Load(System.IO.Path.Combine(path, "Sys.XML"));
                 XmlNodeList xNodeMain = xDoc.SelectSingleNode("//licenseInfo/main").ChildNodes;
                 XmlNode node = null;
                 node = xNodeMain.Item(5);
@@ -106,7 +106,7 @@ namespace NORRORIO
                 // Host and connection string are both written whatever the mode, so the unused one
                 // keeps its text.
                 node.InnerText = txtsql.Text;
-                xDoc.Save(path + "\\Sys.XML");
+                xDoc.Save(System.IO.Path.Combine(path, "Sys.XML"));
                 // The test runs only after a successful save; a failed load or save throws first
                 // and is shown in the message box.
                 btn_test_Click(null, null);

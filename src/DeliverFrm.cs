@@ -1651,7 +1651,7 @@ namespace NORRORIO
         }
         private void print(int anction)
         {
-            string filename = Application.StartupPath.ToString() + "\\Reporting\\deliver\\标准样式.frx";
+            string filename = System.IO.Path.Combine(Application.StartupPath, "Reporting", "deliver", "标准样式.frx");
 
             strsql = "select a.d_code as '单号',a.d_time as '时间',a.d_carcode as '车牌号',(select driver_name from p_driver where driver_id=a.d_driver)as '驾驶员',a.d_mobile as '手机号',a.d_money as '承运费', a.d_xfmoney as '现付',a.d_qfmoney as '欠付',a.d_remark as '备注',a.d_oper as '操作员' from p_deliver a  where a.d_code='" + Esc(txtcode.Text.Trim()) + "'";
             ds1 = con.getDS2(strsql.ToString(), "main");

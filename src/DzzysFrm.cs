@@ -1577,7 +1577,7 @@ namespace NORRORIO
 
             ds3 = con.getDS2(strsql.ToString(), "comp");
 
-            string path = Application.StartupPath.ToString() + "\\Reporting\\dzzys\\标准样式.frx";
+            string path = System.IO.Path.Combine(Application.StartupPath, "Reporting", "dzzys", "标准样式.frx");
 
             if (anction == 1)
             {

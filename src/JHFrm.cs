@@ -629,7 +629,7 @@ namespace NORRORIO
             ds3 = con.getDS2(this.strsql.ToString(), "comp");
 
             #region 连接模板
-            string strPath = Application.StartupPath.ToString() + "\\Reporting\\jh\\标准样式.frx";
+            string strPath = System.IO.Path.Combine(Application.StartupPath, "Reporting", "jh", "标准样式.frx");
             
             #endregion
            //打印                 

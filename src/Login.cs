@@ -100,8 +100,8 @@ namespace NORRORIO
                     
                
                         XmlDocument xd = new XmlDocument();
-                        string k = Environment.CurrentDirectory;
-                        xd.Load(k + "\\Sys.XML");
+                        string k = Application.StartupPath;
+                        xd.Load(System.IO.Path.Combine(k, "Sys.XML"));
                         XmlNodeList list = xd.SelectSingleNode("//licenseInfo/main").ChildNodes;
                         XmlNode xn = null;
                         xn = list.Item(6);
@@ -111,7 +111,7 @@ namespace NORRORIO
                             xn.InnerText = DESDecrypt.Encrypt(
                                 Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd")).ToString(), "KEY_HERE");
 
-                            xd.Save(k + "\\Sys.XML");
+                            xd.Save(System.IO.Path.Combine(k, "Sys.XML"));
                         }
 
 
@@ -275,7 +275,7 @@ namespace NORRORIO
         {
             XmlDocument xd = new XmlDocument();
             string k = Application.StartupPath;
-            xd.Load(k + "\\Sys.XML");
+            xd.Load(System.IO.Path.Combine(k, "Sys.XML"));
             XmlNodeList list = xd.SelectSingleNode("//licenseInfo/main").ChildNodes;
             XmlNode xn = null;
             xn = list.Item(12);

@@ -57,7 +57,7 @@ namespace NORRORIO
             // The file is looked up next to the executable, so the result does not depend on the
             // process working directory.
             string path = System.Windows.Forms.Application.StartupPath;
-            xmlDoc.Load(path + "\\Sys.XML");
+            xmlDoc.Load(System.IO.Path.Combine(path, "Sys.XML"));
             // SelectSingleNode returns null when licenseInfo/main is missing, and reading
             // ChildNodes on it then throws, so Load ends before the timer decision.
             XmlNodeList nodeList = xmlDoc.SelectSingleNode("//licenseInfo/main").ChildNodes;
@@ -496,7 +496,7 @@ namespace NORRORIO
             // case this reads a different Sys.XML from the one MainFrm_Load reads.
             string path= System.Environment.CurrentDirectory;
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.Load(path + "\\Sys.XML");
+            xmlDoc.Load(System.IO.Path.Combine(path, "Sys.XML"));
             //节点列表
             XmlNodeList nodeList = xmlDoc.SelectSingleNode("//licenseInfo/main").ChildNodes;
             XmlNode xn = null;
@@ -943,7 +943,7 @@ namespace NORRORIO
         /// </summary>
         private void sm_help_Click(object sender, EventArgs e)
         {
-            String helpPath = Application.StartupPath.ToString()+"\\help.chm";
+            String helpPath = System.IO.Path.Combine(Application.StartupPath, "help.chm");
             Process.Start(helpPath);
         }
         private void sm_smsrecharge_Click(object sender, EventArgs e)

@@ -1478,7 +1478,7 @@ namespace NORRORIO
             ds2 = con.getDS2(strsql.ToString(), "item");
             strsql = "select c_name as 公司名称,c_tel as 电话,c_fax as 传真,c_mail as 电子邮箱,c_bank as 开户银行,c_bankcode 银行账号,c_taxcode as 税号,c_add as 地址,c_remark as 备注 from p_company";
             ds3 = con.getDS2(strsql.ToString(), "comp");
-            string path = Application.StartupPath.ToString() + "\\Reporting\\stowage\\标准样式.frx";
+            string path = System.IO.Path.Combine(Application.StartupPath, "Reporting", "stowage", "标准样式.frx");
             if (anction == 1)
             {
                 FastReport.Report report = new FastReport.Report();

@@ -611,7 +611,7 @@ namespace NORRORIO
             strsql = "select c_name as 公司名称,c_tel as 电话,c_fax as 传真,c_mail as 电子邮箱,c_bank as 开户银行,c_bankcode 银行账号,c_taxcode as 税号,c_add as 地址,c_remark as 备注 from p_company";
             ds3 = con.getDS2(strsql.ToString(), "comp");
 
-            string filepath = System.Windows.Forms.Application.StartupPath.ToString() + "\\Reporting\\zzys\\标准样式.frx";
+            string filepath = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Reporting", "zzys", "标准样式.frx");
 
             if (anction == 1)
             {
