@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,6 +18,21 @@ namespace NORRORIO.Tests
                 }
             });
             Assert.Contains("Initial Catalog=norrorio", text);
+        }
+
+        [Fact]
+        public void MainFrmOpensWithTheStartPage()
+        {
+            Session.LogIn();
+            string[] shown = Ui.Run(() =>
+            {
+                using (MainFrm f = new MainFrm("admin"))
+                {
+                    f.Show();
+                    return Ui.Get<Panel>(f, "Panelm").Controls.Cast<Control>().Select(c => c.GetType().Name).ToArray();
+                }
+            });
+            Assert.Contains("AvFrm", shown);
         }
     }
 }

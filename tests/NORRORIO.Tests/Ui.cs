@@ -19,11 +19,15 @@ namespace NORRORIO.Tests
         private static readonly Form pump;
         private static readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
         private static readonly HashSet<Form> handled = new HashSet<Form>();
+        private static readonly Dictionary<Form, DateTime> waiting = new Dictionary<Form, DateTime>();
         private static readonly FieldInfo messageText =
             typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 
         /// <summary>The texts of the message boxes shown since the last Run began.</summary>
         public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>Exceptions the forms' event handlers let out while a Run lasted.</summary>
+        private static readonly List<Exception> unhandled = new List<Exception>();
 
         /// <summary>The answer the next message boxes get.</summary>
         public static DialogResult Answer = DialogResult.OK;
@@ -36,6 +40,7 @@ namespace NORRORIO.Tests
             {
                 ready = new Form { ShowInTaskbar = false };
                 IntPtr handle = ready.Handle;
+                Application.ThreadException += (s, e) => unhandled.Add(e.Exception);
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += delegate { AnswerDialogs(); };
                 timer.Start();
@@ -62,10 +67,15 @@ namespace NORRORIO.Tests
             pump.Invoke((MethodInvoker)delegate
             {
                 Messages.Clear();
+                unhandled.Clear();
                 Answer = DialogResult.OK;
                 try
                 {
                     result = func();
+                    if (unhandled.Count > 0)
+                    {
+                        error = unhandled[0];
+                    }
                 }
                 catch (Exception e)
                 {
@@ -93,6 +103,12 @@ namespace NORRORIO.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
+                if (unhandled.Count > 0 && form.Modal)
+                {
+                    // A handler failed inside a dialog: close it, so that the Run ends and reports it.
+                    form.Close();
+                    continue;
+                }
                 if (!form.Visible || handled.Contains(form))
                 {
                     continue;
@@ -109,6 +125,18 @@ namespace NORRORIO.Tests
                 {
                     handled.Add(form);
                     handler(form);
+                }
+                else if (form.Modal)
+                {
+                    // A dialog the test doesn't answer would wait for ever: after 20 s it fails the Run.
+                    if (!waiting.ContainsKey(form))
+                    {
+                        waiting[form] = DateTime.Now;
+                    }
+                    else if (DateTime.Now - waiting[form] > TimeSpan.FromSeconds(20))
+                    {
+                        unhandled.Add(new TimeoutException("No answer to the dialog " + form.GetType().Name + " \"" + form.Text + "\""));
+                    }
                 }
             }
         }
