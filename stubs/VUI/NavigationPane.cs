@@ -1,6 +1,7 @@
 // Stand-in for VUI.NavigationPane (an Outlook-style navigation pane control library), which no
 // package registry here serves. NavigateBar is a Panel with its buttons docked at the bottom; the
-// selected button's RelatedControl fills the rest. A click on a button selects it.
+// selected button's RelatedControl fills the rest, on a panel of its own, so that the menus find
+// the host form three parents up. A click on a button selects it.
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;
@@ -33,10 +34,12 @@ namespace VUI.NavigationPane
     public class NavigateBar : Panel
     {
         private NavigateBarButton selected;
+        private readonly Panel content = new Panel { Dock = DockStyle.Fill };
 
         public NavigateBar()
         {
             NavigateBarButtons = new NavigateBarButtonCollection(this);
+            Controls.Add(content);
         }
 
         public bool AlwaysUseSystemColors { get; set; }
@@ -54,7 +57,7 @@ namespace VUI.NavigationPane
                 if (selected != null)
                 {
                     selected.IsSelected = false;
-                    if (selected.RelatedControl != null) Controls.Remove(selected.RelatedControl);
+                    if (selected.RelatedControl != null) content.Controls.Remove(selected.RelatedControl);
                 }
                 selected = value;
                 if (selected == null) return;
@@ -63,8 +66,7 @@ namespace VUI.NavigationPane
                 if (related != null)
                 {
                     related.Dock = DockStyle.Fill;
-                    Controls.Add(related);
-                    related.BringToFront();
+                    content.Controls.Add(related);
                 }
             }
         }
