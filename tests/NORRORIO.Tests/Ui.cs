@@ -123,8 +123,10 @@ namespace NORRORIO.Tests
                 Action<Form> handler;
                 if (handlers.TryGetValue(form.GetType(), out handler))
                 {
+                    // Run after this tick returns: the timer doesn't tick while its handler runs,
+                    // and the handler may open message boxes that the next ticks answer.
                     handled.Add(form);
-                    handler(form);
+                    form.BeginInvoke((MethodInvoker)(() => handler(form)));
                 }
                 else if (form.Modal)
                 {
