@@ -389,7 +389,7 @@ namespace NORRORIO
                 byte[] bData = System.Text.Encoding.GetEncoding("UTF-8").GetBytes(data);
 
                 //发送请求
-                string Url = "http://203.0.113.10:8082/SendMT/SendMessage";
+                string Url = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "SendMessage";
 
                 WebClient client = new WebClient();
                 client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");

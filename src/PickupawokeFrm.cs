@@ -163,7 +163,7 @@ namespace NORRORIO
                     content = this.mbcontent.Replace("$发货人$", tel).Replace("$托运单号$", code).Replace("$货号$", corporder).Replace("$货物名称$", item).Replace("$货物数量$", this.amount).Replace("$始发地$", areab).Replace("$目的地$", areae).Replace("$到货网点$", network).Replace("$网点电话$", tel3).Replace("$到货时间$", this.arrivetime);
                     string param = "CorpID=" + Uri.EscapeDataString(uid ?? "") + "&Pwd=" + Uri.EscapeDataString(pwd ?? "") + "&Mobile=" + Uri.EscapeDataString(tel2) + "&Content=" + Uri.EscapeDataString(content);
                     byte[] postData = Encoding.GetEncoding("UTF-8").GetBytes(param);
-                    string url = @"http://203.0.113.10:8082/SendMT/SendMessage";
+                    string url = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "SendMessage";
                     WebClient wc = new WebClient();
                     wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
                     byte[] responseData = wc.UploadData(url, "POST", postData);//得到返回字符流

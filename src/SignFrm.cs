@@ -146,7 +146,7 @@ namespace NORRORIO
 
                 string postData = "CorpID=" + uid + "&Pwd=" + pwd + "&Mobile=" + corpmobile + "&Content=" + content;
                 byte[] bytes = Encoding.GetEncoding("UTF-8").GetBytes(postData);
-                string url = "http://203.0.113.10:8082/SendMT/SendMessage";
+                string url = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "SendMessage";
                 WebClient wc = new WebClient();
                 wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
                 byte[] resultBytes = wc.UploadData(url, "POST", bytes);

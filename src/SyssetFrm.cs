@@ -175,7 +175,7 @@ namespace NORRORIO
 
             string str = "username=" + uid + "&password=" + pwd2;
             byte[] data = Encoding.GetEncoding("UTF-8").GetBytes(str);
-            string url = "http://203.0.113.10:8082/SendMT/SearchStatus";
+            string url = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "SearchStatus";
             WebClient wc = new WebClient();
             wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
             byte[] responseData = wc.UploadData(url, "POST", data);
