@@ -1,12 +1,9 @@
 using System;
 using System.Configuration;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using NORRORIO.API;
 using Xunit;
@@ -16,55 +13,16 @@ namespace NORRORIO.Tests
     public class SmsBackupTests : IClassFixture<SmsBackupTests.Gateway>
     {
         /// <summary>
-        /// The tests' own SMS gateway (stubs/SmsGateway/gateway.py) at the SmsGateway address of the
-        /// tests' config, started unless one already answers there, and stopped if started here.
+        /// The SMS gateway stand-in the test command starts (stubs/SmsGateway/start) with its
+        /// default account, at the SmsGateway address of the tests' config.
         /// </summary>
-        public class Gateway : IDisposable
+        public class Gateway
         {
-            public const string Account = "smstest";
-            public const string Password = "smstest";
+            public const string Account = "norrorio";
+            public const string Password = "norrorio";
             public readonly string Url = ConfigurationManager.AppSettings["SmsGateway"];
-            public readonly string File = Path.Combine(Path.GetTempPath(), "norrorio-sms-test.txt");
-            private readonly Process process;
-
-            public Gateway()
-            {
-                int port = new Uri(Url).Port;
-                if (Answers(port))
-                {
-                    return;
-                }
-                string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/SmsGateway/gateway.py"));
-                ProcessStartInfo psi = new ProcessStartInfo("python3", "\"" + script + "\" --port " + port + " --account " + Account
-                    + " --password " + Password + " --balance 1000 --file \"" + File + "\"");
-                psi.UseShellExecute = false;
-                psi.RedirectStandardOutput = true;
-                psi.RedirectStandardError = true;
-                process = Process.Start(psi);
-                process.OutputDataReceived += delegate { };
-                process.ErrorDataReceived += delegate { };
-                process.BeginOutputReadLine();
-                process.BeginErrorReadLine();
-                for (int i = 0; i < 50 && !Answers(port); i++)
-                {
-                    Thread.Sleep(200);
-                }
-            }
-
-            private static bool Answers(int port)
-            {
-                try
-                {
-                    using (TcpClient c = new TcpClient("127.0.0.1", port))
-                    {
-                        return true;
-                    }
-                }
-                catch (SocketException)
-                {
-                    return false;
-                }
-            }
+            public readonly string File = Path.Combine(Environment.GetEnvironmentVariable("NORRORIO_HOME")
+                ?? Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".norrorio"), "sms-messages.txt");
 
             public string Post(string action, string form)
             {
@@ -72,15 +30,6 @@ namespace NORRORIO.Tests
                 {
                     wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
                     return wc.UploadString(Url + action, form).Trim();
-                }
-            }
-
-            public void Dispose()
-            {
-                if (process != null)
-                {
-                    process.Kill();
-                    process.Dispose();
                 }
             }
         }
