@@ -17,9 +17,4 @@ namespace NORRORIO.API
     {
         public static void ExportTOExcel(string title, DataGridView grid) { }
     }
-    public class LocalFile { }
-}
-namespace NORRORIO
-{
-    public class AutoUpdater { public void Update() { } }
 }
