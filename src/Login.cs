@@ -259,8 +259,9 @@ namespace NORRORIO
                         this.Hide();
                         MainFrm m = new MainFrm(Rolename);
                         m.WindowState = FormWindowState.Maximized;
-                        m.ShowDialog();
-                        this.Close();
+                        // Shown modeless, so that 更换用户 can hide it without closing it; the hidden
+                        // login keeps the program running until a form calls Application.Exit.
+                        m.Show();
                     
                         return;
                     
