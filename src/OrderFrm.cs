@@ -1387,7 +1387,7 @@ namespace NORRORIO
             return true;
         }
 
-        public void OnRefreshData()
+        private void OnRefreshData()
         {
             if (this.refreshData != null)
             {
