@@ -164,6 +164,31 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonComboBox : ComboBox, ISupportInitialize
     {
+        /// <summary>
+        /// As on Windows, a value given as text finds the item whose value has that text (an int id
+        /// set from a cell's ToString()); Mono's ComboBox compares the value with Equals only.
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                base.SelectedValue = value;
+                if (SelectedIndex >= 0 || value == null || string.IsNullOrEmpty(ValueMember))
+                {
+                    return;
+                }
+                for (int i = 0; i < Items.Count; i++)
+                {
+                    if (Convert.ToString(FilterItemOnProperty(Items[i], ValueMember)) == Convert.ToString(value))
+                    {
+                        SelectedIndex = i;
+                        return;
+                    }
+                }
+            }
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -126,7 +126,17 @@ namespace NORRORIO.Tests
                     // Run after this tick returns: the timer doesn't tick while its handler runs,
                     // and the handler may open message boxes that the next ticks answer.
                     handled.Add(form);
-                    form.BeginInvoke((MethodInvoker)(() => handler(form)));
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try
+                        {
+                            handler(form);
+                        }
+                        catch (Exception e)
+                        {
+                            unhandled.Add(e);
+                        }
+                    });
                 }
                 else if (form.Modal)
                 {
