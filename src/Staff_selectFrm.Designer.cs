@@ -1,0 +1,204 @@
+namespace NORRORIO
+{
+    partial class Staff_selectFrm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.kryptonPanel2 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.btn_search = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.txtkey = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.kryptonPanel1 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.btn_ok = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.btn_exit = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.dv_grid = new NORRORIO.API.DataGridViewSummary();
+            this.staff_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.staff_name = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.network_name = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel2)).BeginInit();
+            this.kryptonPanel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel1)).BeginInit();
+            this.kryptonPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dv_grid)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // kryptonPanel2
+            // 
+            this.kryptonPanel2.Controls.Add(this.btn_search);
+            this.kryptonPanel2.Controls.Add(this.txtkey);
+            this.kryptonPanel2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.kryptonPanel2.Location = new System.Drawing.Point(0, 0);
+            this.kryptonPanel2.Name = "kryptonPanel2";
+            this.kryptonPanel2.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.ProfessionalOffice2003;
+            this.kryptonPanel2.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelAlternate;
+            this.kryptonPanel2.Size = new System.Drawing.Size(330, 35);
+            this.kryptonPanel2.TabIndex = 55;
+            // 
+            // btn_search
+            // 
+            this.btn_search.ButtonStyle = ComponentFactory.Krypton.Toolkit.ButtonStyle.Cluster;
+            this.btn_search.Location = new System.Drawing.Point(206, 4);
+            this.btn_search.Name = "btn_search";
+            this.btn_search.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.ProfessionalOffice2003;
+            this.btn_search.Size = new System.Drawing.Size(50, 26);
+            this.btn_search.StateCommon.Back.Color1 = System.Drawing.Color.White;
+            this.btn_search.StateCommon.Back.Color2 = System.Drawing.Color.FromArgb(((int)(((byte)(177)))), ((int)(((byte)(192)))), ((int)(((byte)(214)))));
+            this.btn_search.StateCommon.Border.Color1 = System.Drawing.Color.White;
+            this.btn_search.StateCommon.Border.Color2 = System.Drawing.Color.White;
+            this.btn_search.StateCommon.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.All;
+            this.btn_search.TabIndex = 55;
+            this.btn_search.Values.Text = "搜 索";
+            this.btn_search.Click += new System.EventHandler(this.btn_search_Click);
+            // 
+            // txtkey
+            // 
+            this.txtkey.Location = new System.Drawing.Point(4, 5);
+            this.txtkey.Name = "txtkey";
+            this.txtkey.Size = new System.Drawing.Size(200, 24);
+            this.txtkey.TabIndex = 2;
+            this.txtkey.Text = "请输入姓名查询";
+            this.txtkey.Enter += new System.EventHandler(this.txtkey_Enter);
+            this.txtkey.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtkey_KeyPress);
+            // 
+            // kryptonPanel1
+            // 
+            this.kryptonPanel1.Controls.Add(this.btn_ok);
+            this.kryptonPanel1.Controls.Add(this.btn_exit);
+            this.kryptonPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.kryptonPanel1.Location = new System.Drawing.Point(0, 265);
+            this.kryptonPanel1.Name = "kryptonPanel1";
+            this.kryptonPanel1.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.ProfessionalOffice2003;
+            this.kryptonPanel1.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelAlternate;
+            this.kryptonPanel1.Size = new System.Drawing.Size(330, 35);
+            this.kryptonPanel1.TabIndex = 57;
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Location = new System.Drawing.Point(192, 5);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(60, 25);
+            this.btn_ok.TabIndex = 912;
+            this.btn_ok.Values.Text = "确 定";
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // btn_exit
+            // 
+            this.btn_exit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btn_exit.Location = new System.Drawing.Point(258, 5);
+            this.btn_exit.Name = "btn_exit";
+            this.btn_exit.Size = new System.Drawing.Size(60, 25);
+            this.btn_exit.TabIndex = 913;
+            this.btn_exit.Values.Text = "取 消";
+            this.btn_exit.Click += new System.EventHandler(this.btn_exit_Click);
+            // 
+            // dv_grid
+            // 
+            this.dv_grid.AllowUserToAddRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(247)))), ((int)(((byte)(252)))));
+            this.dv_grid.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dv_grid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.staff_id,
+            this.staff_name,
+            this.network_name});
+            this.dv_grid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dv_grid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Sheet;
+            this.dv_grid.GridStyles.StyleBackground = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.GridBackgroundSheet;
+            this.dv_grid.GridStyles.StyleColumn = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.dv_grid.GridStyles.StyleDataCells = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.dv_grid.GridStyles.StyleRow = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.dv_grid.Location = new System.Drawing.Point(0, 35);
+            this.dv_grid.Name = "dv_grid";
+            this.dv_grid.ReadOnly = true;
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.White;
+            this.dv_grid.RowsDefaultCellStyle = dataGridViewCellStyle2;
+            this.dv_grid.RowTemplate.Height = 23;
+            this.dv_grid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dv_grid.Size = new System.Drawing.Size(330, 230);
+            this.dv_grid.StateCommon.Background.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(245)))), ((int)(((byte)(254)))));
+            this.dv_grid.StateCommon.BackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.GridBackgroundSheet;
+            this.dv_grid.StateCommon.DataCell.Back.Color1 = System.Drawing.Color.Transparent;
+            this.dv_grid.StateCommon.DataCell.Back.Color2 = System.Drawing.Color.Transparent;
+            this.dv_grid.StateCommon.DataCell.Border.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(173)))), ((int)(((byte)(186)))), ((int)(((byte)(214)))));
+            this.dv_grid.StateCommon.DataCell.Border.Color2 = System.Drawing.Color.White;
+            this.dv_grid.StateCommon.DataCell.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.All;
+            this.dv_grid.StateCommon.HeaderColumn.Border.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(173)))), ((int)(((byte)(186)))), ((int)(((byte)(214)))));
+            this.dv_grid.StateCommon.HeaderColumn.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.All;
+            this.dv_grid.StateCommon.HeaderRow.Border.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(173)))), ((int)(((byte)(186)))), ((int)(((byte)(214)))));
+            this.dv_grid.StateCommon.HeaderRow.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.All;
+            this.dv_grid.TabIndex = 56;
+            this.dv_grid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dv_grid_CellDoubleClick);
+            // 
+            // staff_id
+            // 
+            this.staff_id.DataPropertyName = "staff_id";
+            this.staff_id.HeaderText = "id";
+            this.staff_id.Name = "staff_id";
+            this.staff_id.ReadOnly = true;
+            this.staff_id.Visible = false;
+            // 
+            // staff_name
+            // 
+            this.staff_name.DataPropertyName = "staff_name";
+            this.staff_name.HeaderText = "姓名";
+            this.staff_name.Name = "staff_name";
+            this.staff_name.ReadOnly = true;
+            // 
+            // network_name
+            // 
+            this.network_name.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.network_name.DataPropertyName = "network_name";
+            this.network_name.HeaderText = "所属站点";
+            this.network_name.Name = "network_name";
+            this.network_name.ReadOnly = true;
+            // 
+            // Staff_selectFrm
+            // 
+            this.AcceptButton = this.btn_ok;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.CancelButton = this.btn_exit;
+            this.ClientSize = new System.Drawing.Size(330, 300);
+            this.Controls.Add(this.dv_grid);
+            this.Controls.Add(this.kryptonPanel1);
+            this.Controls.Add(this.kryptonPanel2);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "Staff_selectFrm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "选择职员";
+            this.Load += new System.EventHandler(this.Staff_selectFrm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel2)).EndInit();
+            this.kryptonPanel2.ResumeLayout(false);
+            this.kryptonPanel2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel1)).EndInit();
+            this.kryptonPanel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dv_grid)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        private ComponentFactory.Krypton.Toolkit.KryptonPanel kryptonPanel2;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton btn_search;
+        private ComponentFactory.Krypton.Toolkit.KryptonTextBox txtkey;
+        private ComponentFactory.Krypton.Toolkit.KryptonPanel kryptonPanel1;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton btn_ok;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton btn_exit;
+        private NORRORIO.API.DataGridViewSummary dv_grid;
+        private System.Windows.Forms.DataGridViewTextBoxColumn staff_id;
+        private System.Windows.Forms.DataGridViewTextBoxColumn staff_name;
+        private System.Windows.Forms.DataGridViewTextBoxColumn network_name;
+    }
+}
