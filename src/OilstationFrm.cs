@@ -1,14 +1,91 @@
-// SKELETON: compile-level placeholder of a missing form, replaced by the real form.
 using System;
+using System.Data;
 using System.Windows.Forms;
+using NORRORIO.API;
 
 namespace NORRORIO
 {
+    /// <summary>
+    /// 加油站: id 0 adds a p_oilstation row, another id renames that row. It raises refreshData
+    /// after each save.
+    /// </summary>
     public partial class OilstationFrm : Form
     {
         public event EventHandler refreshData;
+        private DataBaseConn con = new DataBaseConn();
+        private int id;
+
         public OilstationFrm(int id)
         {
+            this.id = id;
+            InitializeComponent();
+        }
+
+        private void OilstationFrm_Load(object sender, EventArgs e)
+        {
+            getdata();
+        }
+
+        private void getdata()
+        {
+            DataTable dt = con.getDT("select * from p_oilstation where oilstation_id=?", id);
+            if (dt.Rows.Count != 0)
+            {
+                txtname.Text = dt.Rows[0]["oilstation_name"].ToString();
+            }
+        }
+
+        private void btn_save_Click(object sender, EventArgs e)
+        {
+            if (txtname.Text.Trim() == string.Empty)
+            {
+                MessageBox.Show("加油站名称不能为空!");
+                txtname.Focus();
+                return;
+            }
+            string name = txtname.Text.Trim();
+            //验证是否存在同名的加油站
+            DataTable temp = con.getDT("select oilstation_name from p_oilstation where oilstation_name=? and oilstation_id<>0 and oilstation_id<>?", name, id);
+            if (temp.Rows.Count > 0)
+            {
+                MessageBox.Show("此加油站已经存在!");
+                txtname.Focus();
+                return;
+            }
+            if (id == 0)
+            {
+                con.getExec("insert into p_oilstation(oilstation_name) values(?)", name);
+            }
+            else
+            {
+                con.getExec("update p_oilstation set oilstation_name=? where oilstation_id=?", name, id);
+            }
+            MessageBox.Show("保存数据成功!");
+            //刷新
+            OnRefreshData();
+            if (cb.Checked)
+            {
+                id = 0;
+                txtname.Text = string.Empty;
+                return;
+            }
+            this.Close();
+        }
+
+        public void OnRefreshData()
+        {
+            if (refreshData != null) refreshData(this, EventArgs.Empty);
+        }
+
+        private void btn_exit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void OilstationFrm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // OilFrm reloads its list when the dialog returns OK.
+            this.DialogResult = DialogResult.OK;
         }
     }
 }
