@@ -426,7 +426,7 @@ namespace NORRORIO
                     return;
                 }
                 boxcar.Visible = false;
-                CarFrm d = new CarFrm(0,2,"oilFrm");
+                CarFrm d = new CarFrm(0,2,"oilfrm");
                 d.MainForm = this;
                 d.Show();
             }
