@@ -151,7 +151,11 @@ namespace System.Data.OleDb
             return new Tok { Ws = ws, Kind = 'g', Text = "(", Kids = kids, Closed = true };
         }
 
-        /// <summary>Statements separated by ";" (a ";" inside BEGIN..END stays in its block).</summary>
+        /// <summary>
+        /// Statements separated by ";" (a ";" inside BEGIN..END stays in its block), or written one
+        /// after the other without a separator, as T-SQL allows: an insert, update or delete after
+        /// the start of a statement begins the next one.
+        /// </summary>
         private static string Batch(List<Tok> toks)
         {
             List<string> done = new List<string>();
@@ -165,8 +169,14 @@ namespace System.Data.OleDb
                 {
                     done.Add(Statement(cur));
                     cur = new List<Tok>();
+                    continue;
                 }
-                else cur.Add(t);
+                if (depth == 0 && cur.Count > 0 && !cur[0].Is("if") && (t.Is("insert") || t.Is("update") || t.Is("delete")))
+                {
+                    done.Add(Statement(cur));
+                    cur = new List<Tok>();
+                }
+                cur.Add(t);
             }
             done.Add(Statement(cur));
             done.RemoveAll(string.IsNullOrWhiteSpace);

@@ -79,15 +79,16 @@ namespace NORRORIO.Tests
         }
 
         [Fact]
-        public void IfExistsInsertsOnlyOnce()
+        public void IfExistsInsertsOnlyOnceAndStatementsRunWithoutASeparator()
         {
             string name = "once" + DateTime.Now.Ticks;
             string sql = "if  exists(select area_id from p_area where area_name='" + name + "') begin select getdate();end else begin  insert into p_area(area_name) values('" + name + "')end";
             con.getExec(sql);
             con.getExec(sql);
             Assert.Equal(1, con.getDT("select area_id from p_area where area_name=?", name).Rows.Count);
-            con.getExec("delete p_area where area_name='" + name + "'");
-            Assert.Equal(0, con.getDT("select area_id from p_area where area_name=?", name).Rows.Count);
+            // Statements one after the other without a separator, and delete without from.
+            con.getExec("update p_area set area_name='" + name + "x' where area_name='" + name + "'delete p_area where area_name='" + name + "x'");
+            Assert.Equal(0, con.getDT("select area_id from p_area where area_name like ?", name + "%").Rows.Count);
         }
     }
 }

@@ -96,7 +96,12 @@ namespace NORRORIO.Tests
         /// <summary>While the current Run lasts, a form of type T that opens gets the handler.</summary>
         public static void OnDialog<T>(Action<T> handler) where T : Form
         {
-            handlers[typeof(T)] = f => handler((T)f);
+            OnDialog(typeof(T), f => handler((T)f));
+        }
+
+        public static void OnDialog(Type type, Action<Form> handler)
+        {
+            handlers[type] = handler;
         }
 
         private static void AnswerDialogs()
