@@ -141,7 +141,7 @@ namespace NORRORIO
             {
                 // Single quotes are doubled so the keyword stays inside the SQL string literal.
                 string safeKey = key.Replace("'", "''");
-                sql3 = " and (a.jh_code like '%" + safeKey + "%' or a.jh_carcode like '%" + safeKey + "%'  or a.jh_remark like '%" + safeKey + "%' or (select driver_name from x_driver where driver_id=a.jh_driver)  like '%" + safeKey + "%')";
+                sql3 = " and (a.jh_code like '%" + safeKey + "%' or a.jh_carcode like '%" + safeKey + "%'  or a.jh_remark like '%" + safeKey + "%' or (select driver_name from p_driver where driver_id=a.jh_driver)  like '%" + safeKey + "%')";
             }
             else
             {
@@ -287,7 +287,7 @@ namespace NORRORIO
                             item_chitty = xdd.Rows[i][0].ToString();
                             // Each waybill on the order is set back to state 1 before the order's
                             // own rows are removed.
-                            execParam(objCmd, "update p_ychitty set chitty_jhcode='NULL',chitty_state='1' where chitty_code=?", item_chitty);
+                            execParam(objCmd, "update p_ychitty set chitty_jhcode=NULL,chitty_state='1' where chitty_code=?", item_chitty);
                         }
                         execParam(objCmd, "delete from p_jh where jh_code=?", value);
                         execParam(objCmd, "delete from p_jhitem where item_code=?", value);

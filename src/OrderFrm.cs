@@ -204,7 +204,7 @@ namespace NORRORIO
 			}
 			else
 			{
-				this.txtreceiptamount.Enabled=true;
+				this.txtreceiptamount.Enabled=false;
 				txtreceiptamount.Text="";
 			}
 		}
