@@ -194,7 +194,7 @@ namespace NORRORIO
         /// <returns></returns>
         private bool judgeun(string code)
         {
-            strsql = "select a.chitty_code from ((p_chitty a left join p_stowageitem  b on a.chitty_code= b.item_chitty) left join p_zzysitem c on  a.chitty_code=c.item_chitty) where  b.item_chitty='" + code + "' or c.item_chitty='" + code + "'";
+            strsql = "select a.chitty_code from ((p_chitty a left join p_stowageitem  b on a.chitty_code= b.item_chitty) left join p_zzysitem c on  a.chitty_code=c.item_chitty) left join p_zzysitem c on  a.chitty_code=c.item_chitty) where  b.item_chitty='" + code + "' or c.item_chitty='" + code + "'";
             DataTable dt = con.getDT(strsql);
             if (dt.Rows.Count > 0)
             {
@@ -248,7 +248,7 @@ namespace NORRORIO
                         string delmonth = "delete from p_finance where finance_sort='ordermonth' and  finance_code='" + code + "'|";
                         string deldsgfee = "delete from p_finance where finance_sort='orderds' and  finance_code='" + code + "'|";
                         //托运单项目信息
-                        string delchittyitem = "delete from p_chittyitem where item_chitty='" + code + "'|";
+                        string delchittyitem = "delete from p_chittyitem where item_chitty='" + code + "'";
                         //托运单
                         string delchitty = "delete from p_chitty where chitty_code='" + code + "'";
                         strsql = delrepay + delpick+ delreceipt + delmonth + deldsgfee + delchittyitem + delchitty;
