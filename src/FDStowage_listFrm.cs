@@ -325,7 +325,7 @@ namespace NORRORIO
 
             #endregion
 
-            if (s_farstate == "1")
+            if (s_farstate != "2")
             {
                 string s_artime = DateTime.Now.ToString("yyyy-MM-dd");
                 sql2 = "update p_fstowage set s_arstate='2',s_artime='" + s_artime + "' where s_code='" + s_scode + "'|";
@@ -338,7 +338,7 @@ namespace NORRORIO
                     strsql2 = strsql2 + "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + s_code + "','fdsstowage','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','已到达分拨中心','" + SqlText(Login.Mainnetwork) + "','" + SqlText(Login.MainUname) + "')|";
                 }
 
-                sql = sql4 + sql5 + sql6 + sql7 + strsql2 + sql2 + sql3;
+                sql = strsql2 + sql2 + sql3;
                 string[] sqls = sql.Split('|');
                 foreach (string strsql1 in sqls)
                 {
@@ -368,7 +368,7 @@ namespace NORRORIO
                     s_code = SqlText(dr.Cells["chitty_code"].Value == null ? "" : dr.Cells["chitty_code"].Value.ToString());
                     strsql2 = strsql2 + "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + s_code + "','fdsstowage','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','取消到达分拨中心','" + SqlText(Login.Mainnetwork) + "','" + SqlText(Login.MainUname) + "')|";
                 }
-                sql = sql4 + sql5 + sql6 + sql7 + sql8 + sql2 + sql3;
+                sql = strsql2 + sql2 + sql3;
                 string[] sqls = sql.Split('|');
                 foreach (string strsql1 in sqls)
                 {
@@ -495,6 +495,7 @@ namespace NORRORIO
         private void aritem(string code)
         {
             code = SqlText(code);
+            string scode = SqlText(this.txtscode.Text.Trim());
             #region getstate
             string sql_zz = "select chitty_stowagestate from p_chitty where chitty_code='" + code + "' and (chitty_stowagestate=2 or chitty_zzysstate=2 )";
 
@@ -525,7 +526,7 @@ namespace NORRORIO
                 sql2 = "update p_chitty set chitty_farstate='2',chitty_fartime='" + s_time + "'  where chitty_code='" + code + "'";
 
                 strsql2 = "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + code + "','fdsstowage','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','已到达分拨中心','" + SqlText(Login.Mainnetwork) + "','" + SqlText(Login.MainUname) + "')|";
-                sql = sql4 + sql5 + sql6 + sql7 + strsql2 + sql2;
+                sql = strsql2 + sql2;
                 string[] sqls = sql.Split('|');
                 foreach (string strsql1 in sqls)
                 {
@@ -539,11 +540,11 @@ namespace NORRORIO
                 con.getExec(sql2);
                 tm_ar2.Text = "取消到货(Y)";
                 sm_ar2.Text = "取消到货(Y)";
-                string sql1_s = "select count(item_id) from p_fstowageitem a left join p_chitty b on a.item_chitty=b.chitty_code where b.chitty_farstate!=2 and a.item_code='" + code + "'";
+                string sql1_s = "select count(item_id) from p_fstowageitem a left join p_chitty b on a.item_chitty=b.chitty_code where b.chitty_farstate!=2 and a.item_code='" + scode + "'";
                 DataTable dt1_s = con.getDT(sql1_s);
                 if (int.Parse(dt1_s.Rows[0][0].ToString()) == 0)
                 {
-                    string s = "update p_fstowage set s_arstate='2',s_artime='" + s_time + "' where s_code='" + code + "'";
+                    string s = "update p_fstowage set s_arstate='2',s_artime='" + s_time + "' where s_code='" + scode + "'";
                     con.getExec(s);
                     tm_ar.Enabled = false;
                     sm_ar.Enabled = false;
@@ -556,7 +557,7 @@ namespace NORRORIO
 
                 strsql2 = "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + code + "','fdsstowage','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','取消到达分拨中心','" + SqlText(Login.Mainnetwork) + "','" + SqlText(Login.MainUname) + "')|";
 
-                sql = sql4 + sql5 + sql6 + sql7 + strsql2 + sql2;
+                sql = strsql2 + sql2;
                 string[] sqls = sql.Split('|');
                 foreach (string strsql1 in sqls)
                 {
@@ -569,11 +570,11 @@ namespace NORRORIO
                 cmd.Transaction.Commit();
                 tm_ar2.Text = "确认到货(Y)";
                 sm_ar2.Text = "确认到货(Y)";
-                string sql1_s = "select count(item_id) from p_fstowageitem a left join p_chitty b on a.item_chitty=b.chitty_code where b.chitty_farstate!=2 and a.item_code='" + code + "'";
+                string sql1_s = "select count(item_id) from p_fstowageitem a left join p_chitty b on a.item_chitty=b.chitty_code where b.chitty_farstate!=2 and a.item_code='" + scode + "'";
                 DataTable dt1_s = con.getDT(sql1_s);
                 if (int.Parse(dt1_s.Rows[0][0].ToString()) > 0)
                 {
-                    string s = "update p_fstowage set s_arstate='',s_artime='' where s_code='" + code + "'";
+                    string s = "update p_fstowage set s_arstate='',s_artime='' where s_code='" + scode + "'";
                     con.getExec(s);
                     tm_ar.Enabled = true;
                     sm_ar.Enabled = true;
