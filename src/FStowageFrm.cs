@@ -473,6 +473,7 @@ namespace NORRORIO
 					{
 						this.sql1 = "";
 						this.sql2 = "";
+						this.sql8 = "";
 						for (int i = 0; i < this.dv_grid.Rows.Count; i++)
 						{
 							if (this.dv_grid[0, i].Value.ToString() != "")
@@ -480,6 +481,7 @@ namespace NORRORIO
 								this.chittycode = SqlText((this.dv_grid.Rows[i].Cells["chitty_code"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["chitty_code"].Value.ToString());
 								this.sql1 += "insert into p_fstowageitem(item_code,item_chitty)  values('" + SqlText(this.txtcode.Text.Trim()) + "','" + this.chittycode + "')|";
 								this.sql2 += "update p_chitty set chitty_fstowagecode='" + SqlText(this.txtcode.Text.Trim()) + "',chitty_fstowagestate='2',chitty_fstowagetime='" + text4 + "' where chitty_code='" + this.chittycode + "'|";
+								this.sql8 += "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + this.chittycode + "','fstowage','" + this.txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','已完成配载，正准备发车','" + Login.Mainnetwork + "','" + Login.MainUname + "')|";
 							}
 						}
 						this.sql3 = "";
@@ -552,18 +554,6 @@ namespace NORRORIO
 							"')|"
 						});
 						this.sql7 = "";
-						this.sql8 = string.Concat(new string[]
-						{
-							"insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('",
-							this.chittycode,
-							"','fstowage','",
-							this.txttime.Value.ToString("yyyy-MM-dd HH:mm"),
-							"','已完成配载，正准备发车','",
-							Login.Mainnetwork,
-							"','",
-							Login.MainUname,
-							"')"
-						});
 					}
 					else
 					{
@@ -571,6 +561,7 @@ namespace NORRORIO
 						this.sql2 = "delete p_fstowageitem from p_fstowageitem   where item_code='" + SqlText(this.code) + "'|";
 						this.sql3 = "";
 						this.sql4 = "";
+						this.sql8 = "";
 						for (int i = 0; i < this.dv_grid.Rows.Count; i++)
 						{
 							if (this.dv_grid[0, i].Value.ToString() != "")
@@ -578,6 +569,7 @@ namespace NORRORIO
 								this.chittycode = SqlText((this.dv_grid.Rows[i].Cells["chitty_code"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["chitty_code"].Value.ToString());
 								this.sql3 += "insert into p_fstowageitem(item_code,item_chitty)  values('" + SqlText(this.txtcode.Text.Trim()) + "','" + this.chittycode + "')|";
 								this.sql4 += "update p_chitty set chitty_fstowagecode='" + SqlText(this.txtcode.Text.Trim()) + "',chitty_fstowagestate='2',chitty_fstowagetime='" + text4 + "' where chitty_code='" + this.chittycode + "'|";
+								this.sql8 += "update p_ordertrance set ot_time='" + this.txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',ot_content='已完成配载，正在发送到分拨中心',ot_network='" + Login.Mainnetwork + "',ot_oper='" + Login.MainUname + "' where ot_chitty='" + this.chittycode + "' and ot_sort='fstowage'|";
 							}
 						}
 						this.sql5 = string.Concat(new string[]
@@ -641,18 +633,6 @@ namespace NORRORIO
 							"' where finance_code='",
 							SqlText(this.txtcode.Text.Trim()),
 							"' and finance_sort='fstowageqf'|"
-						});
-						this.sql8 = string.Concat(new string[]
-						{
-							"update p_ordertrance set ot_time='",
-							this.txttime.Value.ToString("yyyy-MM-dd HH:mm"),
-							"',ot_content='已完成配载，正在发送到分拨中心',ot_network='",
-							Login.Mainnetwork,
-							"',ot_oper='",
-							Login.MainUname,
-							"' where ot_chitty='",
-							this.chittycode,
-							"' and ot_sort='fstowage'"
 						});
 					}
 					str = this.sql1 + this.sql2 + this.sql3 + this.sql4 + this.sql5 + this.sql6 + this.sql7 + this.sql8;
@@ -1342,6 +1322,7 @@ namespace NORRORIO
 					{
 						this.sql1 = "";
 						this.sql2 = "";
+						this.sql8 = "";
 						for (int i = 0; i < this.dv_grid.Rows.Count; i++)
 						{
 							if (this.dv_grid[0, i].Value.ToString() != "")
@@ -1349,6 +1330,7 @@ namespace NORRORIO
 								this.chittycode = SqlText((this.dv_grid.Rows[i].Cells["chitty_code"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["chitty_code"].Value.ToString());
 								this.sql1 += "insert into p_fstowageitem(item_code,item_chitty)  values('" + SqlText(this.txtcode.Text.Trim()) + "','" + this.chittycode + "')|";
 								this.sql2 += "update p_chitty set chitty_fstowagecode='" + SqlText(this.txtcode.Text.Trim()) + "',chitty_fstowagestate='2',chitty_fstowagetime='" + text4 + "' where chitty_code='" + this.chittycode + "'|";
+								this.sql8 += "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + this.chittycode + "','fstowage','" + this.txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','已完成配载，正准备发车','" + Login.Mainnetwork + "','" + Login.MainUname + "')|";
 							}
 						}
 						this.sql3 = "";
@@ -1421,18 +1403,6 @@ namespace NORRORIO
 							"')|"
 						});
 						this.sql7 = "";
-						this.sql8 = string.Concat(new string[]
-						{
-							"insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('",
-							this.chittycode,
-							"','fstowage','",
-							this.txttime.Value.ToString("yyyy-MM-dd HH:mm"),
-							"','已完成配载，正准备发车','",
-							Login.Mainnetwork,
-							"','",
-							Login.MainUname,
-							"')"
-						});
 					}
 					else
 					{
@@ -1440,6 +1410,7 @@ namespace NORRORIO
 						this.sql2 = "delete p_fstowageitem from p_fstowageitem   where item_code='" + SqlText(this.code) + "'|";
 						this.sql3 = "";
 						this.sql4 = "";
+						this.sql8 = "";
 						for (int i = 0; i < this.dv_grid.Rows.Count; i++)
 						{
 							if (this.dv_grid[0, i].Value.ToString() != "")
@@ -1447,6 +1418,7 @@ namespace NORRORIO
 								this.chittycode = SqlText((this.dv_grid.Rows[i].Cells["chitty_code"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["chitty_code"].Value.ToString());
 								this.sql3 += "insert into p_fstowageitem(item_code,item_chitty)  values('" + SqlText(this.txtcode.Text.Trim()) + "','" + this.chittycode + "')|";
 								this.sql4 += "update p_chitty set chitty_fstowagecode='" + SqlText(this.txtcode.Text.Trim()) + "',chitty_fstowagestate='2' where chitty_code='" + this.chittycode + "'|";
+								this.sql8 += "update p_ordertrance set ot_time='" + this.txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',ot_content='已完成配载，正准备发车',ot_network='" + Login.Mainnetwork + "',ot_oper='" + Login.MainUname + "' where ot_chitty='" + this.chittycode + "' and ot_sort='fstowage'|";
 							}
 						}
 						this.sql5 = string.Concat(new string[]
@@ -1510,18 +1482,6 @@ namespace NORRORIO
 							"' where finance_code='",
 							SqlText(this.txtcode.Text.Trim()),
 							"' and finance_sort='fstowageqf'|"
-						});
-						this.sql8 = string.Concat(new string[]
-						{
-							"update p_ordertrance set ot_time='",
-							this.txttime.Value.ToString("yyyy-MM-dd HH:mm"),
-							"',ot_content='已完成配载，正准备发车',ot_network='",
-							Login.Mainnetwork,
-							"',ot_oper='",
-							Login.MainUname,
-							"' where ot_chitty='",
-							this.chittycode,
-							"' and ot_sort='fstowage'"
 						});
 					}
 					str = this.sql1 + this.sql2 + this.sql3 + this.sql4 + this.sql5 + this.sql6 + this.sql7 + this.sql8;

@@ -467,6 +467,7 @@ namespace NORRORIO
                             chittycode = (dv_grid.Rows[i].Cells["chitty_code"].Value == null ? "0" : dv_grid.Rows[i].Cells["chitty_code"].Value.ToString());
                             sql1 = sql1 + "insert into p_stowageitem(item_code,item_chitty)  values('" + sqlstr(txtcode.Text.Trim()) + "','" + sqlstr(chittycode) + "')|";
                             sql2 = sql2 + "update p_chitty set chitty_stowagecode='" + sqlstr(txtcode.Text.Trim()) + "',chitty_stowagestate='2',chitty_stowagetime='" + strtime + "' where chitty_code='" + sqlstr(chittycode) + "'|";
+                            sql8 = sql8 + "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + sqlstr(chittycode) + "','stowage','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','已完成配载，正准备发车','" + Login.Mainnetwork + "','" + Login.MainUname + "')|";
                         }
                     }
                     sql3 = "";
@@ -477,7 +478,6 @@ namespace NORRORIO
                     sql6 = "insert into p_stowage(s_code,s_time,s_fromnetwork,s_tonetwork,s_waynetwork,s_waynetworkname,s_carcode,s_driver,s_mobile,s_money,s_xfmoney,s_qfmoney,s_remark,s_oper)  values('" + sqlstr(txtcode.Text.Trim()) + "','" + strtime + "','" + Login.Mainnetwork + "','" + sqlstr(ddltonetwork.SelectedValue.ToString()) + "','" + sqlstr(txtwaynetworkid.Text.Trim()) + "','" + sqlstr(txtwaynetwork.Text.Trim()) + "','" + sqlstr(txtcarcode.Text.Trim()) + "','" + sqlstr(txtdriverid.Text.Trim()) + "','" + sqlstr(txtmobile.Text.Trim()) + "','" + sqlstr(strmoney) + "','" + sqlstr(strxfmoney) + "','" + sqlstr(strqfmoney) + "','" + sqlstr(txtremark.Text) + "','" + Login.MainUname + "')|";
 
                     sql7 = "";
-                    sql8 = "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + sqlstr(chittycode) + "','stowage','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','已完成配载，正准备发车','" + Login.Mainnetwork + "','" + Login.MainUname + "')";
                 }
                 else
                 {
@@ -499,6 +499,7 @@ namespace NORRORIO
                             chittycode = (dv_grid.Rows[i].Cells["chitty_code"].Value == null ? "0" : dv_grid.Rows[i].Cells["chitty_code"].Value.ToString());
                             sql3 = sql3 + "insert into p_stowageitem(item_code,item_chitty)  values('" + sqlstr(txtcode.Text.Trim()) + "','" + sqlstr(chittycode) + "')|";
                             sql4 = sql4 + "update p_chitty set chitty_stowagecode='" + sqlstr(txtcode.Text.Trim()) + "',chitty_stowagestate='2',chitty_stowagetime='" + strtime + "' where chitty_code='" + sqlstr(chittycode) + "'|";
+                            sql8 = sql8 + "update p_ordertrance set ot_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',ot_content='已完成配载，正准备发车',ot_network='" + Login.Mainnetwork + "',ot_oper='" + Login.MainUname + "' where ot_chitty='" + sqlstr(chittycode) + "' and ot_sort='stowage'|";
                         }
                     }
 
@@ -511,7 +512,6 @@ namespace NORRORIO
                     sql6 = "update p_finance set finance_network='" + Login.Mainnetwork + "',finance_carcode='" + sqlstr(txtcarcode.Text.Trim()) + "',finance_driver='" + sqlstr(txtdriverid.Text.Trim()) + "',finance_time='" + txttime.Value.ToString("yyyy-MM-dd") + "' ,finance_money='" + sqlstr(strxfmoney) + "',finance_oper='" + Login.MainUname + "' where finance_code='" + sqlstr(txtcode.Text.Trim()) + "' and finance_sort='stowagexf'|";
                     sql7 = "update p_finance set finance_network='" + Login.Mainnetwork + "',finance_carcode='" + sqlstr(txtcarcode.Text.Trim()) + "',finance_driver='" + sqlstr(txtdriverid.Text.Trim()) + "',finance_time='" + txttime.Value.ToString("yyyy-MM-dd") + "' ,finance_money='" + sqlstr(strqfmoney) + "',finance_oper='" + Login.MainUname + "' where finance_code='" + sqlstr(txtcode.Text.Trim()) + "' and finance_sort='stowageqf'|";
 
-                    sql8 = "update p_ordertrance set ot_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',ot_content='已完成配载，正准备发车',ot_network='" + Login.Mainnetwork + "',ot_oper='" + Login.MainUname + "' where ot_chitty='" + sqlstr(chittycode) + "' and ot_sort='stowage'";
 
 
                 }
@@ -519,8 +519,7 @@ namespace NORRORIO
                 // finance rows, header, tracking. sql9 is never assigned in this class, so it
                 // always adds nothing.
                 sql = sql1 + sql2 + sql3 + sql4 + sql5 + sql6 + sql7 + sql8 + sql9;
-                // Every statement except sql8 ends with '|', the separator split on here. sql8
-                // comes last, so it needs none.
+                // Every statement ends with '|', the separator split on here.
                 string[] cmdclients = sql.Split('|');
                 foreach (string cmdclient in cmdclients)
                 {
@@ -1363,6 +1362,7 @@ namespace NORRORIO
                             chittycode = (dv_grid.Rows[i].Cells["chitty_code"].Value == null ? "0" : dv_grid.Rows[i].Cells["chitty_code"].Value.ToString());
                             sql1 = sql1 + "insert into p_stowageitem(item_code,item_chitty)  values('" + sqlstr(txtcode.Text.Trim()) + "','" + sqlstr(chittycode) + "')|";
                             sql2 = sql2 + "update p_chitty set chitty_stowagecode='" + sqlstr(txtcode.Text.Trim()) + "',chitty_stowagestate='2',chitty_stowagetime='" + strtime + "' where chitty_code='" + sqlstr(chittycode) + "'|";
+                            sql8 = sql8 + "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + sqlstr(chittycode) + "','stowage','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','已完成配载，正准备发车','" + Login.Mainnetwork + "','" + Login.MainUname + "')|";
                         }
                     }
                     sql3 = "";
@@ -1371,7 +1371,6 @@ namespace NORRORIO
                     sql6 = "insert into p_stowage(s_code,s_time,s_fromnetwork,s_tonetwork,s_waynetwork,s_waynetworkname,s_carcode,s_driver,s_mobile,s_money,s_xfmoney,s_qfmoney,s_remark,s_oper)  values('" + sqlstr(txtcode.Text.Trim()) + "','" + strtime + "','" + Login.Mainnetwork + "','" + sqlstr(ddltonetwork.SelectedValue.ToString()) + "','" + sqlstr(txtwaynetworkid.Text.Trim()) + "','" + sqlstr(txtwaynetwork.Text.Trim()) + "','" + sqlstr(txtcarcode.Text.Trim()) + "','" + sqlstr(txtdriverid.Text.Trim()) + "','" + sqlstr(txtmobile.Text.Trim()) + "','" + sqlstr(strmoney) + "','" + sqlstr(strxfmoney) + "','" + sqlstr(strqfmoney) + "','" + sqlstr(txtremark.Text) + "','" + Login.MainUname + "')|";
 
                     sql7 = "";
-                    sql8 = "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + sqlstr(chittycode) + "','stowage','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','已完成配载，正准备发车','" + Login.Mainnetwork + "','" + Login.MainUname + "')";
                 }
                 else
                 {
@@ -1391,6 +1390,7 @@ namespace NORRORIO
                             // Unlike save(), this edit path sets the list code and state but
                             // leaves chitty_stowagetime as it is.
                             sql4 = sql4 + "update p_chitty set chitty_stowagecode='" + sqlstr(txtcode.Text.Trim()) + "',chitty_stowagestate='2' where chitty_code='" + sqlstr(chittycode) + "'|";
+                            sql8 = sql8 + "update p_ordertrance set ot_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',ot_content='已完成配载，正准备发车',ot_network='" + Login.Mainnetwork + "',ot_oper='" + Login.MainUname + "' where ot_chitty='" + sqlstr(chittycode) + "' and ot_sort='stowage'|";
                         }
                     }
 
@@ -1399,7 +1399,6 @@ namespace NORRORIO
                     sql6 = "update p_finance set finance_network='" + Login.Mainnetwork + "',finance_carcode='" + sqlstr(txtcarcode.Text.Trim()) + "',finance_driver='" + sqlstr(txtdriverid.Text.Trim()) + "',finance_time='" + txttime.Value.ToString("yyyy-MM-dd") + "' ,finance_money='" + sqlstr(strxfmoney) + "',finance_oper='" + Login.MainUname + "' where finance_code='" + sqlstr(txtcode.Text.Trim()) + "' and finance_sort='stowagexf'|";
                     sql7 = "update p_finance set finance_network='" + Login.Mainnetwork + "',finance_carcode='" + sqlstr(txtcarcode.Text.Trim()) + "',finance_driver='" + sqlstr(txtdriverid.Text.Trim()) + "',finance_time='" + txttime.Value.ToString("yyyy-MM-dd") + "' ,finance_money='" + sqlstr(strqfmoney) + "',finance_oper='" + Login.MainUname + "' where finance_code='" + sqlstr(txtcode.Text.Trim()) + "' and finance_sort='stowageqf'|";
 
-                    sql8 = "update p_ordertrance set ot_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',ot_content='已完成配载，正准备发车',ot_network='" + Login.Mainnetwork + "',ot_oper='" + Login.MainUname + "' where ot_chitty='" + sqlstr(chittycode) + "' and ot_sort='stowage'";
 
                 }
                 // Same batch order as in save(): links, waybill states, finance, header, tracking.
