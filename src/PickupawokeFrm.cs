@@ -160,7 +160,7 @@ namespace NORRORIO
                     string areae = dv_grid.Rows[i].Cells["toarea_name"].Value == null ? "" : dv_grid.Rows[i].Cells["toarea_name"].Value.ToString();
                     string network = dv_grid.Rows[i].Cells["tonetwork_name"].Value == null ? "" : dv_grid.Rows[i].Cells["tonetwork_name"].Value.ToString();
                     string tel3 = dv_grid.Rows[i].Cells["network_tel"].Value == null ? "" : dv_grid.Rows[i].Cells["network_tel"].Value.ToString();
-                    content = this.mbcontent.Replace("$发货人$", tel).Replace("$托运单号$", code).Replace("$货号$", corporder).Replace("$货物名称$", item).Replace("$货物数量$", this.amount).Replace("$始发地$", areab).Replace("$目的地$", areae).Replace("$到货网点$", network).Replace("$网点电话$", tel3).Replace("$到货时间$", this.arrivetime);
+                    content = this.mbcontent.Replace("$发货人$", tel).Replace("$托运单号$", code).Replace("$货号$", corporder).Replace("$货物名称$", item).Replace("$货物数量$", Convert.ToString(dv_grid.Rows[i].Cells["pro_amount"].Value)).Replace("$始发地$", areab).Replace("$目的地$", areae).Replace("$到货网点$", network).Replace("$网点电话$", tel3).Replace("$到货时间$", this.arrivetime);
                     string param = "CorpID=" + Uri.EscapeDataString(uid ?? "") + "&Pwd=" + Uri.EscapeDataString(pwd ?? "") + "&Mobile=" + Uri.EscapeDataString(tel2) + "&Content=" + Uri.EscapeDataString(content);
                     byte[] postData = Encoding.GetEncoding("UTF-8").GetBytes(param);
                     string url = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "SendMessage";
@@ -180,7 +180,6 @@ namespace NORRORIO
                     {
                         num = num + 1;
                         sql3 = "update p_chitty set chitty_arsmsstate='2',chitty_arsmsawoketime='" + times + "'" + " where chitty_id=" + id;
-                        MessageBox.Show(sql3);
                         con.getExec(sql3);
                         this.state = "发送成功";
                     }
