@@ -1317,14 +1317,14 @@ namespace NORRORIO
                     // The states each later step selects on start at "not yet": '1' for stowage,
                     // distribution, departure, arrival, delivery, sign-off, transfer, pickup, the
                     // SMS notices and the receipt steps ('0' for the sign-off SMS, as
-                    // SignawokeFrm reads it).
+                    // SignawokeFrm reads it); the 保管费 starts at 0.00, as PickupFrm and SignFrm add it up.
                     string[] states = { "chitty_state", "chitty_stowagestate", "chitty_fstowagestate", "chitty_farstate", "chitty_fcstate", "chitty_arstate",
                         "chitty_deliverstate", "chitty_signstate", "chitty_zzysstate", "chitty_pickstate", "chitty_arsmsstate", "chitty_farsmsstate",
                         "chitty_receiptstate", "chitty_receiptreturnstate", "chitty_receiptarrivestate", "chitty_receiptysstate", "chitty_receiptfcstate" };
-                    List<string> all = new List<string> { "chitty_code", "chitty_fromnetwork", "chitty_oper", "chitty_signsms" };
+                    List<string> all = new List<string> { "chitty_code", "chitty_fromnetwork", "chitty_oper", "chitty_signsms", "chitty_bgfmoney" };
                     all.AddRange(columns);
                     all.AddRange(states);
-                    List<object> allvalues = new List<object> { code, fromnetwork, Login.MainUname, "0" };
+                    List<object> allvalues = new List<object> { code, fromnetwork, Login.MainUname, "0", "0.00" };
                     allvalues.AddRange(values);
                     allvalues.AddRange(states.Select(s => (object)"1"));
                     ExecuteWithParams(objCmd, "insert into p_chitty(" + string.Join(",", all) + ") values(" + string.Join(",", all.Select(s => "?")) + ")", allvalues.ToArray());

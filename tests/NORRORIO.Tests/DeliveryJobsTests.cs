@@ -28,7 +28,7 @@ namespace NORRORIO.Tests
         }
 
         /// <summary>
-        /// A waybill as OrderFrm saves it (every later state '1', 提付 40 of 100, 2 pieces of 配件),
+        /// A waybill as OrderFrm saves it (every later state '1', 提付 40 of 100, 保管费 0, 2 pieces of 配件),
         /// arrived at 广州总部 today; shsm '2' is for home delivery, '0' for pickup at the station.
         /// </summary>
         private string NewWaybill(string shsm, string mobile2)
@@ -36,14 +36,47 @@ namespace NORRORIO.Tests
             string code = "Y" + DateTime.Now.Ticks;
             con.getExec("insert into p_chitty(chitty_code,chitty_corporder,chitty_time,chitty_fromnetwork,chitty_toarea,chitty_tonetwork,chitty_tofnetwork,chitty_fb,chitty_corp,chitty_corp2,chitty_mobile2,"
                 + "chitty_jh,chitty_dhfh,chitty_shsm,chitty_kp,chitty_qhd,chitty_money,chitty_billsort,chitty_repaymoney,chitty_pickmoney,chitty_receiptmoney,chitty_monthmoney,chitty_dsmoney,chitty_dssxfmoney,"
-                + "chitty_oper,chitty_signsms,chitty_state,chitty_stowagestate,chitty_fstowagestate,chitty_farstate,chitty_fcstate,chitty_arstate,chitty_artime,chitty_deliverstate,chitty_signstate,chitty_zzysstate,"
+                + "chitty_oper,chitty_signsms,chitty_bgfmoney,chitty_state,chitty_stowagestate,chitty_fstowagestate,chitty_farstate,chitty_fcstate,chitty_arstate,chitty_artime,chitty_deliverstate,chitty_signstate,chitty_zzysstate,"
                 + "chitty_pickstate,chitty_arsmsstate,chitty_farsmsstate,chitty_receiptstate,chitty_receiptreturnstate,chitty_receiptarrivestate,chitty_receiptysstate,chitty_receiptfcstate)"
-                + " values(?,?,?,'2','1','1','0','0','1','2',?,'0','0',?,'0','0','100.00','5','60.00','40.00','0.00','0.00','0.00','0.00','管理员','0','1','1','1','1','1','2',?,'1','1','1','1','1','1','1','1','1','1','1')",
+                + " values(?,?,?,'2','1','1','0','0','1','2',?,'0','0',?,'0','0','100.00','5','60.00','40.00','0.00','0.00','0.00','0.00','管理员','0','0.00','1','1','1','1','1','2',?,'1','1','1','1','1','1','1','1','1','1','1')",
                 code, "H" + code, today, mobile2, shsm, today);
             con.getExec("insert into p_chittyitem(item_chitty,item_name,item_amount,item_weight,item_buck) values(?,'配件','2','10','1')", code);
             con.getExec("insert into p_finance(finance_corp,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network) values('2','orderpick',?,?,'40.00','管理员',?,'1','1')",
-                code, today, today);
+                today, code, today);
             made.Add(code);
+            return code;
+        }
+
+        /// <summary>
+        /// A waybill saved in OrderFrm (李先生 to 王女士, 10 pieces at 4/件 paid 提付 at 广州总部),
+        /// then marked arrived there today; the arrival step itself is not what is tested.
+        /// </summary>
+        private string OrderedAndArrived()
+        {
+            string code = null;
+            Ui.Run(() =>
+            {
+                using (OrderFrm f = new OrderFrm(0, 0))
+                {
+                    f.Show();
+                    Ui.Get<KryptonTextBox>(f, "txtcorpname").Text = "李先生";
+                    Ui.Get<KryptonTextBox>(f, "txtmobile").Text = "13800000002";
+                    Ui.Get<KryptonTextBox>(f, "txtcorpname2").Text = "王女士";
+                    Ui.Get<KryptonTextBox>(f, "txtmobile2").Text = "13800000003";
+                    Ui.Get<KryptonComboBox>(f, "ddltoarea").SelectedValue = 1;
+                    Ui.Get<KryptonComboBox>(f, "ddltonetwork").SelectedValue = 1;
+                    DataGridViewSummary grid = Ui.Get<DataGridViewSummary>(f, "dv_grid");
+                    grid.Rows[0].Cells["pro_name"].Value = "配件";
+                    grid.Rows[0].Cells["pro_amount"].Value = "10";
+                    grid.Rows[0].Cells["pro_price"].Value = "4/件";
+                    Ui.Get<KryptonTextBox>(f, "txtpickmoney").Text = "40";
+                    code = Ui.Get<KryptonTextBox>(f, "txtcode").Text;
+                    Ui.Call(f, "btn_save_Click");
+                    Assert.Equal(new[] { "操作成功!" }, Ui.Messages.ToArray());
+                }
+            });
+            made.Add(code);
+            con.getExec("update p_chitty set chitty_arstate='2',chitty_artime=? where chitty_code=?", today, code);
             return code;
         }
 
@@ -217,6 +250,148 @@ namespace NORRORIO.Tests
                 Assert.True(shown.Item2);
                 Assert.Equal("用户名错误", Value("select sms_state from p_sms where sms_mobile=?", mobile));
                 Assert.Equal("1", Value("select chitty_arsmsstate from p_chitty where chitty_code=?", code));
+            }
+            finally
+            {
+                Remove();
+            }
+        }
+        /// <summary>Opens 客户自提 with only the waybills not yet picked up, searched by the code.</summary>
+        private static Pickup_listFrm PickupList(MainFrm main, string code)
+        {
+            Pickup_listFrm list = Embedded<Pickup_listFrm>(main, "sm_picklist_Click");
+            Ui.Get<CheckBox>(list, "cb").Checked = true;
+            Ui.Get<TextBox>(list, "txtkey").Text = code;
+            Ui.Call(list, "btn_search_Click");
+            Select(Ui.Get<DataGridView>(list, "dv_grid"), "chitty_code", code);
+            return list;
+        }
+
+        [Fact]
+        public void PickupRecordsTheReceiverTheFeesAndTheTracking()
+        {
+            Session.LogIn();
+            string code = OrderedAndArrived();
+            string receiver = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (MainFrm main = new MainFrm("admin"))
+                    {
+                        Pickup_listFrm list = PickupList(main, code);
+                        When<PickupFrm>(f =>
+                        {
+                            receiver = Ui.Get<KryptonTextBox>(f, "txtshman").Text;
+                            Ui.Get<CheckBox>(f, "cbsms").Checked = false;
+                            Ui.Get<KryptonTextBox>(f, "txtshcard").Text = "440100199001011234";
+                            // A storage fee of 5 on the 40 to collect: 30 paid now, the rest owed.
+                            Ui.Get<KryptonTextBox>(f, "txtbgfmoney").Text = "5";
+                            Ui.Call(f, "txtbgfmoney_Leave");
+                            Ui.Get<KryptonTextBox>(f, "txtpickxfmoney").Text = "30";
+                            Ui.Call(f, "txtpickxfmoney_Leave");
+                            Ui.Call(f, "btn_save_Click");
+                        });
+                        Ui.Call(list, "tm_pick_Click");
+                        Assert.Equal(new[] { "操作成功!" }, Ui.Messages.ToArray());
+                        Assert.Null(Row(Ui.Get<DataGridView>(list, "dv_grid"), "chitty_code", code));
+                        DisposeDialogs();
+                    }
+                });
+                Assert.Equal("王女士", receiver);
+                DataTable w = con.getDT("select chitty_pickstate,chitty_shman,chitty_shcard,chitty_bgfmoney,chitty_pickxfmoney,chitty_pickqfmoney,chitty_slman,chitty_picktime,chitty_ycstate from p_chitty where chitty_code=?", code);
+                Assert.Equal(new object[] { "2", "王女士", "440100199001011234", "5", "30", "15.00", "管理员", today, "1" }, w.Rows[0].ItemArray);
+                string[] finance = con.getDT("select finance_sort,finance_money,finance_corp,finance_network,finance_time from p_finance where finance_code=? order by finance_sort", code)
+                    .Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)).ToArray();
+                Assert.Equal(new[] { "orderpick/40.00/2/1/" + today, "pickqf/15.00/2/1/" + today, "pickxf/30/2/1/" + today }, finance);
+                Assert.Equal("王女士已提货", Value("select ot_content from p_ordertrance where ot_chitty=? and ot_sort='pickup'", code));
+            }
+            finally
+            {
+                Remove();
+            }
+        }
+
+        [Fact]
+        public void PickupTellsTheShipperWithTheTemplateSetInTheList()
+        {
+            Session.LogIn();
+            string code = NewWaybill("0", Mobile());
+            try
+            {
+                WithTemplate(2, () => WithSmsAccount("norrorio", () => Ui.Run(() =>
+                {
+                    using (MainFrm main = new MainFrm("admin"))
+                    {
+                        Pickup_listFrm list = PickupList(main, code);
+                        When<PickawokesetFrm>(f =>
+                        {
+                            Ui.Get<KryptonTextBox>(f, "txtcontent").Text = "提货$托运单号$:$货物名称$$货物数量$件,$到货网点$,$提货时间$";
+                            Ui.Call(f, "btn_save_Click");
+                            f.Close();
+                        });
+                        Ui.Call(list, "tm_set_Click");
+                        When<PickupFrm>(f =>
+                        {
+                            Ui.Get<CheckBox>(f, "cbsms").Checked = true;
+                            Ui.Get<KryptonTextBox>(f, "txtshcard").Text = "440100199001011234";
+                            Ui.Get<KryptonTextBox>(f, "txtpickxfmoney").Text = "40";
+                            Ui.Call(f, "btn_save_Click");
+                        });
+                        Ui.Call(list, "tm_pick_Click");
+                        Assert.Equal(new[] { "操作成功!", "操作成功!" }, Ui.Messages.ToArray());
+                        DisposeDialogs();
+                    }
+                })));
+                string text = "提货" + code + ":配件2.00件,广州总部," + today;
+                Assert.Contains(Sent(), l => l.EndsWith("\t13800000002\t" + text));
+                DataTable sms = con.getDT("select sms_mobile,sms_state,sms_sort from p_sms where sms_content=?", text);
+                Assert.Equal(new object[] { "13800000002", "发送成功", "pickawoke" }, sms.Rows[0].ItemArray);
+            }
+            finally
+            {
+                Remove();
+            }
+        }
+
+        [Fact]
+        public void PickupRefusesAnEmptyIdCardASplitThatMissesTheTotalAndSettledFees()
+        {
+            Session.LogIn();
+            string code = NewWaybill("0", Mobile());
+            bool settledSave = true;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (MainFrm main = new MainFrm("admin"))
+                    {
+                        Pickup_listFrm list = PickupList(main, code);
+                        When<PickupFrm>(f =>
+                        {
+                            Ui.Call(f, "btn_save_Click");
+                            Ui.Get<KryptonTextBox>(f, "txtshcard").Text = "440100199001011234";
+                            Ui.Get<KryptonTextBox>(f, "txtpickxfmoney").Text = "10";
+                            Ui.Call(f, "btn_save_Click");
+                            f.Close();
+                        });
+                        Ui.Call(list, "tm_pick_Click");
+                        Assert.Equal(new[] { "证件号不能为空!", "支付总金额不相等!" }, Ui.Messages.ToArray());
+
+                        // Once the 提付 is settled, the pickup can no longer be saved.
+                        con.getExec("update p_finance set finance_state='2' where finance_code=? and finance_sort='orderpick'", code);
+                        When<PickupFrm>(f =>
+                        {
+                            settledSave = Ui.Get<Control>(f, "btn_save").Enabled;
+                            f.Close();
+                        });
+                        Ui.Call(list, "tm_pick_Click");
+                        DisposeDialogs();
+                    }
+                });
+                Assert.False(settledSave);
+                Assert.Equal("1", Value("select chitty_pickstate from p_chitty where chitty_code=?", code));
+                Assert.Equal("0", Value("select count(*) from p_finance where finance_code=? and finance_sort in ('pickxf','pickqf')", code));
             }
             finally
             {
