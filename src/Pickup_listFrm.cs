@@ -268,7 +268,7 @@ namespace NORRORIO
 
         private void tm_l_Click(object sender, EventArgs e)
         {
-            CosetFrm ff = new CosetFrm("dstock");
+            CosetFrm ff = new CosetFrm("pickup");
             DialogResult result = ff.ShowDialog();
             if (result == DialogResult.OK)
             {

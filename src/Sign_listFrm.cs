@@ -65,7 +65,7 @@ namespace NORRORIO
             if (skey != "" && skey != "输入单号/货号/收货人/电话/备注查询")
             {
                 string safekey = skey.Replace("'", "''");
-                sql3 = " and (a.chitty_code like '%" + safekey + "%' or a.chitty_corporder like '%" + safekey + "%'  or a.s_tel2 like '%" + safekey + "%' or a.chitty_mobile2 like '%" + safekey + "%' or a.chitty_remark like '%" + safekey + "%' or (select corp_name from p_corp where corp_id=a.chitty_corp2) like '%" + safekey + "%' or (select top 1 item_name = dbo.f_str(a.chitty_code)) like '%" + safekey + "%')";
+                sql3 = " and (a.chitty_code like '%" + safekey + "%' or a.chitty_corporder like '%" + safekey + "%'  or a.chitty_tel2 like '%" + safekey + "%' or a.chitty_mobile2 like '%" + safekey + "%' or a.chitty_remark like '%" + safekey + "%' or (select corp_name from p_corp where corp_id=a.chitty_corp2) like '%" + safekey + "%' or (select top 1 item_name = dbo.f_str(a.chitty_code)) like '%" + safekey + "%')";
             }
             else
             {
@@ -412,7 +412,7 @@ namespace NORRORIO
 
         private void lb_l_LinkClicked(object sender, EventArgs e)
         {
-            CosetFrm ff = new CosetFrm("dstock");
+            CosetFrm ff = new CosetFrm("sign");
             DialogResult Result = ff.ShowDialog();
             if (Result == DialogResult.OK)
             {

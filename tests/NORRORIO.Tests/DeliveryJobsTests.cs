@@ -152,7 +152,7 @@ namespace NORRORIO.Tests
             }
         }
 
-        /// <summary>Runs the action with the SMS template given in place of p_smsmb's row, then puts the row back.</summary>
+        /// <summary>Runs the action, which may change the SMS template p_smsmb id, then puts the row back.</summary>
         private void WithTemplate(int id, Action action)
         {
             string before = Value("select smsmb_content from p_smsmb where smsmb_id=?", id);
@@ -397,6 +397,191 @@ namespace NORRORIO.Tests
             {
                 Remove();
             }
+        }
+        /// <summary>Picks the seed's car 粤A12345 and driver 张师傅 as their pickers offer them on typing.</summary>
+        private static void CarAndDriver(DeliverFrm f, string car)
+        {
+            f.txtcarcode.Text = car;
+            if (f.boxcar.Items.Count > 1)
+            {
+                f.boxcar.SelectedIndex = 0;
+            }
+            f.txtdriver.Text = "张师傅";
+            f.boxdriver.SelectedIndex = 0;
+        }
+
+        [Fact]
+        public void DeliveryAddedFromTheListLoadsTheChosenWaybill()
+        {
+            Session.LogIn();
+            string code = NewWaybill("2", Mobile());
+            string load = null;
+            bool listed = false, pickupOffered = true;
+            string pickup = NewWaybill("0", Mobile());
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (MainFrm main = new MainFrm("admin"))
+                    {
+                        Deliver_listFrm list = Embedded<Deliver_listFrm>(main, "sm_deliverlist_Click");
+                        When<DeliverFrm>(f =>
+                        {
+                            load = Ui.Get<KryptonTextBox>(f, "txtcode").Text;
+                            CarAndDriver(f, "粤A12345");
+                            // 选择运单 offers the arrived waybills for home delivery; one is moved over and taken.
+                            Ui.Call(f, "btn_selectitem_Click");
+                            SelectOrderFrm picker = Application.OpenForms.OfType<SelectOrderFrm>().Single();
+                            DataGridView offered = Ui.Get<DataGridView>(picker, "dv_grid");
+                            pickupOffered = Row(offered, "chitty_code", pickup) != null;
+                            offered.CurrentCell = Row(offered, "chitty_code", code).Cells["chitty_code"];
+                            Ui.Call(picker, "dv_grid_CellDoubleClick", null, null);
+                            Ui.Call(picker, "btn_ok_Click");
+                            Ui.Get<KryptonTextBox>(f, "txtmoney").Text = "100";
+                            Ui.Get<KryptonTextBox>(f, "txtxfmoney").Text = "60";
+                            Ui.Get<KryptonTextBox>(f, "txtqfmoney").Text = "40";
+                            Ui.Call(f, "btn_save_Click");
+                        });
+                        Ui.Call(list, "lb_add_Clicked");
+                        Assert.Equal(new[] { "操作成功!" }, Ui.Messages.ToArray());
+                        listed = Row(Ui.Get<DataGridView>(list, "dv_grid"), "d_code", load) != null;
+                        DisposeDialogs();
+                    }
+                });
+                Assert.True(listed);
+                Assert.False(pickupOffered);
+                DataTable d = con.getDT("select d_time,d_carcode,d_driver,d_mobile,d_money,d_xfmoney,d_qfmoney,d_network,d_oper from p_deliver where d_code=?", load);
+                Assert.Equal(new object[] { today, "粤A12345", "1", "13800000001", "100", "60", "40", "1", "管理员" }, d.Rows[0].ItemArray);
+                Assert.Equal(code, Value("select item_chitty from p_deliveritem where item_code=?", load));
+                string[] finance = con.getDT("select finance_sort,finance_money,finance_carcode,finance_driver,finance_anction from p_finance where finance_code=? order by finance_sort", load)
+                    .Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)).ToArray();
+                Assert.Equal(new[] { "deliverqf/40/粤A12345/1/2", "deliverxf/60/粤A12345/1/2" }, finance);
+                DataTable w = con.getDT("select chitty_deliverstate,chitty_delivercode,chitty_delivertime from p_chitty where chitty_code=?", code);
+                Assert.Equal(new object[] { "2", load, today }, w.Rows[0].ItemArray);
+                Assert.Equal("正在派送中", Value("select ot_content from p_ordertrance where ot_chitty=? and ot_sort='deliver'", code));
+            }
+            finally
+            {
+                Remove(load ?? "");
+            }
+        }
+
+        [Fact]
+        public void DeliveryRefusesAnUnknownCarAndAnEmptyLoad()
+        {
+            Session.LogIn();
+            string load = null;
+            Ui.Run(() =>
+            {
+                using (MainFrm main = new MainFrm("admin"))
+                {
+                    Deliver_listFrm list = Embedded<Deliver_listFrm>(main, "sm_deliverlist_Click");
+                    When<DeliverFrm>(f =>
+                    {
+                        load = Ui.Get<KryptonTextBox>(f, "txtcode").Text;
+                        CarAndDriver(f, "粤Z" + DateTime.Now.Ticks);
+                        Ui.Call(f, "btn_save_Click");
+                        CarAndDriver(f, "粤A12345");
+                        Ui.Call(f, "btn_save_Click");
+                        f.Close();
+                    });
+                    Ui.Call(list, "lb_add_Clicked");
+                    Assert.Equal(new[] { "没有找到此车牌号！", "请选择运单!" }, Ui.Messages.ToArray());
+                    DisposeDialogs();
+                }
+            });
+            Assert.Equal("0", Value("select count(*) from p_deliver where d_code=?", load));
+        }
+
+        [Fact]
+        public void SignOffFoundBySearchRecordsTheReceiverAndAnException()
+        {
+            Session.LogIn();
+            string code = NewWaybill("2", Mobile());
+            con.getExec("update p_chitty set chitty_deliverstate='2',chitty_delivertime=? where chitty_code=?", today, code);
+            string opened = null;
+            bool signedListed = false;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (MainFrm main = new MainFrm("admin"))
+                    {
+                        Sign_listFrm list = Embedded<Sign_listFrm>(main, "sm_signlist_Click");
+                        DataGridView grid = Ui.Get<DataGridView>(list, "dv_grid");
+                        Ui.Get<TextBox>(list, "txtkey").Text = code;
+                        Ui.Call(list, "btn_search_Click");
+                        Select(grid, "chitty_code", code);
+                        // A double-click shows the waybill.
+                        When<OrderFrm>(f =>
+                        {
+                            opened = Ui.Get<KryptonTextBox>(f, "txtcode").Text;
+                            f.Close();
+                        });
+                        Ui.Call(list, "dv_grid_CellDoubleClick", null, null);
+                        When<SignFrm>(f =>
+                        {
+                            Ui.Get<CheckBox>(f, "cbsms").Checked = false;
+                            Ui.Get<KryptonTextBox>(f, "txtshcard").Text = "440100199001015678";
+                            Ui.Get<KryptonComboBox>(f, "ddlycstate").SelectedValue = "2";
+                            Ui.Get<KryptonTextBox>(f, "txtremark").Text = "外箱破损";
+                            Ui.Get<KryptonTextBox>(f, "txtpickxfmoney").Text = "40";
+                            Ui.Call(f, "txtpickxfmoney_Leave");
+                            Ui.Call(f, "btn_save_Click");
+                        });
+                        Ui.Call(list, "tm_sign_Click");
+                        Assert.Equal(new[] { "操作成功!" }, Ui.Messages.ToArray());
+                        Ui.Get<RadioButton>(list, "rbyes").Checked = true;
+                        signedListed = Row(grid, "chitty_code", code) != null;
+                        DisposeDialogs();
+                    }
+                });
+                Assert.Equal(code, opened);
+                Assert.True(signedListed);
+                DataTable w = con.getDT("select chitty_pickstate,chitty_shman,chitty_shcard,chitty_ycstate,chitty_pickremark,chitty_picktime,chitty_pickxfmoney,chitty_pickqfmoney from p_chitty where chitty_code=?", code);
+                Assert.Equal(new object[] { "2", "王女士", "440100199001015678", "2", "外箱破损", today, "40", "0.00" }, w.Rows[0].ItemArray);
+                string[] finance = con.getDT("select finance_sort,finance_money from p_finance where finance_code=? order by finance_sort", code)
+                    .Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)).ToArray();
+                Assert.Equal(new[] { "orderpick/40.00", "pickqf/0.00", "pickxf/40" }, finance);
+                Assert.Equal("王女士已签收", Value("select ot_content from p_ordertrance where ot_chitty=? and ot_sort='sign'", code));
+            }
+            finally
+            {
+                Remove();
+            }
+        }
+
+        [Fact]
+        public void ColumnSettingsOfThePickupAndSignListsShowTheirOwnColumns()
+        {
+            Session.LogIn();
+            string[] pickup = null, sign = null;
+            Ui.Run(() =>
+            {
+                using (MainFrm main = new MainFrm("admin"))
+                {
+                    When<CosetFrm>(f =>
+                    {
+                        pickup = Names(f);
+                        f.Close();
+                    });
+                    Ui.Call(Embedded<Pickup_listFrm>(main, "sm_picklist_Click"), "tm_l_Click");
+                    When<CosetFrm>(f =>
+                    {
+                        sign = Names(f);
+                        f.Close();
+                    });
+                    Ui.Call(Embedded<Sign_listFrm>(main, "sm_signlist_Click"), "lb_l_LinkClicked");
+                    DisposeDialogs();
+                }
+            });
+            Assert.Contains("chitty_pickman", pickup);
+            Assert.Contains("chitty_signtime", sign);
+        }
+
+        private static string[] Names(CosetFrm f)
+        {
+            return ((DataTable)Ui.Get<DataGridView>(f, "dv_grid").DataSource).Rows.Cast<DataRow>().Select(r => r["co_dataname"].ToString()).ToArray();
         }
     }
 }
