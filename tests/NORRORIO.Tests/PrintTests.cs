@@ -49,14 +49,12 @@ namespace NORRORIO.Tests
         /// <summary>While the Run lasts, Mono's save dialog (its form type is internal) gets the file name and is saved.</summary>
         private static void SaveAs(string file)
         {
-            Type form = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
-            Action<Form> save = f =>
+            Ui.OnDialog(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), f =>
             {
                 FileDialog dialog = Ui.Get<FileDialog>(f, "owner");
                 Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
                 Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
-            };
-            typeof(Ui).GetMethod("OnDialog").MakeGenericMethod(form).Invoke(null, new object[] { save });
+            });
         }
 
         [Fact]
