@@ -212,6 +212,7 @@ namespace NORRORIO
             this.sm_sign.Name = "sm_sign";
             this.sm_sign.Size = new System.Drawing.Size(152, 22);
             this.sm_sign.Text = "确认验收(Y)";
+            this.sm_sign.Click += new System.EventHandler(this.tm_sign_Click);
             // 
             // cm_coset
             // 

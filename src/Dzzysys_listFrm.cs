@@ -57,7 +57,7 @@ namespace NORRORIO
              
             if (skey != "" && skey != "输入单号/货号/收货人/电话/备注查询")
             {
-                sql3 = " and (a.chitty_code like '%" + skeyValue + "%' or a.chitty_corporder like '%" + skeyValue + "%'  or a.s_tel like '%" + skeyValue + "%' or a.s_mobile like '%" + skeyValue + "%' or (select top 1 item_name = dbo.f_str(a.chitty_code))  like '%" + skeyValue + "%' or a.s_remark like '%" + skeyValue + "%' or (select corp_name from p_corp where corp_id=a.chitty_corp2) like '%" + skeyValue + "%')";
+                sql3 = " and (a.chitty_code like '%" + skeyValue + "%' or a.chitty_corporder like '%" + skeyValue + "%'  or a.chitty_tel2 like '%" + skeyValue + "%' or a.chitty_mobile2 like '%" + skeyValue + "%' or (select top 1 item_name = dbo.f_str(a.chitty_code))  like '%" + skeyValue + "%' or a.chitty_remark like '%" + skeyValue + "%' or (select corp_name from p_corp where corp_id=a.chitty_corp2) like '%" + skeyValue + "%')";
             }
             else
             {
