@@ -289,8 +289,8 @@ namespace NORRORIO
                     dv_grid.Rows[j].Cells["pro_buck"].Value = dt.Rows[j]["pro_buck"];
                     dv_grid.Rows[j].Cells["pro_weight"].Value = dt.Rows[j]["pro_weight"];
                     dv_grid.Rows[j].Cells["jh_name"].Value = dt.Rows[j]["jh_name"];
-                    dv_grid.Rows[j].Cells["dhfh_name"].Value = dt.Rows[j]["jh_name"];
-                    dv_grid.Rows[j].Cells["jh_name"].Value = dt.Rows[j]["dhfh_name"];
+                    dv_grid.Rows[j].Cells["dhfh_name"].Value = dt.Rows[j]["dhfh_name"];
+                    dv_grid.Rows[j].Cells["jh_name"].Value = dt.Rows[j]["jh_name"];
                     dv_grid.Rows[j].Cells["kp_name"].Value = dt.Rows[j]["kp_name"];
                     dv_grid.Rows[j].Cells["shsm_name"].Value = dt.Rows[j]["shsm_name"];
                     dv_grid.Rows[j].Cells["qhd_name"].Value = dt.Rows[j]["qhd_name"];
@@ -713,8 +713,8 @@ namespace NORRORIO
                     dv_grid.Rows[r - 1].Cells["pro_buck"].Value = dt1.Rows[j]["pro_buck"];
                     dv_grid.Rows[r - 1].Cells["pro_weight"].Value = dt1.Rows[j]["pro_weight"];
                     dv_grid.Rows[r - 1].Cells["jh_name"].Value = dt1.Rows[j]["jh_name"];
-                    dv_grid.Rows[r - 1].Cells["dhfh_name"].Value = dt1.Rows[j]["jh_name"];
-                    dv_grid.Rows[r - 1].Cells["jh_name"].Value = dt1.Rows[j]["dhfh_name"];
+                    dv_grid.Rows[r - 1].Cells["dhfh_name"].Value = dt1.Rows[j]["dhfh_name"];
+                    dv_grid.Rows[r - 1].Cells["jh_name"].Value = dt1.Rows[j]["jh_name"];
                     dv_grid.Rows[r - 1].Cells["kp_name"].Value = dt1.Rows[j]["kp_name"];
                     dv_grid.Rows[r - 1].Cells["shsm_name"].Value = dt1.Rows[j]["shsm_name"];
                     dv_grid.Rows[r - 1].Cells["qhd_name"].Value = dt1.Rows[j]["qhd_name"];

@@ -487,7 +487,7 @@ namespace NORRORIO
             sql = "select * from p_column where co_sort='dzzys' order by co_xh asc";
             System.Data.DataTable dt = con.getDT(sql);
 
-            for (int i = dv_grid.Columns.Count; i > 2; i--)
+            for (int i = dv_grid.Columns.Count; i > 1; i--)
             {
                 dv_grid.Columns.Remove(dv_grid.Columns[dv_grid.Columns.Count - 1]);
             }
