@@ -693,6 +693,7 @@ from p_network a left join p_finance b on a.network_id=b.finance_tonetwork where
             this.finance_billremark,
             this.finance_state,
             this.finance_anction});
+            this.dv_grid.ContextMenuStrip = this.contextMenuStrip1;
             this.dv_grid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dv_grid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Sheet;
             this.dv_grid.GridStyles.StyleBackground = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.GridBackgroundList;

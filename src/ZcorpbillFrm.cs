@@ -208,6 +208,7 @@ namespace NORRORIO
             this.sm_bill.Name = "sm_bill";
             this.sm_bill.Size = new Size(139, 22);
             this.sm_bill.Text = "确认结账(B)";
+            this.sm_bill.Click += new EventHandler(this.lb_bill_Click);
             // 
             // kryptonPanel2
             // 

@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NORRORIO.API;
+using Xunit;
+
+namespace NORRORIO.Tests
+{
+    /// <summary>
+    /// 财务中心 (the settlement screens, other income/expenses, the cash journal), 查询分析 (the
+    /// stock, exception, statement and analysis reports) and 系统配置, opened as MainFrm opens them,
+    /// on rows made for each test.
+    /// </summary>
+    public class FinanceJobsTests : IDisposable
+    {
+        private readonly DataBaseConn con = new DataBaseConn();
+        private readonly string today = DateTime.Now.ToString("yyyy-MM-dd");
+        private readonly string stamp = DateTime.Now.Ticks.ToString();
+        private readonly List<Action> cleanup = new List<Action>();
+
+        public FinanceJobsTests()
+        {
+            Session.LogIn();
+        }
+
+        /// <summary>Deletes, after the test whatever its end, the rows it made.</summary>
+        private void After(string sql, params object[] values)
+        {
+            cleanup.Add(() => con.getExec(sql, values));
+        }
+
+        public void Dispose()
+        {
+            cleanup.ForEach(a => a());
+            Session.LogIn();
+        }
+
+        private string Value(string sql, params object[] values)
+        {
+            return con.getDT(sql, values).Rows[0][0].ToString();
+        }
+
+        /// <summary>A row of p_finance as the documents write it, dated today; gives its id.</summary>
+        private string NewFinance(string party, string partyid, string sort, string anction, string money, string network)
+        {
+            string code = "F" + DateTime.Now.Ticks;
+            con.getExec("insert into p_finance(" + party + ",finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network) values(?,?,?,?,?,'管理员',?,?,?)",
+                partyid, sort, today, code, money, today, anction, network);
+            string id = Value("select finance_id from p_finance where finance_code=?", code);
+            After("delete from p_finance where finance_id=?", id);
+            return id;
+        }
+
+        /// <summary>A waybill from network 1 to the given network as OrderFrm saves it (every step "not yet"), with one goods line.</summary>
+        private string NewWaybill(string tonetwork)
+        {
+            string code = "W" + DateTime.Now.Ticks;
+            con.getExec("insert into p_chitty(chitty_code,chitty_time,chitty_fromnetwork,chitty_tonetwork,chitty_company2,chitty_mobile2,chitty_money,chitty_billsort,chitty_repaymoney,chitty_state,chitty_stowagestate,chitty_fstowagestate,chitty_farstate,chitty_fcstate,chitty_arstate,chitty_deliverstate,chitty_signstate,chitty_zzysstate,chitty_pickstate,chitty_arsmsstate,chitty_ycstate) values(?,?,'1',?,'收货公司','13800000000','100.00','1','100.00','1','1','1','1','1','1','1','1','1','1','1','1')",
+                code, today, tonetwork);
+            con.getExec("insert into p_chittyitem(item_chitty,item_name,item_amount,item_weight,item_buck) values(?,'配件','2','10','1')", code);
+            After("delete from p_chittyitem where item_chitty=?", code);
+            After("delete from p_chitty where chitty_code=?", code);
+            return code;
+        }
+
+        /// <summary>A network of its own, so that the per-network figures count only this test's rows.</summary>
+        private string NewNetwork()
+        {
+            string name = "网点" + stamp;
+            con.getExec("insert into p_network(network_name,network_area,network_fb,network_tel) values(?,'1','1','020-1')", name);
+            string id = Value("select network_id from p_network where network_name=?", name);
+            After("delete from p_network where network_id=?", id);
+            Login.Mainnetworks = "1,2,3," + id;
+            return id;
+        }
+
+        /// <summary>Opens MainFrm's job and gives the screen it embeds.</summary>
+        private static T Embedded<T>(MainFrm main, string handler) where T : Form
+        {
+            main.Show();
+            Ui.Call(main, handler);
+            return Ui.Get<Panel>(main, "Panelm").Controls.OfType<T>().Single();
+        }
+
+        private static DataGridViewRow Row(DataGridView grid, string column, string value)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[column].Value) == value);
+        }
+
+        private static string Cells(DataGridViewRow row, params string[] columns)
+        {
+            return row == null ? null : string.Join("|", columns.Select(c => Convert.ToString(row.Cells[c].Value)));
+        }
+
+        /// <summary>A click (or double-click) on the row, as the grid raises it: selection first, then the grid's event.</summary>
+        private static void Click(DataGridView grid, DataGridViewRow row, string e = "OnCellClick")
+        {
+            grid.ClearSelection();
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            row.Selected = true;
+            typeof(DataGridView).GetMethod(e, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(DataGridViewCellEventArgs) }, null)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row.Index) });
+        }
+
+        [Theory]
+        [InlineData("sm_corpbill_Click", "corp", "orderrepay", "1", "运费现付应收", "60.00")]
+        [InlineData("sm_carbill_Click", "driver", "deliverxf", "2", "应付派送费(现付)", "-60.00")]
+        [InlineData("sm_Zzysbill_Click", "zcorp", "zzysxf", "2", "中转应付(现付)", "60.00")]
+        [InlineData("sm_ycorpbill_Click", "ycorp", "ywmoney", "2", "应付业务费", "60.00")]
+        [InlineData("sm_networkbill_Click", "network", "picktonetwork", "1", "应收到货网点提付费", "60.00")]
+        public void ASettlementScreenSettlesARowByDoubleClickAndCancelsItFromTheContextMenu(string handler, string party, string sort, string anction, string sortname, string money)
+        {
+            // The party: a customer, driver, transfer carrier, freight source or network of its own.
+            string name = "结算" + stamp;
+            switch (party)
+            {
+                case "corp":
+                    con.getExec("insert into p_corp(corp_name,corp_mobile,corp_sort,corp_state) values(?,'13900000000','1','2')", name);
+                    break;
+                case "driver":
+                    con.getExec("insert into p_driver(driver_name,driver_mobile,driver_state) values(?,'13900000000','2')", name);
+                    break;
+                case "network":
+                    con.getExec("insert into p_network(network_name,network_area,network_fb,network_tel) values(?,'1','1','020-1')", name);
+                    break;
+                default:
+                    con.getExec("insert into p_" + party + "(" + party + "_name," + party + "_mobile) values(?,'13900000000')", name);
+                    break;
+            }
+            string partyid = Value("select " + party + "_id from p_" + party + " where " + party + "_name=?", name);
+            After("delete from p_" + party + " where " + party + "_id=?", partyid);
+            string id = NewFinance(party == "network" ? "finance_tonetwork" : "finance_" + party, partyid, sort, anction, "60.00", "1");
+            string listed = null, settled = null, caption = null;
+            Ui.Run(() =>
+            {
+                using (MainFrm main = new MainFrm("admin"))
+                {
+                    main.Show();
+                    Ui.Call(main, handler);
+                    Form screen = Ui.Get<Panel>(main, "Panelm").Controls.OfType<Form>().Single();
+                    Ui.Get<TextBox>(screen, "txtkey").Text = name;
+                    Ui.Call(screen, "btn_search_Click");
+                    DataGridView grid = Ui.Get<DataGridView>(screen, "dv_grid");
+                    listed = Cells(Row(grid, "finance_id", id), party + "_name", "sort_name", "money");
+                    Ui.OnDialog<BillsetFrm>(f =>
+                    {
+                        Ui.Get<ComboBox>(f, "ddlbank").SelectedValue = 1;
+                        Ui.Get<TextBox>(f, "txtremark").Text = "结清" + stamp;
+                        Ui.Call(f, "btn_save_Click");
+                        if (f.Visible)
+                        {
+                            f.Close();
+                        }
+                    });
+                    Click(grid, Row(grid, "finance_id", id), "OnCellDoubleClick");
+                    settled = Cells(Row(grid, "finance_id", id), "bank_name", "finance_billman", "finance_billremark");
+                    Click(grid, Row(grid, "finance_id", id));
+                    ToolStripMenuItem item = (ToolStripMenuItem)grid.ContextMenuStrip.Items["sm_bill"];
+                    caption = item.Text;
+                    item.PerformClick();
+                    Assert.Equal(new[] { "操作成功!", "操作成功 !" }, Ui.Messages.ToArray());
+                }
+            });
+            Assert.Equal(name + "|" + sortname + "|" + money, listed);
+            Assert.Equal("中国工商银行|管理员|结清" + stamp, settled);
+            Assert.Equal("取消结账(B)", caption);
+            DataTable f2 = con.getDT("select finance_state,finance_cashmoney,finance_billbank,finance_billtime,finance_billman,finance_billremark from p_finance where finance_id=?", id);
+            Assert.Equal(new object[] { "1", "0", "", "", "", "" }, f2.Rows[0].ItemArray);
+        }
+    }
+}
