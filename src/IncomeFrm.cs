@@ -171,7 +171,7 @@ namespace NORRORIO
                 strsql = "DECLARE @income_id VARCHAR(50);insert into p_income(income_name,income_sort,income_money,income_time,income_remark,income_oper,income_man,income_bank) "
                          + " values('" + SqlText(this.txtname.Text.Trim()) + "','" + this.ddlsort.SelectedValue.ToString() + "','" + SqlText(this.money) + "','" + txttime.Value.ToString("yyyy-MM-dd") + "','" + SqlText(this.txtremark.Text)
                          + "','" + SqlText(Login.MainUname) + "','" + SqlText(manid) + "','" + SqlText(bankid) + "');set @income_id= @@IDENTITY;insert into p_finance(finance_income,finance_sort,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network) "
-                         + " values(@income_id,'income','" + txttime.Value.ToString("yyyy-MM-dd") + "','" + SqlText(this.money) + "','" + SqlText(Login.MainUname) + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + sort + "','" + SqlText(Login.Mainnetwork) + "')";
+                         + " values(@income_id,'income','" + txttime.Value.ToString("yyyy-MM-dd") + "','" + SqlText(this.money) + "','" + SqlText(Login.MainUname) + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + this.ddlsort.SelectedValue.ToString() + "','" + SqlText(Login.Mainnetwork) + "')";
 
             }
             else

@@ -162,6 +162,7 @@ namespace NORRORIO
                         strsql = string.Format("delete from p_payitem where income_id=" + id + "");
                         string SQL3 = string.Format("delete from p_income where income_id=" + id + "");
                         con.getExecS(strsql, SQL3, "", "", "", "", "", "", "", "", "", "");
+                        con.getExec("delete from p_finance where finance_income=? and finance_sort='income'", id);
                         MessageBox.Show("删除成功!");
                         BindData();
                     }

@@ -77,10 +77,45 @@ namespace NORRORIO.Tests
             return id;
         }
 
+        /// <summary>
+        /// Runs the body with MainFrm shown; the dialogs the program opened meanwhile are disposed
+        /// while it lives, not by Mono's finalizer at the end of the run, which fails on them.
+        /// </summary>
+        private void WithMain(Action<MainFrm> body)
+        {
+            Ui.Run(() =>
+            {
+                using (MainFrm main = new MainFrm("admin"))
+                {
+                    try
+                    {
+                        main.Show();
+                        body(main);
+                    }
+                    finally
+                    {
+                        dialogs.ForEach(d => d.Dispose());
+                        dialogs.Clear();
+                    }
+                }
+            });
+        }
+
+        private readonly List<Form> dialogs = new List<Form>();
+
+        /// <summary>While the Run lasts, a dialog of type T that opens gets the action.</summary>
+        private void When<T>(Action<T> action) where T : Form
+        {
+            Ui.OnDialog<T>(f =>
+            {
+                dialogs.Add(f);
+                action(f);
+            });
+        }
+
         /// <summary>Opens MainFrm's job and gives the screen it embeds.</summary>
         private static T Embedded<T>(MainFrm main, string handler) where T : Form
         {
-            main.Show();
             Ui.Call(main, handler);
             return Ui.Get<Panel>(main, "Panelm").Controls.OfType<T>().Single();
         }
@@ -134,41 +169,114 @@ namespace NORRORIO.Tests
             After("delete from p_" + party + " where " + party + "_id=?", partyid);
             string id = NewFinance(party == "network" ? "finance_tonetwork" : "finance_" + party, partyid, sort, anction, "60.00", "1");
             string listed = null, settled = null, caption = null;
-            Ui.Run(() =>
+            WithMain(main =>
             {
-                using (MainFrm main = new MainFrm("admin"))
+                Ui.Call(main, handler);
+                Form screen = Ui.Get<Panel>(main, "Panelm").Controls.OfType<Form>().Single();
+                Ui.Get<TextBox>(screen, "txtkey").Text = name;
+                Ui.Call(screen, "btn_search_Click");
+                DataGridView grid = Ui.Get<DataGridView>(screen, "dv_grid");
+                listed = Cells(Row(grid, "finance_id", id), party + "_name", "sort_name", "money");
+                When<BillsetFrm>(f =>
                 {
-                    main.Show();
-                    Ui.Call(main, handler);
-                    Form screen = Ui.Get<Panel>(main, "Panelm").Controls.OfType<Form>().Single();
-                    Ui.Get<TextBox>(screen, "txtkey").Text = name;
-                    Ui.Call(screen, "btn_search_Click");
-                    DataGridView grid = Ui.Get<DataGridView>(screen, "dv_grid");
-                    listed = Cells(Row(grid, "finance_id", id), party + "_name", "sort_name", "money");
-                    Ui.OnDialog<BillsetFrm>(f =>
+                    Ui.Get<ComboBox>(f, "ddlbank").SelectedValue = 1;
+                    Ui.Get<TextBox>(f, "txtremark").Text = "结清" + stamp;
+                    Ui.Call(f, "btn_save_Click");
+                    if (f.Visible)
                     {
-                        Ui.Get<ComboBox>(f, "ddlbank").SelectedValue = 1;
-                        Ui.Get<TextBox>(f, "txtremark").Text = "结清" + stamp;
-                        Ui.Call(f, "btn_save_Click");
-                        if (f.Visible)
-                        {
-                            f.Close();
-                        }
-                    });
-                    Click(grid, Row(grid, "finance_id", id), "OnCellDoubleClick");
-                    settled = Cells(Row(grid, "finance_id", id), "bank_name", "finance_billman", "finance_billremark");
-                    Click(grid, Row(grid, "finance_id", id));
-                    ToolStripMenuItem item = (ToolStripMenuItem)grid.ContextMenuStrip.Items["sm_bill"];
-                    caption = item.Text;
-                    item.PerformClick();
-                    Assert.Equal(new[] { "操作成功!", "操作成功 !" }, Ui.Messages.ToArray());
-                }
+                        f.Close();
+                    }
+                });
+                Click(grid, Row(grid, "finance_id", id), "OnCellDoubleClick");
+                settled = Cells(Row(grid, "finance_id", id), "bank_name", "finance_billman", "finance_billremark");
+                Click(grid, Row(grid, "finance_id", id));
+                ToolStripMenuItem item = (ToolStripMenuItem)grid.ContextMenuStrip.Items["sm_bill"];
+                caption = item.Text;
+                item.PerformClick();
+                Assert.Equal(new[] { "操作成功!", "操作成功 !" }, Ui.Messages.ToArray());
             });
             Assert.Equal(name + "|" + sortname + "|" + money, listed);
             Assert.Equal("中国工商银行|管理员|结清" + stamp, settled);
             Assert.Equal("取消结账(B)", caption);
             DataTable f2 = con.getDT("select finance_state,finance_cashmoney,finance_billbank,finance_billtime,finance_billman,finance_billremark from p_finance where finance_id=?", id);
             Assert.Equal(new object[] { "1", "0", "", "", "", "" }, f2.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void IncomeListAddsAnExpenseEditsItByDoubleClickAndDeletesItWithItsFinanceRow()
+        {
+            string name = "支出" + stamp;
+            After("delete from p_finance where finance_sort='income' and finance_income in (select income_id from p_income where income_name=?)", name);
+            After("delete from p_income where income_name=?", name);
+            string id = null, finance = null, edited = null, shown = null;
+            WithMain(main =>
+            {
+                Income_listFrm list = Embedded<Income_listFrm>(main, "sm_incomelist_Click");
+                When<IncomeFrm>(f =>
+                {
+                    Ui.Get<TextBox>(f, "txtname").Text = name;
+                    Ui.Get<ComboBox>(f, "ddlsort").SelectedValue = "2";
+                    Ui.Get<TextBox>(f, "txtmoney").Text = "80";
+                    Ui.Get<ComboBox>(f, "ddlman").SelectedValue = 1;
+                    Ui.Call(f, "btn_save_Click");
+                });
+                Ui.Call(list, "lb_add_Clicked");
+                id = Value("select income_id from p_income where income_name=?", name);
+                finance = string.Join("/", con.getDT("select finance_sort,finance_money,finance_anction,finance_state,finance_network from p_finance where finance_income=?", id).Rows[0].ItemArray);
+
+                Ui.Get<ComboBox>(list, "ddlsort").SelectedValue = "2";
+                Ui.Get<TextBox>(list, "txtkey").Text = name;
+                Ui.Call(list, "btn_search_Click");
+                DataGridView grid = Ui.Get<DataGridView>(list, "dv_grid");
+                shown = Cells(Row(grid, "income_id", id), "sort_name", "income_money", "man_name");
+                When<IncomeFrm>(f =>
+                {
+                    edited = Ui.Get<ComboBox>(f, "ddlsort").Text + "|" + Ui.Get<TextBox>(f, "txtmoney").Text;
+                    Ui.Get<TextBox>(f, "txtmoney").Text = "95";
+                    Ui.Call(f, "btn_save_Click");
+                });
+                Click(grid, Row(grid, "income_id", id), "OnCellDoubleClick");
+                Assert.Equal("95", Value("select finance_money from p_finance where finance_income=? and finance_sort='income'", id));
+
+                Click(grid, Row(grid, "income_id", id));
+                Ui.Call(list, "lb_del_Clicked");
+                Assert.Null(Row(grid, "income_id", id));
+            });
+            // An expense is a payable (finance_anction 2), unsettled, at the operator's network.
+            Assert.Equal("income/80/2/1/1", finance);
+            Assert.Equal("费用支出|80|管理员", shown);
+            Assert.Equal("费用支出|80", edited);
+            // Its p_finance row goes with it: none is left to count in 财务经营统计.
+            Assert.Equal("0", Value("select count(*) from p_income where income_id=?", id));
+            Assert.Equal("0", Value("select count(*) from p_finance where finance_income=? and finance_sort='income'", id));
+        }
+
+        [Fact]
+        public void IncomeListRefusesToDeleteASettledEntryAndCancelsItsSettlement()
+        {
+            string name = "收入" + stamp;
+            con.getExec("insert into p_income(income_name,income_sort,income_money,income_time,income_oper,income_man,income_bank) values(?,'1','250',?,'管理员','1','1')", name, today);
+            string id = Value("select income_id from p_income where income_name=?", name);
+            After("delete from p_income where income_id=?", id);
+            string finance = NewFinance("finance_income", id, "income", "1", "250", "1");
+            con.getExec("update p_finance set finance_state='2',finance_cashmoney='250',finance_billbank='1',finance_billtime=?,finance_billman='管理员' where finance_id=?", today, finance);
+            string caption = null;
+            WithMain(main =>
+            {
+                Income_listFrm list = Embedded<Income_listFrm>(main, "sm_incomelist_Click");
+                Ui.Get<TextBox>(list, "txtkey").Text = name;
+                Ui.Call(list, "btn_search_Click");
+                DataGridView grid = Ui.Get<DataGridView>(list, "dv_grid");
+                Click(grid, Row(grid, "income_id", id));
+                caption = Ui.Get<Control>(list, "lb_bill").Text;
+                Ui.Call(list, "lb_del_Clicked");
+                Ui.Call(list, "lb_bill_LinkClicked");
+                Assert.Equal(new[] { "确认要删除此数据吗？", "已发生结账操作，不能删除！", "操作成功 !" }, Ui.Messages.ToArray());
+            });
+            Assert.Equal("取消结账(B)", caption);
+            Assert.Equal("1", Value("select count(*) from p_income where income_id=?", id));
+            DataTable f2 = con.getDT("select finance_state,finance_cashmoney,finance_billbank,finance_billtime,finance_billman from p_finance where finance_id=?", finance);
+            Assert.Equal(new object[] { "1", "0", "", "", "" }, f2.Rows[0].ItemArray);
         }
     }
 }
