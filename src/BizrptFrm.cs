@@ -264,7 +264,7 @@ namespace NORRORIO
             bindingSource1.DataSource = dt;
             dv_jh.DataSource = dt;
              sql = "";
-            sql = "select * from p_column where co_sort=" + "'" + "jh" + "'" + " order by co_xh asc";
+            sql = "select * from p_column where co_sort=" + "'" + "ychitty" + "'" + " order by co_xh asc";
             DataTable dt1 = con.getDT(sql);
             for (int i = dv_jh.Columns.Count; i > 1; i--)
             {

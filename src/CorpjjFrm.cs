@@ -77,7 +77,7 @@ namespace NORRORIO
                 // O''Neil. % and _ in the keyword still act as LIKE wildcards.
                 string safeKey = skey.Replace("'", "''");
                 // The sender and receiver are matched by name through p_corp, not by id.
-                sql2 = " and (a.chitty_code like '%" + safeKey + "%'  or a.chitty_corporder like '%" + safeKey + "%' or a.pro_name like '%" + safeKey + "%' or a.chitty_remark like '%" + safeKey + "%' or (select corp_name from p_corp where corp_id=a.chitty_corp) like '%" + safeKey + "%'  or (select corp_name from p_corp where corp_id=a.chitty_corp2) like '%" + safeKey + "%')";
+                sql2 = " and (a.chitty_code like '%" + safeKey + "%'  or a.chitty_corporder like '%" + safeKey + "%' or dbo.f_str(a.chitty_code) like '%" + safeKey + "%' or a.chitty_remark like '%" + safeKey + "%' or (select corp_name from p_corp where corp_id=a.chitty_corp) like '%" + safeKey + "%'  or (select corp_name from p_corp where corp_id=a.chitty_corp2) like '%" + safeKey + "%')";
             }
             else
             {
@@ -103,6 +103,7 @@ namespace NORRORIO
 ",(select corp_name from p_corp where corp_id=a.chitty_corp)as corp_name" +
 ",(select corp_name from p_corp where corp_id=a.chitty_corp2)as corp_name2" +
 ",(select ycorp_name from p_ycorp where ycorp_id=a.chitty_ycorp)as ycorp_name" +
+",(select top 1 item_name = dbo.f_str(a.chitty_code)) as pro_name" +
 ",(select top 1 item_pack = dbo.f_packstr(a.chitty_code)) as pro_pack" +
 ",(case when (select  sum(convert(decimal(18,2),(COALESCE(item_amount,'0')))) from p_chittyitem  where item_chitty=a.chitty_code)>0  then (select  convert(varchar(50),sum(convert(decimal(18,2),(COALESCE(item_amount,'0'))))) from p_chittyitem  where item_chitty=a.chitty_code) else  '' end)as pro_amount" +
 ",(case when (select  sum(convert(decimal(18,2),(COALESCE(item_weight,'0')))) from p_chittyitem  where item_chitty=a.chitty_code)>0  then (select  convert(varchar(50),sum(convert(decimal(18,2),(COALESCE(item_weight,'0'))))) from p_chittyitem  where item_chitty=a.chitty_code) else  '' end)as pro_weight" +

@@ -54,12 +54,12 @@ namespace NORRORIO.Tests
             return id;
         }
 
-        /// <summary>A waybill from network 1 to the given network as OrderFrm saves it (every step "not yet"), with one goods line.</summary>
-        private string NewWaybill(string tonetwork)
+        /// <summary>A waybill as OrderFrm saves it (every step "not yet"), 100.00 现付, with one goods line.</summary>
+        private string NewWaybill(string fromnetwork, string tonetwork)
         {
             string code = "W" + DateTime.Now.Ticks;
-            con.getExec("insert into p_chitty(chitty_code,chitty_time,chitty_fromnetwork,chitty_tonetwork,chitty_company2,chitty_mobile2,chitty_money,chitty_billsort,chitty_repaymoney,chitty_state,chitty_stowagestate,chitty_fstowagestate,chitty_farstate,chitty_fcstate,chitty_arstate,chitty_deliverstate,chitty_signstate,chitty_zzysstate,chitty_pickstate,chitty_arsmsstate,chitty_ycstate) values(?,?,'1',?,'收货公司','13800000000','100.00','1','100.00','1','1','1','1','1','1','1','1','1','1','1','1')",
-                code, today, tonetwork);
+            con.getExec("insert into p_chitty(chitty_code,chitty_time,chitty_fromnetwork,chitty_tonetwork,chitty_company2,chitty_mobile2,chitty_money,chitty_billsort,chitty_repaymoney,chitty_state,chitty_stowagestate,chitty_fstowagestate,chitty_farstate,chitty_fcstate,chitty_arstate,chitty_deliverstate,chitty_signstate,chitty_zzysstate,chitty_pickstate,chitty_arsmsstate,chitty_ycstate) values(?,?,?,?,'收货公司','13800000000','100.00','1','100.00','1','1','1','1','1','1','1','1','1','1','1','1')",
+                code, today, fromnetwork, tonetwork);
             con.getExec("insert into p_chittyitem(item_chitty,item_name,item_amount,item_weight,item_buck) values(?,'配件','2','10','1')", code);
             After("delete from p_chittyitem where item_chitty=?", code);
             After("delete from p_chitty where chitty_code=?", code);
@@ -277,6 +277,121 @@ namespace NORRORIO.Tests
             Assert.Equal("1", Value("select count(*) from p_income where income_id=?", id));
             DataTable f2 = con.getDT("select finance_state,finance_cashmoney,finance_billbank,finance_billtime,finance_billman from p_finance where finance_id=?", finance);
             Assert.Equal(new object[] { "1", "0", "", "", "" }, f2.Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void CashJournalShowsTheSettledRowsSignedByDirection()
+        {
+            string income = NewFinance("finance_income", "0", "income", "1", "250", "1");
+            string oil = NewFinance("finance_oil", "0", "oil", "2", "80", "1");
+            string open = NewFinance("finance_income", "0", "income", "1", "30", "1");
+            con.getExec("update p_finance set finance_state='2',finance_cashmoney=finance_money,finance_billbank='1',finance_billtime=?,finance_billman='管理员' where finance_id in (?,?)", today, income, oil);
+            string[] shown = null;
+            WithMain(main =>
+            {
+                DataGridView grid = Ui.Get<DataGridView>(Embedded<DaybookcashFrm>(main, "sm_payitem_Click"), "dv_grid");
+                shown = new[] { income, oil, open }.Select(id => Cells(Row(grid, "payitem_id", id), "sort_name", "financemoney", "bank_name", "finance_billman")).ToArray();
+            });
+            Assert.Equal(new[] { "其他收入/费用支出|250|中国工商银行|管理员", "加油费|-80|中国工商银行|管理员", null }, shown);
+        }
+
+        [Fact]
+        public void FinanceStatisticsSumTheOpenReceivablesAndPayablesOfANetwork()
+        {
+            string network = NewNetwork();
+            string income = NewFinance("finance_income", "0", "income", "1", "250", network);
+            string repair = NewFinance("finance_repair", "0", "repair", "2", "80", network);
+            string settled = NewFinance("finance_income", "0", "income", "1", "999", network);
+            con.getExec("update p_finance set finance_state='2',finance_cashmoney=finance_money where finance_id=?", settled);
+            string sums = null;
+            string[] items = null;
+            WithMain(main =>
+            {
+                BillrptFrm rpt = Embedded<BillrptFrm>(main, "sm_billrpt_Click");
+                DataGridView grid = Ui.Get<DataGridView>(rpt, "dv_grid");
+                DataGridViewRow row = Row(grid, "network_id", network);
+                sums = Cells(row, "network_name", "ysmoney", "yfmoney", "xmoney");
+                Click(grid, row);
+                items = Ui.Get<DataGridView>(rpt, "dv_item").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => Cells(r, "payitem_id", "sort_name", "financemoney")).ToArray();
+            });
+            Assert.Equal("网点" + stamp + "|250.00|80.00|170.00", sums);
+            Assert.Equal(new[] { income + "|其他收入/费用支出|250", repair + "|车辆维修保养费|-80" }, items.OrderBy(i => i).ToArray());
+        }
+
+        /// <summary>The waybill's row of the report's grid: code, goods, pieces, total freight, payment.</summary>
+        private static string Listed(Form report, string code)
+        {
+            return Cells(Row(Ui.Get<DataGridView>(report, "dv_grid"), "chitty_code", code), "chitty_code", "pro_name", "pro_amount", "chitty_money", "billsort_name");
+        }
+
+        [Fact]
+        public void StockAndExceptionReportsListTheWaybillsWaitingAtTheirStep()
+        {
+            // Taken in at network 1 and not yet loaded; arrived at network 1; arrived at the
+            // distribution centre (network 3); signed off at network 1 with an exception.
+            string waiting = NewWaybill("1", "2");
+            string arrived = NewWaybill("2", "1");
+            con.getExec("update p_chitty set chitty_stowagestate='2',chitty_fcstate='2',chitty_arstate='2',chitty_artime=? where chitty_code=?", today, arrived);
+            string atcentre = NewWaybill("2", "1");
+            con.getExec("update p_chitty set chitty_fb='2',chitty_tofnetwork='3',chitty_fstowagestate='2',chitty_farstate='2',chitty_fartime=? where chitty_code=?", today, atcentre);
+            string exception = NewWaybill("2", "1");
+            con.getExec("update p_chitty set chitty_stowagestate='2',chitty_fcstate='2',chitty_arstate='2',chitty_artime=?,chitty_pickstate='2',chitty_picktime=?,chitty_ycstate='2' where chitty_code=?", today, today, exception);
+            List<string> shown = new List<string>();
+            WithMain(main =>
+            {
+                shown.Add(Listed(Embedded<FstockFrm>(main, "sm_fstock_Click"), waiting));
+                shown.Add(Listed(Embedded<DStock_listFrm>(main, "sm_dstock_Click"), arrived));
+                shown.Add(Listed(Embedded<Pickyc_listFrm>(main, "sm_pickyclist_Click"), exception));
+                // The centre's stock, seen from there (网点切换), through the navigation's key.
+                Login.Mainnetwork = "3";
+                Ui.Get<TextBox>(main, "txtformname").Text = "fdstock";
+                Ui.Call(main, "button1_Click");
+                shown.Add(Listed(Ui.Get<Panel>(main, "Panelm").Controls.OfType<FDStock_listFrm>().Single(), atcentre));
+            });
+            Assert.Equal(new[] { waiting, arrived, exception, atcentre }.Select(c => c + "|配件|2.00|100.00|现付").ToArray(), shown.ToArray());
+        }
+
+        [Fact]
+        public void CustomerStatementFindsALoadedWaybillByItsCode()
+        {
+            string code = NewWaybill("1", "2");
+            con.getExec("update p_chitty set chitty_stowagestate='2',chitty_stowagetime=? where chitty_code=?", today, code);
+            string[] shown = null;
+            WithMain(main =>
+            {
+                CorpjjFrm rpt = Embedded<CorpjjFrm>(main, "sm_corpjj_Click_1");
+                Ui.Get<TextBox>(rpt, "txtkey").Text = code;
+                Ui.Call(rpt, "btn_search_Click");
+                shown = Ui.Get<DataGridView>(rpt, "dv_grid").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => Listed(rpt, Convert.ToString(r.Cells["chitty_code"].Value))).ToArray();
+            });
+            Assert.Equal(new[] { code + "|配件|2.00|100.00|现付" }, shown);
+        }
+
+        [Fact]
+        public void BusinessAnalysisCountsANetworksStepsAndListsItsPickedUpReservations()
+        {
+            string network = NewNetwork();
+            string reservation = "Y" + stamp;
+            con.getExec("insert into p_ychitty(chitty_code,chitty_date,chitty_time,chitty_fromnetwork,chitty_toarea,chitty_company,chitty_mobile,pro_name,pro_amount,chitty_oper,chitty_opertime,chitty_state,chitty_jhcode,chitty_jhtime) values(?,?,'09:30',?,'1','发货公司','13900000000','配件','2','管理员',?,'2',?,?)",
+                reservation, today, network, today, "JH" + stamp, today);
+            After("delete from p_ychitty where chitty_code=?", reservation);
+            NewWaybill(network, "1");
+            string sums = null, picked = null;
+            WithMain(main =>
+            {
+                BizrptFrm rpt = Embedded<BizrptFrm>(main, "sm_bizrpt_Click");
+                DataGridView grid = Ui.Get<DataGridView>(rpt, "dv_grid");
+                DataGridViewRow row = Row(grid, "network_id", network);
+                sums = Cells(row, "network_name", "ychittysum", "jhsum", "chittysum", "stowagesum");
+                Click(grid, row);
+                TabControl tabs = Ui.Get<TabControl>(rpt, "mytab");
+                tabs.SelectedTab = Ui.Get<TabPage>(rpt, "tabjh");
+                picked = Cells(Row(Ui.Get<DataGridView>(rpt, "dv_jh"), "chitty_code", reservation), "chitty_code", "fromnetwork_name", "pro_name", "pro_amount", "chitty_jhcode");
+            });
+            Assert.Equal("网点" + stamp + "|1|1|1|0", sums);
+            Assert.Equal(reservation + "|网点" + stamp + "|配件|2|JH" + stamp, picked);
         }
     }
 }
