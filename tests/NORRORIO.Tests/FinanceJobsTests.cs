@@ -103,13 +103,26 @@ namespace NORRORIO.Tests
 
         private readonly List<Form> dialogs = new List<Form>();
 
-        /// <summary>While the Run lasts, a dialog of type T that opens gets the action.</summary>
+        /// <summary>
+        /// While the Run lasts, a dialog of type T that opens gets the action; it is closed after
+        /// it if still open (a save that refused), so that the Run ends and reports.
+        /// </summary>
         private void When<T>(Action<T> action) where T : Form
         {
             Ui.OnDialog<T>(f =>
             {
                 dialogs.Add(f);
-                action(f);
+                try
+                {
+                    action(f);
+                }
+                finally
+                {
+                    if (f.Visible)
+                    {
+                        f.Close();
+                    }
+                }
             });
         }
 
@@ -182,10 +195,6 @@ namespace NORRORIO.Tests
                     Ui.Get<ComboBox>(f, "ddlbank").SelectedValue = 1;
                     Ui.Get<TextBox>(f, "txtremark").Text = "结清" + stamp;
                     Ui.Call(f, "btn_save_Click");
-                    if (f.Visible)
-                    {
-                        f.Close();
-                    }
                 });
                 Click(grid, Row(grid, "finance_id", id), "OnCellDoubleClick");
                 settled = Cells(Row(grid, "finance_id", id), "bank_name", "finance_billman", "finance_billremark");
@@ -392,6 +401,44 @@ namespace NORRORIO.Tests
             });
             Assert.Equal("网点" + stamp + "|1|1|1|0", sums);
             Assert.Equal(reservation + "|网点" + stamp + "|配件|2|JH" + stamp, picked);
+        }
+
+        [Fact]
+        public void SystemSettingsSaveTheNumberingThatANewWaybillTakes()
+        {
+            string[] saved = { "sys_chittyqz", "sys_codeyear", "sys_codemonth", "sys_codeday", "sys_codeljfh", "sys_codelsws", "sys_sxf", "sys_smsuid" };
+            object[] before = saved.Select(c => (object)Value("select " + c + " from p_sysset where sys_id=1")).ToArray();
+            cleanup.Add(() => con.getExec("update p_sysset set " + string.Join(",", saved.Select(c => c + "=?")) + " where sys_id=1", before));
+            string prefix = "T" + (DateTime.Now.Ticks % 100000);
+            string shown = null, code = null;
+            WithMain(main =>
+            {
+                // Year off, month and day on: the three are check boxes, each saved on its own.
+                When<SyssetFrm>(f =>
+                {
+                    Ui.Get<TextBox>(f, "txtchittyqz").Text = prefix;
+                    Ui.Get<CheckBox>(f, "rbyear").Checked = false;
+                    Ui.Get<CheckBox>(f, "rbmonth").Checked = true;
+                    Ui.Get<CheckBox>(f, "rbday").Checked = true;
+                    Ui.Get<TextBox>(f, "txtljfh").Text = "-";
+                    Ui.Get<ComboBox>(f, "ddllsws").SelectedValue = "4";
+                    Ui.Call(f, "btn_save_Click");
+                });
+                Ui.Call(main, "sm_sys_Click");
+                When<SyssetFrm>(f =>
+                {
+                    shown = Ui.Get<TextBox>(f, "txtchittyqz").Text + "|" + Ui.Get<CheckBox>(f, "rbyear").Checked + "|" + Ui.Get<CheckBox>(f, "rbmonth").Checked + "|" + Ui.Get<CheckBox>(f, "rbday").Checked;
+                });
+                Ui.Call(main, "sm_sys_Click");
+                Order_listFrm list = Embedded<Order_listFrm>(main, "btn_orderlist_Click");
+                When<OrderFrm>(f =>
+                {
+                    code = Ui.Get<TextBox>(f, "txtcode").Text;
+                });
+                Ui.Call(list, "lb_add_Clicked");
+            });
+            Assert.Equal(prefix + "|False|True|True", shown);
+            Assert.Equal(prefix + DateTime.Now.ToString("MMdd") + "-0001", code);
         }
     }
 }
