@@ -311,6 +311,7 @@ namespace NORRORIO
 
             sqlstr = "update p_sysset set sys_pricesort='" + pricesortstr + "',sys_unit='" + unitstr + "',sys_fb='" + cbfbstr + "',sys_bqfs='" + cbbqfsstr + "',sys_sm='" + cbsmstr + "',sys_arsms='" + cbarsmsstr + "',sys_picksms='" + cbpicksmsstr + "',sys_signsms='" + cbsignsmsstr + "',sys_sxf='" + SqlText(txtsxfstr) + "',sys_ychittyqz='" + SqlText(txtychittyqz.Text.Trim()) + "',sys_jhqz='" + SqlText(txtjhqz.Text.Trim()) + "',sys_chittyqz='" + SqlText(txtchittyqz.Text.Trim()) + "',sys_stowageqz='" + SqlText(txtstowageqz.Text.Trim()) + "',sys_fstowageqz='"+ SqlText(txtfstowageqz.Text.Trim()) +"',sys_deliverqz='" + SqlText(txtdeliverqz.Text.Trim()) + "',sys_zzysqz='" + SqlText(txtzzysqz.Text.Trim()) + "',sys_codeyear='" + rbyearstr + "',sys_codemonth='" + rbmonthstr + "',sys_codeday='" + rbdaystr + "',sys_codeljfh='" + SqlText(txtljfh.Text.Trim()) + "',sys_codelsws='" + SqlText(lsws) + "',sys_smsuid='" + SqlText(txtsmsname.Text.Trim()) + "' where sys_id=1";
             con.getExec(sqlstr);
+            con.getExec("update p_sysset set sys_smspwd=? where sys_id=1", txtsmspwd.Text.Trim());
             MessageBox.Show("保存数据成功!");
             this.DialogResult = DialogResult.OK;
         }

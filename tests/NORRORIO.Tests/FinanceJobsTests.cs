@@ -404,9 +404,9 @@ namespace NORRORIO.Tests
         }
 
         [Fact]
-        public void SystemSettingsSaveTheNumberingThatANewWaybillTakes()
+        public void SystemSettingsSaveTheNumberingThatANewWaybillTakesAndTheSmsPassword()
         {
-            string[] saved = { "sys_chittyqz", "sys_codeyear", "sys_codemonth", "sys_codeday", "sys_codeljfh", "sys_codelsws", "sys_sxf", "sys_smsuid" };
+            string[] saved = { "sys_chittyqz", "sys_codeyear", "sys_codemonth", "sys_codeday", "sys_codeljfh", "sys_codelsws", "sys_sxf", "sys_smsuid", "sys_smspwd" };
             object[] before = saved.Select(c => (object)Value("select " + c + " from p_sysset where sys_id=1")).ToArray();
             cleanup.Add(() => con.getExec("update p_sysset set " + string.Join(",", saved.Select(c => c + "=?")) + " where sys_id=1", before));
             string prefix = "T" + (DateTime.Now.Ticks % 100000);
@@ -422,12 +422,13 @@ namespace NORRORIO.Tests
                     Ui.Get<CheckBox>(f, "rbday").Checked = true;
                     Ui.Get<TextBox>(f, "txtljfh").Text = "-";
                     Ui.Get<ComboBox>(f, "ddllsws").SelectedValue = "4";
+                    Ui.Get<TextBox>(f, "txtsmspwd").Text = "pw" + prefix;
                     Ui.Call(f, "btn_save_Click");
                 });
                 Ui.Call(main, "sm_sys_Click");
                 When<SyssetFrm>(f =>
                 {
-                    shown = Ui.Get<TextBox>(f, "txtchittyqz").Text + "|" + Ui.Get<CheckBox>(f, "rbyear").Checked + "|" + Ui.Get<CheckBox>(f, "rbmonth").Checked + "|" + Ui.Get<CheckBox>(f, "rbday").Checked;
+                    shown = Ui.Get<TextBox>(f, "txtchittyqz").Text + "|" + Ui.Get<CheckBox>(f, "rbyear").Checked + "|" + Ui.Get<CheckBox>(f, "rbmonth").Checked + "|" + Ui.Get<CheckBox>(f, "rbday").Checked + "|" + Ui.Get<TextBox>(f, "txtsmspwd").Text;
                 });
                 Ui.Call(main, "sm_sys_Click");
                 Order_listFrm list = Embedded<Order_listFrm>(main, "btn_orderlist_Click");
@@ -437,7 +438,7 @@ namespace NORRORIO.Tests
                 });
                 Ui.Call(list, "lb_add_Clicked");
             });
-            Assert.Equal(prefix + "|False|True|True", shown);
+            Assert.Equal(prefix + "|False|True|True|pw" + prefix, shown);
             Assert.Equal(prefix + DateTime.Now.ToString("MMdd") + "-0001", code);
         }
     }

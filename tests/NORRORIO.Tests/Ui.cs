@@ -20,6 +20,7 @@ namespace NORRORIO.Tests
         private static readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
         private static readonly HashSet<Form> handled = new HashSet<Form>();
         private static readonly Dictionary<Form, DateTime> waiting = new Dictionary<Form, DateTime>();
+        private static readonly HashSet<Form> seen = new HashSet<Form>();
         private static readonly FieldInfo messageText =
             typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 
@@ -84,6 +85,16 @@ namespace NORRORIO.Tests
                 finally
                 {
                     handlers.Clear();
+                    // The forms a run showed go with it: Mono's X11 driver grows unstable with many
+                    // windows left alive.
+                    seen.UnionWith(Application.OpenForms.Cast<Form>());
+                    foreach (Form form in seen.Where(f => f != pump && !f.IsDisposed).ToList())
+                    {
+                        form.Dispose();
+                    }
+                    seen.Clear();
+                    handled.Clear();
+                    waiting.Clear();
                 }
             });
             if (error != null)
@@ -108,6 +119,7 @@ namespace NORRORIO.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
+                seen.Add(form);
                 if (unhandled.Count > 0 && form.Modal)
                 {
                     // A handler failed inside a dialog: close it, so that the Run ends and reports it.
