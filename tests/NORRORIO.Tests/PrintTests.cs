@@ -119,6 +119,50 @@ namespace NORRORIO.Tests
         }
 
         [Fact]
+        public void AWaybillReopenedFromItsListPrintsAndItsLabel()
+        {
+            Session.LogIn();
+            string code = "P" + DateTime.Now.Ticks;
+            con.getExec("insert into p_chitty(chitty_code,chitty_corporder,chitty_time,chitty_fromnetwork,chitty_tonetwork,chitty_toarea,chitty_money,chitty_bgfmoney) values(?,?,?,'1','2','1','100','0.00')",
+                code, code, DateTime.Now.ToString("yyyy-MM-dd"));
+            con.getExec("insert into p_chittyitem(item_chitty,item_name,item_amount) values(?,?,'3')", code, "布料");
+            DateTime start = DateTime.Now;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    MainFrm main = new MainFrm("admin");
+                    main.Show();
+                    Ui.Call(main, "btn_orderlist_Click");
+                    Order_listFrm list = Ui.Get<Panel>(main, "Panelm").Controls.OfType<Order_listFrm>().Single();
+                    Ui.Get<TextBox>(list, "txtkey").Text = code;
+                    Ui.Call(list, "btn_search_Click");
+                    DataGridView grid = Ui.Get<DataGridView>(list, "dv_grid");
+                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Ui.OnDialog<OrderFrm>(f =>
+                    {
+                        Assert.Equal(code, Ui.Get<TextBox>(f, "txtcode").Text);
+                        Ui.Call(f, "btn_print_Click");
+                        Ui.Get<TextBox>(f, "txtbqfs").Text = "2";
+                        Ui.Call(f, "btn_printbq_Click");
+                        f.Close();
+                    });
+                    Ui.Call(list, "lb_update_Clicked");
+                });
+                // The waybill, then one label for each of the two copies asked for.
+                for (int i = 0; i < 3; i++)
+                {
+                    Assert.Contains("布料", Printed(start, "运单编号：" + code));
+                }
+            }
+            finally
+            {
+                con.getExec("delete from p_chittyitem where item_chitty=?", code);
+                con.getExec("delete from p_chitty where chitty_code=?", code);
+            }
+        }
+
+        [Fact]
         public void PickupRunSavedAndPrintedGoesToThePrinterWithItsData()
         {
             Session.LogIn();
