@@ -325,7 +325,7 @@ namespace NORRORIO.Tests
                     .Select(r => Cells(r, "payitem_id", "sort_name", "financemoney")).ToArray();
             });
             Assert.Equal("网点" + stamp + "|250.00|80.00|170.00", sums);
-            Assert.Equal(new[] { income + "|其他收入/费用支出|250", repair + "|车辆维修保养费|-80" }, items.OrderBy(i => i).ToArray());
+            Assert.Equal(new[] { income + "|其他收入/费用支出|250", repair + "|车辆维修保养费|-80" }.OrderBy(i => i), items.OrderBy(i => i));
         }
 
         /// <summary>The waybill's row of the report's grid: code, goods, pieces, total freight, payment.</summary>
