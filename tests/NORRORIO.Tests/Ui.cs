@@ -36,11 +36,22 @@ namespace NORRORIO.Tests
         static Ui()
         {
             Form ready = null;
+            Exception failed = null;
             ManualResetEvent started = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
-                ready = new Form { ShowInTaskbar = false };
-                IntPtr handle = ready.Handle;
+                try
+                {
+                    ready = new Form { ShowInTaskbar = false };
+                    IntPtr handle = ready.Handle;
+                }
+                catch (Exception e)
+                {
+                    // No display, for instance: every test then fails with this, instead of waiting.
+                    failed = e;
+                    started.Set();
+                    return;
+                }
                 Application.ThreadException += (s, e) => unhandled.Add(e.Exception);
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += delegate { AnswerDialogs(); };
@@ -52,6 +63,10 @@ namespace NORRORIO.Tests
             thread.IsBackground = true;
             thread.Start();
             started.WaitOne();
+            if (failed != null)
+            {
+                throw new InvalidOperationException("The UI thread could not start: " + failed.Message, failed);
+            }
             pump = ready;
         }
 
