@@ -1344,13 +1344,22 @@ namespace NORRORIO
                         code, item[0], item[1], item[2], item[3], item[4], item[5], item[6], item[7], item[8]);
                 }
                 //应收运费 (现付、回单付、月结 from the shipper at the sending network, 提付 from the
-                //consignee at the arriving one) and 应付代收货款 to the shipper: one row per
-                //non-zero kind; a kept row keeps its settlement and time.
-                object[,] finance = { { "orderrepay", repay, corp, "1", fromnetwork },
-                    { "orderpick", pick, corp2, "1", tonetwork },
-                    { "orderreceipt", receipt, corp, "1", fromnetwork },
-                    { "ordermonth", month, corp, "1", fromnetwork },
-                    { "orderds", num(txtdsmoney.Text), corp, "2", fromnetwork } };
+                //consignee at the arriving one), 应付代收货款 to the shipper, 应付业务费 to the
+                //freight source, and between two networks the 提付 and 代收货款 the arriving one
+                //owes the sending one: one row per non-zero kind; a kept row keeps its settlement and time.
+                object none = DBNull.Value;
+                decimal ds = num(txtdsmoney.Text), ywmoney = num(txtywmoney.Text);
+                bool between = tonetwork != fromnetwork;
+                object[,] finance = { { "orderrepay", repay, corp, "1", fromnetwork, none, none },
+                    { "orderpick", pick, corp2, "1", tonetwork, none, none },
+                    { "orderreceipt", receipt, corp, "1", fromnetwork, none, none },
+                    { "ordermonth", month, corp, "1", fromnetwork, none, none },
+                    { "orderds", ds, corp, "2", fromnetwork, none, none },
+                    { "ywmoney", ywmoney, none, "2", fromnetwork, ycorp, none },
+                    { "picktonetwork", between ? pick : 0, none, "1", fromnetwork, none, tonetwork },
+                    { "picktofromnetwork", between ? pick : 0, none, "2", tonetwork, none, fromnetwork },
+                    { "dstonetwork", between ? ds : 0, none, "1", fromnetwork, none, tonetwork },
+                    { "dstofromnetwork", between ? ds : 0, none, "2", tonetwork, none, fromnetwork } };
                 for (int i = 0; i < finance.GetLength(0); i++)
                 {
                     decimal money = (decimal)finance[i, 1];
@@ -1361,13 +1370,13 @@ namespace NORRORIO
                     }
                     else if (dt.Rows.Count > 0)
                     {
-                        ExecuteWithParams(objCmd, "update p_finance set finance_money=?,finance_corp=?,finance_network=? where finance_sort=? and finance_code=?",
-                            money.ToString("0.00"), finance[i, 2], finance[i, 4], finance[i, 0], code);
+                        ExecuteWithParams(objCmd, "update p_finance set finance_money=?,finance_corp=?,finance_network=?,finance_ycorp=?,finance_tonetwork=? where finance_sort=? and finance_code=?",
+                            money.ToString("0.00"), finance[i, 2], finance[i, 4], finance[i, 5], finance[i, 6], finance[i, 0], code);
                     }
                     else if (money != 0)
                     {
-                        ExecuteWithParams(objCmd, "insert into p_finance(finance_corp,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network) values(?,?,?,?,?,?,?,?,?)",
-                            finance[i, 2], finance[i, 0], time, code, money.ToString("0.00"), Login.MainUname, DateTime.Now.ToString("yyyy-MM-dd"), finance[i, 3], finance[i, 4]);
+                        ExecuteWithParams(objCmd, "insert into p_finance(finance_corp,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_ycorp,finance_tonetwork) values(?,?,?,?,?,?,?,?,?,?,?)",
+                            finance[i, 2], finance[i, 0], time, code, money.ToString("0.00"), Login.MainUname, DateTime.Now.ToString("yyyy-MM-dd"), finance[i, 3], finance[i, 4], finance[i, 5], finance[i, 6]);
                     }
                 }
                 objCmd.Transaction.Commit();

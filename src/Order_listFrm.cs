@@ -258,6 +258,15 @@ namespace NORRORIO
                             oleCmd.CommandText = z;
                             oleCmd.ExecuteNonQuery();
                         }
+                        //应付业务费 and the rows between the sending and the arriving network
+                        foreach (string sort in new[] { "ywmoney", "picktonetwork", "picktofromnetwork", "dstonetwork", "dstofromnetwork" })
+                        {
+                            oleCmd.CommandText = "delete from p_finance where finance_sort=? and finance_code=?";
+                            oleCmd.Parameters.Clear();
+                            oleCmd.Parameters.AddWithValue("?", sort);
+                            oleCmd.Parameters.AddWithValue("?", Convert.ToString(dv_grid.CurrentRow.Cells["chitty_code"].Value));
+                            oleCmd.ExecuteNonQuery();
+                        }
                         oleCmd.Transaction.Commit();
                         MessageBox.Show("操作成功!");
                         BindData();

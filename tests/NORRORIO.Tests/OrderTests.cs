@@ -128,10 +128,11 @@ namespace NORRORIO.Tests
             string shipper = Db.getDT("select corp_id from p_corp where corp_sort='1' and corp_name=?", "发货人" + stamp).Rows[0][0].ToString();
             string consignee = Db.getDT("select corp_id from p_corp where corp_sort='2' and corp_name=?", "收货人" + stamp).Rows[0][0].ToString();
             Assert.Equal(shipper + "|" + consignee, w["chitty_corp"] + "|" + w["chitty_corp2"]);
-            // One receivable per payment kind: 现付 from the shipper, 提付 from the consignee at the arriving network.
-            string[] finance = Db.getDT("select finance_sort,finance_money,finance_corp,finance_network from p_finance where finance_code=? order by finance_sort", code)
+            // One receivable per payment kind: 现付 from the shipper, 提付 from the consignee at the
+            // arriving network, which owes it to the sending one.
+            string[] finance = Db.getDT("select finance_sort,finance_money,finance_corp,finance_network,finance_tonetwork,finance_anction from p_finance where finance_code=? order by finance_sort", code)
                 .Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)).ToArray();
-            Assert.Equal(new[] { "orderpick/40.00/" + consignee + "/2", "orderrepay/60.00/" + shipper + "/1" }, finance);
+            Assert.Equal(new[] { "orderpick/40.00/" + consignee + "/2//1", "orderrepay/60.00/" + shipper + "/1//1", "picktofromnetwork/40.00//2/1/2", "picktonetwork/40.00//1/2/1" }, finance);
             Assert.Single(Db.getDT("select ot_id from p_ordertrance where ot_chitty=? and ot_sort='order'", code).Rows);
         }
 
@@ -171,6 +172,63 @@ namespace NORRORIO.Tests
             string[] finance = Db.getDT("select finance_sort,finance_money from p_finance where finance_code=? order by finance_sort", code)
                 .Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)).ToArray();
             Assert.Equal(new[] { "ordermonth/100.00" }, finance);
+        }
+
+        /// <summary>The settlement screen MainFrm opens, searched; gives the sort and amount of each of the rows' ids it lists.</summary>
+        private static string Listed(MainFrm main, string handler, string[] ids)
+        {
+            Ui.Call(main, handler);
+            Form screen = Ui.Get<Panel>(main, "Panelm").Controls.OfType<Form>().Single();
+            Ui.Call(screen, "btn_search_Click");
+            DataGridView grid = Ui.Get<DataGridView>(screen, "dv_grid");
+            return string.Join(",", ids.Select(id => Row(grid, "finance_id", id)).Where(r => r != null).Select(r => r.Cells["sort_name"].Value + "/" + r.Cells["money"].Value));
+        }
+
+        [Fact]
+        public void AWaybillBooksItsBusinessFeeAndWhatTheNetworksOweEachOtherForTheSettlementScreens()
+        {
+            Session.LogIn();
+            string stamp = DateTime.Now.Ticks.ToString();
+            string code = null, ycorp = null, sending = null, arriving = null;
+            string[] ids = null;
+            Ui.Run(() =>
+            {
+                using (MainFrm main = new MainFrm("admin"))
+                {
+                    main.Show();
+                    Order_listFrm list = OpenList(main);
+                    When<OrderFrm>(f =>
+                    {
+                        Fill(f, stamp, "40");
+                        Ui.Get<KryptonTextBox>(f, "txtcorpname3").Text = "示例货运代理";
+                        Ui.Get<KryptonTextBox>(f, "txtcorpid3").Text = "1";
+                        Ui.Get<KryptonTextBox>(f, "txtywmoney").Text = "30";
+                        Ui.Get<KryptonTextBox>(f, "txtdsmoney").Text = "500";
+                        Ui.Call(f, "btn_save_Click");
+                        code = Ui.Get<KryptonTextBox>(f, "txtcode").Text;
+                    });
+                    Ui.Call(list, "lb_add_Clicked");
+                    ids = Db.getDT("select finance_id from p_finance where finance_code=? and finance_sort in ('ywmoney','picktonetwork','dstonetwork','picktofromnetwork','dstofromnetwork') order by finance_id", code)
+                        .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+                    ycorp = Listed(main, "sm_ycorpbill_Click", ids);
+                    sending = Listed(main, "sm_networkbill_Click", ids);
+                    Ui.Get<ToolStripMenuItem>(main, "sm_xnetwork").DropDownItems["2"].PerformClick();
+                    arriving = Listed(main, "sm_networkbill_Click", ids);
+                    Ui.Get<ToolStripMenuItem>(main, "sm_xnetwork").DropDownItems["1"].PerformClick();
+
+                    list = OpenList(main);
+                    DataGridViewSummary grid = Ui.Get<DataGridViewSummary>(list, "dv_grid");
+                    grid.CurrentCell = Row(grid, "chitty_code", code).Cells["chitty_code"];
+                    Ui.Call(list, "lb_del_Clicked");
+                    DisposeDialogs();
+                }
+            });
+            Assert.Equal("应付业务费/30.00", ycorp);
+            Assert.Equal("应收到货网点提付费/40.00,应收到货网点代收货款/500.00", sending);
+            Assert.Equal("应付发货网点提付费/-40.00,应付发货网点代收货款/-500.00", arriving);
+            Assert.Empty(Db.getDT("select finance_id from p_finance where finance_code=?", code).Rows);
+            // The deleted waybill's code is numbered again: its tracking row goes too.
+            Db.getExec("delete from p_ordertrance where ot_chitty=?", code);
         }
 
         [Fact]
