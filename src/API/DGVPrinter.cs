@@ -35,6 +35,8 @@ namespace NORRORIO.API
         private List<DataGridViewColumn> columns;
         private List<string[]> rows;
         private int rowsPerPage, pageCount, page, next;
+        private float[] widths;
+        private float fit;
 
         public void PrintPreviewDataGridView(DataGridView grid)
         {
@@ -47,15 +49,48 @@ namespace NORRORIO.API
                     rows.Add(columns.Select(c => Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
                 }
             }
-            using (PrintDocument document = new PrintDocument())
+            using (PrintDocument document = CreateDocument())
             using (PrintPreviewDialog dialog = new PrintPreviewDialog())
             {
-                document.DocumentName = Title;
-                document.BeginPrint += Document_BeginPrint;
-                document.PrintPage += Document_PrintPage;
                 dialog.Document = document;
                 dialog.WindowState = FormWindowState.Maximized;
+                // Mono's preview (a ToolBar, where Windows has a ToolStrip) leaves its print button,
+                // the first, without a handler: it prints here.
+                foreach (ToolBar bar in dialog.Controls.OfType<ToolBar>())
+                {
+                    bar.ButtonClick += (s, e) =>
+                    {
+                        if (e.Button == bar.Buttons[0])
+                        {
+                            Print();
+                        }
+                    };
+                }
                 dialog.ShowDialog();
+            }
+        }
+
+        private PrintDocument CreateDocument()
+        {
+            PrintDocument document = new PrintDocument();
+            document.DocumentName = Title;
+            document.BeginPrint += Document_BeginPrint;
+            document.PrintPage += Document_PrintPage;
+            return document;
+        }
+
+        // Prints the pages to the printer chosen in the printer dialog, from a document of its own:
+        // the preview's keeps the preview's controller.
+        private void Print()
+        {
+            using (PrintDocument document = CreateDocument())
+            using (PrintDialog dialog = new PrintDialog())
+            {
+                dialog.Document = document;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    document.Print();
+                }
             }
         }
 
@@ -114,7 +149,13 @@ namespace NORRORIO.API
             float line = LineHeight * k;
             if (page == 0)
             {
-                rowsPerPage = Math.Max(1, (int)((e.MarginBounds.Height - HeadHeight - FootHeight) / LineHeight));
+                // Each column as wide as its widest text, or as shown if wider. Fitted to the page,
+                // a wider table is drawn smaller as a whole (its text with its columns, more rows
+                // to a page) and a narrower one is widened.
+                widths = columns.Select((c, i) => rows.Select(r => r[i]).Concat(new[] { c.HeaderText }).Distinct()
+                    .Max(t => Math.Max(c.Width * k, g.MeasureString(t, headerFont).Width + 4))).ToArray();
+                fit = PorportionalColumns ? area.Width / widths.Sum() : 1;
+                rowsPerPage = Math.Max(1, (int)((e.MarginBounds.Height - HeadHeight - FootHeight) / (LineHeight * Math.Min(1, fit))));
                 pageCount = Math.Max(1, (rows.Count + rowsPerPage - 1) / rowsPerPage);
             }
             page++;
@@ -140,16 +181,17 @@ namespace NORRORIO.API
                 y += line;
             }
 
-            float total = columns.Sum(c => (float)c.Width);
-            float scale = PorportionalColumns && total > 0 ? area.Width / total : k;
-            DrawLine(g, columns.Select(c => c.HeaderText).ToArray(), headerFont, HeaderCellAlignment, area, y, line, scale);
-            y += line;
+            float shrink = Math.Min(1, fit);
+            g.TranslateTransform(area.Left, y);
+            g.ScaleTransform(shrink, shrink);
+            RectangleF table = new RectangleF(0, 0, area.Width / shrink, area.Height);
+            DrawLine(g, columns.Select(c => c.HeaderText).ToArray(), headerFont, HeaderCellAlignment, table, 0, line, Math.Max(1, fit));
             for (int i = 0; i < rowsPerPage && next < rows.Count; i++)
             {
-                DrawLine(g, rows[next], textFont, StringAlignment.Near, area, y, line, scale);
-                y += line;
+                DrawLine(g, rows[next], textFont, StringAlignment.Near, table, line * (i + 1), line, Math.Max(1, fit));
                 next++;
             }
+            g.ResetTransform();
 
             float foot = area.Bottom - line;
             if (Footer != "")
@@ -163,15 +205,15 @@ namespace NORRORIO.API
             e.HasMorePages = next < rows.Count;
         }
 
-        // One line of the table: each cell in its box (column width times scale), its text cut
-        // with an ellipsis to the box.
+        // One line of the table: each cell in its box (its width times scale), its text cut with
+        // an ellipsis to the box.
         private void DrawLine(Graphics g, string[] texts, Font font, StringAlignment alignment, RectangleF area, float y, float height, float scale)
         {
             StringFormat format = new StringFormat(StringFormatFlags.NoWrap) { Alignment = alignment, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter };
             float x = area.Left;
             for (int i = 0; i < columns.Count && x < area.Right; i++)
             {
-                float width = Math.Min(columns[i].Width * scale, area.Right - x);
+                float width = Math.Min(widths[i] * scale, area.Right - x);
                 RectangleF box = new RectangleF(x, y, width, height);
                 g.DrawRectangle(Pens.Black, box.X, box.Y, box.Width, box.Height);
                 g.DrawString(texts[i], font, Brushes.Black, RectangleF.Inflate(box, -2, 0), format);

@@ -57,6 +57,60 @@ namespace NORRORIO.Tests
             });
         }
 
+        /// <summary>
+        /// While the Run lasts, the print preview that opens prints through its own print button
+        /// (the first of Mono's ToolBar), with OK in the printer dialog, and is closed.
+        /// </summary>
+        private static void PrintFromPreview()
+        {
+            Ui.OnDialog<PrintPreviewDialog>(d =>
+            {
+                Ui.OnDialog(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), f =>
+                    Ui.Get<Button>(Ui.Get<PrintDialog>(f, "owner"), "accept_button").PerformClick());
+                ToolBar bar = d.Controls.OfType<ToolBar>().Single();
+                Ui.Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(bar.Buttons[0]));
+                d.Close();
+            });
+        }
+
+        [Fact]
+        public void WaybillListPrintsEveryRowsWholeCodeFromThePreview()
+        {
+            Session.LogIn();
+            // Codes as the numbering writes them (YD, the date, a serial), made unique by the clock.
+            string key = "YD" + (DateTime.Now.Ticks % 100000000).ToString("00000000");
+            string[] codes = { key + "-0001", key + "-0002" };
+            foreach (string code in codes)
+            {
+                con.getExec("insert into p_chitty(chitty_code,chitty_time,chitty_fromnetwork,chitty_tonetwork,chitty_toarea,chitty_money,chitty_bgfmoney) values(?,?,'1','2','1','100','0.00')",
+                    code, DateTime.Now.ToString("yyyy-MM-dd"));
+            }
+            DateTime start = DateTime.Now;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (MainFrm main = new MainFrm("admin"))
+                    {
+                        main.Show();
+                        Ui.Call(main, "btn_orderlist_Click");
+                        Order_listFrm list = Ui.Get<Panel>(main, "Panelm").Controls.OfType<Order_listFrm>().Single();
+                        Ui.Get<TextBox>(list, "txtkey").Text = key;
+                        Ui.Call(list, "btn_search_Click");
+                        PrintFromPreview();
+                        Ui.Call(list, "lb_print_Clicked");
+                    }
+                });
+                string printed = Printed(start, "托运单表");
+                Assert.Contains(codes[0], printed);
+                Assert.Contains(codes[1], printed);
+            }
+            finally
+            {
+                con.getExec("delete from p_chitty where chitty_code like ?", key + "%");
+            }
+        }
+
         [Fact]
         public void YcorpListPrintsAndExportsItsRows()
         {
@@ -79,13 +133,7 @@ namespace NORRORIO.Tests
                     Ui.Call(f, "btn_search_Click");
                     SaveAs(file);
                     Ui.Call(f, "lb_export_LinkClicked");
-                    // Mono's preview has no working print button: the test prints the previewed pages.
-                    Ui.OnDialog<PrintPreviewDialog>(d =>
-                    {
-                        d.Document.PrintController = new StandardPrintController();
-                        d.Document.Print();
-                        d.Close();
-                    });
+                    PrintFromPreview();
                     Ui.Call(f, "lb_print_LinkClicked");
                     return Ui.Messages.ToArray();
                 }
