@@ -459,7 +459,7 @@ namespace NORRORIO
             // 
             // pick_name
             // 
-            this.pick_name.DataPropertyName = "pick_name";
+            this.pick_name.DataPropertyName = "pack_name";
             this.pick_name.HeaderText = "包装";
             this.pick_name.Name = "pick_name";
             this.pick_name.ReadOnly = true;

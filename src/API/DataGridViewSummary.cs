@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
@@ -120,9 +121,11 @@ namespace NORRORIO.API
             {
                 summary.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
             }
+            // A column is found by its name whatever its case, as Windows Forms finds it on Windows.
             foreach (string name in summaryColumns)
             {
-                if (!Columns.Contains(name))
+                DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
+                if (column == null)
                 {
                     continue;
                 }
@@ -130,12 +133,12 @@ namespace NORRORIO.API
                 foreach (DataGridViewRow r in Rows)
                 {
                     decimal value;
-                    if (!r.IsNewRow && r.Visible && decimal.TryParse(Convert.ToString(r.Cells[name].Value), out value))
+                    if (!r.IsNewRow && r.Visible && decimal.TryParse(Convert.ToString(r.Cells[column.Index].Value), out value))
                     {
                         sum += value;
                     }
                 }
-                summary.Cells[name].Value = sum.ToString();
+                summary.Cells[column.Index].Value = sum.ToString();
             }
             PlaceSummaryRow();
         }

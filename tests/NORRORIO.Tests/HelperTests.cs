@@ -87,5 +87,38 @@ namespace NORRORIO.Tests
                 con.getExec("delete from p_chitty where chitty_corporder=?", key);
             }
         }
+
+        [Fact]
+        public void YcorpListTotalsTheOpeningPayablesOfTheSourcesShown()
+        {
+            Session.LogIn();
+            string key = "Y" + DateTime.Now.Ticks;
+            string[] payables = { "0", "800", "0" };
+            for (int i = 0; i < payables.Length; i++)
+            {
+                con.getExec("insert into p_ycorp(ycorp_name,ycorp_remark,ycorp_yfmoney) values(?,?,?)", key + i, key, payables[i]);
+            }
+            try
+            {
+                // Ycorp_listFrm asks for "Ycorp_yfmoney"; its grid's column is ycorp_yfmoney.
+                object total = Ui.Run(() =>
+                {
+                    using (MainFrm main = new MainFrm("admin"))
+                    {
+                        main.Show();
+                        Ui.Call(main, "sm_corp4_Click");
+                        Ycorp_listFrm list = Ui.Get<Panel>(main, "Panelm").Controls.OfType<Ycorp_listFrm>().Single();
+                        Ui.Get<TextBox>(list, "txtkey").Text = key;
+                        Ui.Call(list, "btn_search_Click");
+                        return Ui.Get<DataGridView>(list, "dv_grid").Controls.OfType<DataGridView>().Single().Rows[0].Cells["ycorp_yfmoney"].Value;
+                    }
+                });
+                Assert.Equal("800", total);
+            }
+            finally
+            {
+                con.getExec("delete from p_ycorp where ycorp_remark=?", key);
+            }
+        }
     }
 }

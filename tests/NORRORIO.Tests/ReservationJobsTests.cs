@@ -213,7 +213,7 @@ namespace NORRORIO.Tests
         {
             Session.LogIn();
             string reservation = NewReservation("1");
-            string code = null, item = null, byDriver = null;
+            string code = null, item = null, byDriver = null, pack = null;
             Ui.Run(() =>
             {
                 using (MainFrm main = new MainFrm("admin"))
@@ -225,6 +225,7 @@ namespace NORRORIO.Tests
                         Ui.Call(f, "btn_selectitem_Click");
                         SelectYOrderFrm picker = Application.OpenForms.OfType<SelectYOrderFrm>().Single();
                         Select(Ui.Get<DataGridViewSummary>(picker, "dv_grid"), "chitty_code", reservation);
+                        pack = Convert.ToString(Row(Ui.Get<DataGridViewSummary>(picker, "dv_grid"), "chitty_code", reservation).Cells["pick_name"].Value);
                         Ui.Call(picker, "dv_grid_CellDoubleClick", null, null);
                         Ui.Call(picker, "btn_ok_Click");
                         // Car and driver are chosen from their lists.
@@ -254,6 +255,7 @@ namespace NORRORIO.Tests
                     DisposeDialogs();
                 }
             });
+            Assert.Equal("纸箱", pack);
             Assert.Equal("货" + reservation, item);
             Assert.Equal("粤A12345", byDriver);
             DataRow jh = con.getDT("select jh_carcode,jh_driver,jh_money,jh_xfmoney,jh_qfmoney,jh_network,jh_state from p_jh where jh_code=?", code).Rows[0];
