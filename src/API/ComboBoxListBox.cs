@@ -83,6 +83,7 @@ namespace NORRORIO.API
            Color.FromArgb(255, 183, 193, 205), ButtonBorderStyle.Solid);
                 ControlPaint.DrawBorder(g, new Rectangle(Width - Height, 0, Height, Height),
                 Color.FromArgb(255, 183, 193, 205), ButtonBorderStyle.Solid);
+                g.Dispose();
                 ReleaseDC(m.HWnd, hDc);
             }
             base.WndProc(ref m);
