@@ -98,8 +98,8 @@ namespace NORRORIO
                     txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3": //本周
-                    // Counts back to Monday, e.g. on a Wednesday (3) it moves 1 - 3 = -2 days.
-                    txtbegintime.Value = CurrentDate.AddDays(1 - Convert.ToInt32(CurrentDate.DayOfWeek.ToString("d"))); //本周第一天
+                    // Counts back to Monday, e.g. on a Wednesday (3) it moves -((3 + 6) % 7) = -2 days.
+                    txtbegintime.Value = CurrentDate.AddDays(-((Convert.ToInt32(CurrentDate.DayOfWeek.ToString("d")) + 6) % 7)); //本周第一天
                     txtendtime.Value = txtbegintime.Value.AddDays(6);//本周最后一天  
                     break;
                 case "4"://上周
@@ -247,6 +247,7 @@ namespace NORRORIO
             // id is empty, so repeated scrolling adds one blank row, not one per scroll.
             if (this.dv_grid.Rows[this.dv_grid.Rows.Count - 1].Cells[0].Value.ToString() != "")
             {
+                this.bindingSource1.DataSource = this.dv_grid.DataSource;
                 this.bindingSource1.AddNew();
             }
         }
