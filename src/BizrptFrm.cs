@@ -545,6 +545,7 @@ namespace NORRORIO
         }
         private void mytab_Selecting(object sender, TabControlCancelEventArgs e)
         {
+            string lasttab = txttabname.Text;
             if (e.TabPage == tabychitty && Login.s_ychittyview != "1")
             {
                 MessageBox.Show("无相关权限!");
@@ -554,7 +555,7 @@ namespace NORRORIO
             else
             {
                 tabychitty.Tag = false;
-
+                if (e.TabPage == tabychitty) txttabname.Text = "dv_ychitty";
             }
             if (e.TabPage == tabjh && Login.s_jhview != "1")
             {
@@ -565,7 +566,7 @@ namespace NORRORIO
             else
             {
                 tabjh.Tag = false;
-
+                if (e.TabPage == tabjh) txttabname.Text = "dv_jh";
             }
             if (e.TabPage == tabchitty && Login.s_chittyview != "1")
             {
@@ -576,7 +577,7 @@ namespace NORRORIO
             else
             {
                 tabchitty.Tag = false;
-
+                if (e.TabPage == tabchitty) txttabname.Text = "dv_chitty";
             }
             if (e.TabPage == tabfstowage && Login.s_fstowageview != "1")
             {
@@ -587,7 +588,7 @@ namespace NORRORIO
             else
             {
                 tabfstowage.Tag = false;
-
+                if (e.TabPage == tabfstowage) txttabname.Text = "dv_fstowage";
             }
             if (e.TabPage == tabfdstock && Login.s_arstock != "1")
             {
@@ -598,7 +599,7 @@ namespace NORRORIO
             else
             {
                 tabfdstock.Tag = false;
-
+                if (e.TabPage == tabfdstock) txttabname.Text = "dv_farstock";
             }
             if (e.TabPage == tabstowage && Login.s_stowageview != "1")
             {
@@ -609,7 +610,7 @@ namespace NORRORIO
             else
             {
                 tabstowage.Tag = false;
-
+                if (e.TabPage == tabstowage) txttabname.Text = "dv_stowage";
             }
             if (e.TabPage == tabdstock && Login.s_arstock != "1")
             {
@@ -620,7 +621,7 @@ namespace NORRORIO
             else
             {
                 tabdstock.Tag = false;
-
+                if (e.TabPage == tabdstock) txttabname.Text = "dv_arstock";
             }
             if (e.TabPage == tabpick && Login.s_pick != "1")
             {
@@ -631,7 +632,7 @@ namespace NORRORIO
             else
             {
                 tabpick.Tag = false;
-
+                if (e.TabPage == tabpick) txttabname.Text = "dv_pick";
             }
             if (e.TabPage == tabdeliver && Login.s_deliverview != "1")
             {
@@ -642,7 +643,7 @@ namespace NORRORIO
             else
             {
                 tabdeliver.Tag = false;
-
+                if (e.TabPage == tabdeliver) txttabname.Text = "dv_deliver";
             }
             if (e.TabPage == tabsign && Login.s_sign != "1")
             {
@@ -653,7 +654,7 @@ namespace NORRORIO
             else
             {
                 tabsign.Tag = false;
-
+                if (e.TabPage == tabsign) txttabname.Text = "dv_sign";
             }
             if (e.TabPage == tabzzys && Login.s_zzysview != "1")
             {
@@ -664,7 +665,7 @@ namespace NORRORIO
             else
             {
                 tabzzys.Tag = false;
-
+                if (e.TabPage == tabzzys) txttabname.Text = "dv_zzys";
             }
             if (e.TabPage == tabdzzys && Login.s_zzysview != "1")
             {
@@ -675,13 +676,14 @@ namespace NORRORIO
             else
             {
                 tabdzzys.Tag = false;
-
+                if (e.TabPage == tabdzzys) txttabname.Text = "dv_dzzys";
             }
                 
            
               if ((e.TabPage.Tag!=null) && (bool)e.TabPage.Tag)
                 {
                     e.Cancel = true;
+                    txttabname.Text = lasttab;
                 }
         }
 
@@ -859,6 +861,7 @@ namespace NORRORIO
                 return;
             if (dv_grid.Rows[dv_grid.Rows.Count - 1].Cells[0].Value.ToString() != "")
             {
+                if (bindingSource1.DataSource != dv_grid.DataSource) bindingSource1.DataSource = dv_grid.DataSource;
                 bindingSource1.AddNew();
             }
         }
@@ -871,6 +874,7 @@ namespace NORRORIO
                     return;
                 if (dv_grid.Rows[dv_grid.Rows.Count - 1].Cells[0].Value.ToString() == "")
                 {
+                    if (bindingSource1.DataSource != dv_grid.DataSource) bindingSource1.DataSource = dv_grid.DataSource;
                     bindingSource1.RemoveAt(dv_grid.Rows.Count - 1);
                 }
             }
