@@ -162,7 +162,7 @@ namespace NORRORIO
                 case "3":
                     //本周
 
-                    txtbegintime.Value = getDateString.AddDays(1 - Convert.ToInt32(getDateString.DayOfWeek.ToString("d")));//Monday
+                    txtbegintime.Value = getDateString.AddDays(-((Convert.ToInt32(getDateString.DayOfWeek.ToString("d")) + 6) % 7));//Monday
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
 
                     break;
@@ -295,7 +295,7 @@ namespace NORRORIO
         {
             if (e.Button == MouseButtons.Right)
             {
-                if (e.RowIndex >= 0)
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
                     this.dv_grid.ClearSelection();
                     this.dv_grid.Rows[e.RowIndex].Selected = true;
