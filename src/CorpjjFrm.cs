@@ -156,7 +156,7 @@ namespace NORRORIO
                 case "3":
                     // DayOfWeek numbers Sunday as 0. On a Wednesday (3) the start moves back 2
                     // days to Monday, and the end is 6 days later.
-                    txtbegintime.Value = time.AddDays(1 - Convert.ToInt32(time.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = time.AddDays(-((Convert.ToInt32(time.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
