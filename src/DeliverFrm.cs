@@ -903,8 +903,14 @@ namespace NORRORIO
             {
                 qf = txtqfmoney.Text.Trim().Replace(",", "");
             }
-            string summoney = decimal.Parse(money).ToString("N2"); 
-            string summoneyzf=(decimal.Parse(xf)+decimal.Parse(qf)).ToString("N2");
+            decimal dmoney, dxf, dqf;
+            if (!decimal.TryParse(money, out dmoney) || !decimal.TryParse(xf, out dxf) || !decimal.TryParse(qf, out dqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
+            string summoney = dmoney.ToString("N2"); 
+            string summoneyzf=(dxf+dqf).ToString("N2");
             int compare = string.Compare(summoney, summoneyzf);
             if (Convert.ToString(compare) != "0")
             {
@@ -918,11 +924,14 @@ namespace NORRORIO
                 objConn = new System.Data.OleDb.OleDbConnection(con.GetConnectionString());
                 System.Data.OleDb.OleDbCommand cmdj = new System.Data.OleDb.OleDbCommand();
                 cmdj.Connection = objConn;
+                try
+                {
                 if (objConn.State != System.Data.ConnectionState.Open)
                 {
                     objConn.Open();
                 }
                 cmdj.Transaction = objConn.BeginTransaction();
+                sql1 = sql2 = sql3 = sql4 = sql5 = sql6 = sql7 = sql8 = "";
                 if (this.code == "")
                 {
                     int i;
@@ -978,6 +987,19 @@ namespace NORRORIO
                     }
                 }
                 cmdj.Transaction.Commit();
+                }
+                catch
+                {
+                    if (cmdj.Transaction != null)
+                    {
+                        cmdj.Transaction.Rollback();
+                    }
+                    throw;
+                }
+                finally
+                {
+                    objConn.Close();
+                }
                 MessageBox.Show("操作成功!");
                 OnRefreshData(); Close();
             }
@@ -1013,6 +1035,7 @@ namespace NORRORIO
             this.getcode();
 			this.BandData();
 			this.BandItem();
+			this.checkrole();
 		}
 		#endregion
 
@@ -1377,11 +1400,20 @@ namespace NORRORIO
             string keycode = txtdriver.Text.Trim();
             strsql = "select driver_id,driver_name,driver_mobile from p_driver where driver_state='2' and driver_name like '%" + Esc(keycode) + "%'";
             dt = con.getDT(strsql);
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 boxdriver.Items.Add(new ListItem(dt.Rows[i]["driver_id"].ToString() + "#@" + dt.Rows[i]["driver_name"].ToString() + "#@" + dt.Rows[i]["driver_mobile"].ToString() + "", dt.Rows[i]["driver_name"].ToString()));
+                if (dt.Rows[i]["driver_id"].ToString() == txtdriverid.Text && dt.Rows[i]["driver_name"].ToString().Trim() == keycode)
+                {
+                    matched = true;
+                }
             }
             boxdriver.Items.Add(new ListItem("0#@0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtdriverid.Text = "0";
+            }
             if (dt.Rows.Count == 0)
             {
                 txtdriverid.Text = "0";
@@ -1560,8 +1592,14 @@ namespace NORRORIO
             {
                 qf = txtqfmoney.Text.Trim().Replace(",", "");
             }
-            string summoney = decimal.Parse(money).ToString("N2");
-            string summoneyzf = (decimal.Parse(xf) + decimal.Parse(qf)).ToString("N2");
+            decimal dmoney, dxf, dqf;
+            if (!decimal.TryParse(money, out dmoney) || !decimal.TryParse(xf, out dxf) || !decimal.TryParse(qf, out dqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
+            string summoney = dmoney.ToString("N2");
+            string summoneyzf = (dxf + dqf).ToString("N2");
             int compare = string.Compare(summoney, summoneyzf);
             if (Convert.ToString(compare) != "0")
             {
@@ -1575,11 +1613,14 @@ namespace NORRORIO
                 objConn = new System.Data.OleDb.OleDbConnection(con.GetConnectionString());
                 System.Data.OleDb.OleDbCommand cmdj = new System.Data.OleDb.OleDbCommand();
                 cmdj.Connection = objConn;
+                try
+                {
                 if (objConn.State != System.Data.ConnectionState.Open)
                 {
                     objConn.Open();
                 }
                 cmdj.Transaction = objConn.BeginTransaction();
+                sql1 = sql2 = sql3 = sql4 = sql5 = sql6 = sql7 = sql8 = "";
                 if (this.code == "")
                 {
                     int i;
@@ -1632,6 +1673,19 @@ namespace NORRORIO
                     }
                 }
                 cmdj.Transaction.Commit();
+                }
+                catch
+                {
+                    if (cmdj.Transaction != null)
+                    {
+                        cmdj.Transaction.Rollback();
+                    }
+                    throw;
+                }
+                finally
+                {
+                    objConn.Close();
+                }
                 MessageBox.Show("操作成功!");
                 OnRefreshData(); Close();
                 btn_print_Click(null, null);
