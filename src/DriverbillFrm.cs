@@ -148,7 +148,7 @@ namespace NORRORIO
                     this.txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3":
-                    this.txtbegintime.Value = Today.AddDays(1 - Convert.ToInt32(Today.DayOfWeek.ToString("d")));
+                    this.txtbegintime.Value = Today.AddDays(-((Convert.ToInt32(Today.DayOfWeek.ToString("d")) + 6) % 7));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
@@ -306,7 +306,7 @@ namespace NORRORIO
             }
             else//取消结账
             {
-                string sqlstr = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='',finance_billremark='' where finance_id in (" + billid + ")";
+                string sqlstr = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='',finance_billremark='' where finance_state='2' and finance_id in (" + billid + ")";
                 con.getExec(sqlstr);
                 MessageBox.Show("操作成功 !");
                 BindData();
