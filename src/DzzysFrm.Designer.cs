@@ -358,7 +358,6 @@ namespace NORRORIO
             this.txtshfqfmoney.Name = "txtshfqfmoney";
             this.txtshfqfmoney.Size = new System.Drawing.Size(119, 23);
             this.txtshfqfmoney.TabIndex = 1152;
-            this.txtshfqfmoney.Click += new System.EventHandler(this.btn_selectitem_Click);
             this.txtshfqfmoney.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtshfqfmoney_KeyPress);
             // 
             // kryptonLabel2
