@@ -379,7 +379,7 @@ namespace NORRORIO
                     txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3":
-                    txtbegintime.Value = dt.AddDays(1 - Convert.ToInt32(dt.DayOfWeek.ToString("d"))); // 本周周一 
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7)); // 本周周一 
                     txtendtime.Value = txtbegintime.Value.AddDays(6); // 本周周日  
                     break;
                 case "4":
