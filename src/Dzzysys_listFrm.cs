@@ -282,7 +282,8 @@ namespace NORRORIO
         {
             if (e.Control && e.KeyCode == Keys.Y)
             { 
-                tm_sign_Click(null,null);
+                if (lb_sign.Enabled)
+                    tm_sign_Click(null,null);
             }
             else if (e.Control && e.KeyCode == Keys.I)
             {
