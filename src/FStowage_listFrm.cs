@@ -107,7 +107,7 @@ namespace NORRORIO
                     break;
 
                 case "3":
-                    this.txtbegintime.Value = now.AddDays((double)(1 - Convert.ToInt32(now.DayOfWeek.ToString("d"))));
+                    this.txtbegintime.Value = now.AddDays((double)(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7)));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6.0);
                     break;
 
@@ -309,6 +309,10 @@ namespace NORRORIO
             {
                 string s_id = Convert.ToString(this.dv_grid.CurrentRow.Cells["s_id"].Value);
                 string s_code = Convert.ToString(this.dv_grid.CurrentRow.Cells["s_code"].Value);
+                if (s_id == "")
+                {
+                    return;
+                }
                 string sqla = "select s_arstate from p_fstowage where s_id=" + s_id;
                 DataTable dtt = this.con.getDT(sqla);
                 string str = dtt.Rows[0][0].ToString();
@@ -320,8 +324,8 @@ namespace NORRORIO
                 }
                 else
                 {
-                    this.tm_del.Enabled = true;
-                    this.sm_del.Enabled = true;
+                    this.tm_del.Enabled = Login.s_fstowagedel == "1";
+                    this.sm_del.Enabled = Login.s_fstowagedel == "1";
                 }
             }
         }
@@ -429,6 +433,8 @@ namespace NORRORIO
                             this.objConn.Open();
                         }
                         ObjCmd.Transaction = this.objConn.BeginTransaction();
+                        try
+                        {
 
                         string sqlb = "select item_chitty from p_fstowageitem where item_code='" + s_codesql + "'";
                         dtt = this.con.getDT(sqlb);
@@ -452,6 +458,16 @@ namespace NORRORIO
                             ObjCmd.ExecuteNonQuery();
                         }
                         ObjCmd.Transaction.Commit();
+                        }
+                        catch
+                        {
+                            ObjCmd.Transaction.Rollback();
+                            throw;
+                        }
+                        finally
+                        {
+                            this.objConn.Close();
+                        }
                         MessageBox.Show("操作成功!");
                         this.BindData();
                         this.Binditem("");
