@@ -131,7 +131,8 @@ namespace NORRORIO
             if (dv_grid.CurrentCell == null) { return; }
             // Cells[0] is the hidden income_id column, so this depends on the designer column
             // order.
-            int id = int.Parse(Convert.ToString(dv_grid.CurrentRow.Cells[0].Value));
+            int id;
+            if (!int.TryParse(Convert.ToString(dv_grid.CurrentRow.Cells[0].Value), out id)) { return; }
             IncomeFrm ff = new IncomeFrm(id, 1);
             ff.refreshData += new EventHandler(ff_refreshData);
             ff.ShowDialog();
@@ -303,7 +304,7 @@ namespace NORRORIO
                 case "3":     //显示本周
                     // "d" gives the day number with Sunday as 0. For example, on a Wednesday (3)
                     // the range starts 2 days back, on Monday.
-                    this.txtbegintime.Value = datetime.AddDays(1 - Convert.ToInt32(datetime.DayOfWeek.ToString("d")));
+                    this.txtbegintime.Value = datetime.AddDays(-((Convert.ToInt32(datetime.DayOfWeek.ToString("d")) + 6) % 7));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
 
