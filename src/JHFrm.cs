@@ -314,6 +314,7 @@ namespace NORRORIO
             m = dec1.ToString("N2");
             fee = (decimal.Parse(xfmoney) + decimal.Parse(qfmoney)).ToString("N2");
             int retn;
+            this.sql1 = this.sql2 = this.sql3 = this.sql4 = "";
             retn = String.Compare(m, fee);
             if (retn.ToString()!="0")
             {
@@ -368,8 +369,8 @@ namespace NORRORIO
                 {
                     #region 第一步先删除和修改
 
-                    this.sql1 = "update p_ychitty set chitty_jhcode=NULL,chitty_state='1' where chitty_code IN (select item_chitty from p_jhitem where item_code='" + code + "')|";
-                    this.sql2 = "delete p_jhitem from p_jhitem   where item_code='" + code + "'|";
+                    this.sql1 = "update p_ychitty set chitty_jhcode=NULL,chitty_state='1' where chitty_code IN (select item_chitty from p_jhitem where item_code='" + SqlText(code) + "')|";
+                    this.sql2 = "delete p_jhitem from p_jhitem   where item_code='" + SqlText(code) + "'|";
 
                   
 
@@ -382,7 +383,7 @@ namespace NORRORIO
 
                             ids = dv_grid.Rows[i].Cells["chitty_code"].Value == null ? "0" : dv_grid.Rows[i].Cells["chitty_code"].Value.ToString();
                             this.sql3 += "insert into p_jhitem(item_code,item_chitty)  values('" + SqlText(txtcode.Text.Trim()) + "','" + ids + "')|";
-                            this.sql4 += "update p_ychitty set chitty_jhcode='" + SqlText(txtcode.Text.Trim()) + "',chitty_state='2',chitty_jhtime='' where chitty_code='" + ids + "'|";
+                            this.sql4 += "update p_ychitty set chitty_jhcode='" + SqlText(txtcode.Text.Trim()) + "',chitty_state='2' where chitty_code='" + ids + "'|";
 
                         }
                     }
@@ -390,7 +391,7 @@ namespace NORRORIO
                     //接货单
                     this.sql5 = "update p_jh set jh_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',jh_network='" + network +
                                     "',jh_carcode='" + SqlText(txtcarcode.Text.Trim()) + "',jh_driver='" + txtdriverid.Text.Trim() + "',jh_money='" + money + "',jh_xfmoney='" + xfmoney + "',jh_qfmoney='" + qfmoney +
-                                    "',jh_remark='" + SqlText(txtremark.Text.Trim()) + "',jh_oper='" + Login.MainUname + "' where jh_code='" + code + "'|";
+                                    "',jh_remark='" + SqlText(txtremark.Text.Trim()) + "',jh_oper='" + Login.MainUname + "' where jh_code='" + SqlText(code) + "'|";
                     #region 财务单据
                  
                    this.sql6 = "update p_finance set finance_network='" + Login.Mainnetwork + "',finance_carcode='" + SqlText(txtcarcode.Text.Trim()) +
@@ -426,9 +427,11 @@ namespace NORRORIO
                 #endregion
 
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("操作失败!");
+                mycmd.Transaction.Rollback();
+                objConn.Close();
+                MessageBox.Show("操作失败!" + ex.Message);
                 return;
             }
         }
@@ -866,6 +869,7 @@ namespace NORRORIO
             m = dec1.ToString("N2");
             fee = (decimal.Parse(xfmoney) + decimal.Parse(qfmoney)).ToString("N2");
             int retn;
+            this.sql1 = this.sql2 = this.sql3 = this.sql4 = "";
             retn = String.Compare(m, fee);
             if (retn.ToString() != "0")
             {
@@ -920,8 +924,8 @@ namespace NORRORIO
                 {
                     #region 第一步先删除和修改
 
-                    this.sql1 = "update p_ychitty set chitty_jhcode=NULL,chitty_state='1' where chitty_code IN (select item_chitty from p_jhitem where item_code='" + code + "')|";
-                    this.sql2 = "delete p_jhitem from p_jhitem   where item_code='" + code + "'|";
+                    this.sql1 = "update p_ychitty set chitty_jhcode=NULL,chitty_state='1' where chitty_code IN (select item_chitty from p_jhitem where item_code='" + SqlText(code) + "')|";
+                    this.sql2 = "delete p_jhitem from p_jhitem   where item_code='" + SqlText(code) + "'|";
 
 
 
@@ -934,7 +938,7 @@ namespace NORRORIO
 
                             ids = dv_grid.Rows[i].Cells["chitty_code"].Value == null ? "0" : dv_grid.Rows[i].Cells["chitty_code"].Value.ToString();
                             this.sql3 += "insert into p_jhitem(item_code,item_chitty)  values('" + SqlText(txtcode.Text.Trim()) + "','" + ids + "')|";
-                            this.sql4 += "update p_ychitty set chitty_jhcode='" + SqlText(txtcode.Text.Trim()) + "',chitty_state='2',chitty_jhtime='' where chitty_code='" + ids + "'|";
+                            this.sql4 += "update p_ychitty set chitty_jhcode='" + SqlText(txtcode.Text.Trim()) + "',chitty_state='2' where chitty_code='" + ids + "'|";
 
                         }
                     }
@@ -942,7 +946,7 @@ namespace NORRORIO
                     //接货单
                     this.sql5 = "update p_jh set jh_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',jh_network='" + network +
                                     "',jh_carcode='" + SqlText(txtcarcode.Text.Trim()) + "',jh_driver='" + txtdriverid.Text.Trim() + "',jh_money='" + money + "',jh_xfmoney='" + xfmoney + "',jh_qfmoney='" + qfmoney +
-                                    "',jh_remark='" + SqlText(txtremark.Text.Trim()) + "',jh_oper='" + Login.MainUname + "' where jh_code='" + code + "'|";
+                                    "',jh_remark='" + SqlText(txtremark.Text.Trim()) + "',jh_oper='" + Login.MainUname + "' where jh_code='" + SqlText(code) + "'|";
                     #region 财务单据
 
                     this.sql6 = "update p_finance set finance_network='" + Login.Mainnetwork + "',finance_carcode='" + SqlText(txtcarcode.Text.Trim()) +
@@ -977,9 +981,11 @@ namespace NORRORIO
                 #endregion
 
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("操作失败!");
+                mycmd.Transaction.Rollback();
+                objConn.Close();
+                MessageBox.Show("操作失败!" + ex.Message);
                 return;
                 
             }
