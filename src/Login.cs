@@ -75,7 +75,7 @@ namespace NORRORIO
                 ManagementObjectCollection moc = cimobject.GetInstances();
                 foreach (ManagementObject mo in moc)
                 {
-                    cpuInfo = mo.Properties["ProcessorId"].Value.ToString();
+                    cpuInfo = Convert.ToString(mo.Properties["ProcessorId"].Value);
                 }
                 string loginsql = "insert into p_log(l_loginname,l_logintime,l_loginrole,l_loginmach,l_logincpu)  values('" + txtUserName.Text.Trim().Replace("'", "''") + "','" + loginDate + "','" + txtUserName.Text.Trim().Replace("'", "''") + "','" + name + "','" + cpuInfo + "')";
                 con.getExec(loginsql);
