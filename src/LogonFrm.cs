@@ -260,6 +260,11 @@ namespace NORRORIO
                     txtlogonname.Enabled = true;
                     }
                 }
+                else
+                {
+                    txtlogonname.Text = "";
+                    txtlogonname.Enabled = true;
+                }
                 txtstaffid.Text = selectstaff.id.ToString();
                 txtstaffname.Text = selectstaff.name.ToString();
 
