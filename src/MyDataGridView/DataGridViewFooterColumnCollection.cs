@@ -35,7 +35,9 @@ namespace MyDataGridView
 
         public void Remove(DataGridViewFooterColumn colunm)
         {
+            int index = List.IndexOf(colunm);
             List.Remove(colunm);
+            columnArr.RemoveAt(index);
         }
 
         public DataGridViewFooterColumn this[int colunmIndex]
@@ -47,6 +49,7 @@ namespace MyDataGridView
             set
             {
                 List[colunmIndex] = value;
+                columnArr[colunmIndex] = value.ColumnName;
             }
         }
 
