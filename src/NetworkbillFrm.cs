@@ -202,7 +202,7 @@ from p_network a left join p_finance b on a.network_id=b.finance_tonetwork where
                     this.txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3":
-                    this.txtbegintime.Value = day.AddDays(1 - Convert.ToInt32(day.DayOfWeek.ToString("d")));
+                    this.txtbegintime.Value = day.AddDays(-((Convert.ToInt32(day.DayOfWeek.ToString("d")) + 6) % 7));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(+6);
                     break;
                 case "4":
@@ -577,7 +577,7 @@ from p_network a left join p_finance b on a.network_id=b.finance_tonetwork where
             this.ddlanction.Name = "ddlanction";
             this.ddlanction.Size = new System.Drawing.Size(77, 24);
             this.ddlanction.TabIndex = 109;
-            this.ddlanction.Click += new System.EventHandler(this.ddlanction_SelectedIndexChanged);
+            this.ddlanction.SelectedIndexChanged += new System.EventHandler(this.ddlanction_SelectedIndexChanged);
             // 
             // ddlstate
             // 
