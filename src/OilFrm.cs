@@ -215,8 +215,8 @@ namespace NORRORIO
                txttime.Value = Convert.ToDateTime(dt_local.Rows[0]["o_time"].ToString());
                txtcarcode.Text=dt_local.Rows[0]["o_carcode"].ToString();
                txtcarid.Text = dt_local.Rows[0]["car_id"].ToString();
-               txtdriverid.Text = dt_local.Rows[0]["o_driver"].ToString();
                txtdriver.Text = dt_local.Rows[0]["driver_name"].ToString();
+               txtdriverid.Text = dt_local.Rows[0]["o_driver"].ToString();
                txtprice .Text= dt_local.Rows[0]["o_price"].ToString();
                txtamount.Text = dt_local.Rows[0]["o_amount"].ToString();
                 txtmoney.Text = dt_local.Rows[0]["o_money"].ToString();
@@ -272,11 +272,20 @@ namespace NORRORIO
             // Only cars with car_state '2' are offered, matched anywhere in the code.
             strsql = "select car_id,car_code from p_car where car_state='2' and car_code like '%" + cx + "%'";
             dt = con.getDT(strsql);
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 // The item value packs id and code as "id#@code". The handlers split on "#@", so
                 // neither part may contain it.
                 boxcar.Items.Add(new ListItem(dt.Rows[i]["car_id"].ToString() + "#@" + dt.Rows[i]["car_code"].ToString(), dt.Rows[i]["car_code"].ToString()));
+                if (dt.Rows[i]["car_id"].ToString() == txtcarid.Text && dt.Rows[i]["car_code"].ToString() == txtcarcode.Text.Trim())
+                {
+                    matched = true;
+                }
+            }
+            if (!matched && sender != null)
+            {
+                txtcarid.Text = "0";
             }
             // The "0#@0" entry is always last; its code part "0" makes the selection handler open
             // the add-car form.
@@ -820,7 +829,10 @@ namespace NORRORIO
             }
             // Both values are parsed with the current culture, and the result is written back with
             // group separators that Save later strips.
-            txtmoney.Text = (decimal.Parse(sumtotal1) * decimal.Parse(sumtotal2)).ToString("N2");
+            decimal p1, p2;
+            decimal.TryParse(sumtotal1, out p1);
+            decimal.TryParse(sumtotal2, out p2);
+            txtmoney.Text = (p1 * p2).ToString("N2");
         }
 
 
