@@ -69,7 +69,7 @@ namespace NORRORIO
 			// The amount cell is blanked so the line's money is worked out again for the new price
 			// instead of keeping the old figure.
 			dv_grid.Rows[dv_grid.CurrentCell.RowIndex].Cells["pro_money"].Value="";
-			dv_grid.Rows[0].Cells["pro_price"].Tag=vvv[3].Trim().ToString();
+			dv_grid.Rows[dv_grid.CurrentCell.RowIndex].Cells["pro_price"].Tag=vvv[3].Trim().ToString();
 			this.txtproname.Visible=false;
 			this.boxpro.Visible=false;
 		}
