@@ -314,7 +314,14 @@ namespace NORRORIO
             //发送短信
             if (cbsms.Checked)
             {
-                send();
+                try
+                {
+                    send();
+                }
+                catch (WebException)
+                {
+                    MessageBox.Show("短信发送失败!");
+                }
             }
             MessageBox.Show("操作成功!");
             this.OnRefreshData();
