@@ -136,7 +136,8 @@ namespace NORRORIO
             {
                 dv_grid.ClearSelection();
                 dv_grid.Rows[e.RowIndex].Selected = true;
-                dv_grid.CurrentCell = dv_grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                if (e.ColumnIndex >= 0)
+                    dv_grid.CurrentCell = dv_grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
             }
         }
 
@@ -195,7 +196,7 @@ namespace NORRORIO
                     }
                 case "3":
                     {
-                        txtbegintime.Value = dt.AddDays(1 - Convert.ToInt32(dt.DayOfWeek.ToString("d")));
+                        txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7));
                         txtendtime.Value = txtbegintime.Value.AddDays(6);
                         break;
                     }
