@@ -391,6 +391,7 @@ namespace NORRORIO
             this.dv_grid.StateCommon.HeaderRow.Border.DrawBorders = PaletteDrawBorders.All;
             this.dv_grid.TabIndex = 60;
             this.dv_grid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dv_grid_CellClick);
+            this.dv_grid.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dv_grid_CellMouseDown);
             this.dv_grid.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dv_grid_Scroll);
             this.dv_grid.SizeChanged += new System.EventHandler(this.dv_grid_SizeChanged);
             // 
@@ -552,11 +553,12 @@ namespace NORRORIO
 
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 this.dv_grid.ClearSelection();
                 this.dv_grid.Rows[e.RowIndex].Selected = true;
                 this.dv_grid.CurrentCell = this.dv_grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                dv_grid_CellClick(null, null);
             }
         }
         private void dv_grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -743,7 +745,7 @@ namespace NORRORIO
                         // the start is t1 minus 2 days, Monday, and the end is 6 days later,
                         // Sunday. The values keep the current time of day, but only the date
                         // reaches the query.
-                        txtbegintime.Value = t1.AddDays(1 - System.Convert.ToInt32(t1.DayOfWeek.ToString("d")));
+                        txtbegintime.Value = t1.AddDays(-((System.Convert.ToInt32(t1.DayOfWeek.ToString("d")) + 6) % 7));
                         txtendtime.Value = txtbegintime.Value.AddDays(6);
                     }
                     break;
@@ -815,7 +817,10 @@ namespace NORRORIO
         {
             if (e.Control && e.KeyCode == Keys.J)
             {
-                lb_return_LinkClicked(null, null);
+                if (lb_return.Enabled)
+                {
+                    lb_return_LinkClicked(null, null);
+                }
                 return;
             }
             if (e.Control && e.KeyCode == Keys.I)
