@@ -778,7 +778,10 @@ namespace NORRORIO
 		{
 			if (e.Control && e.KeyCode == Keys.Y)
 			{
-				lb_ys_LinkClicked(null,null);
+				if (this.lb_ys.Enabled)
+				{
+					lb_ys_LinkClicked(null,null);
+				}
 			}
 			else
 				if (e.Control && e.KeyCode == Keys.I)
