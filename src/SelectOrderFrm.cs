@@ -187,8 +187,21 @@ namespace NORRORIO
 
             dt = con.getDT(sql);
 
+            RemovePickedRows(dt);
             dv_grid.DataSource = dt;
 
+        }
+
+        private void RemovePickedRows(DataTable dt)
+        {
+            for (int i = dt.Rows.Count - 1; i >= 0; i--)
+            {
+                string c = Convert.ToString(dt.Rows[i]["chitty_code"]);
+                foreach (DataGridViewRow r in dv_grid2.Rows)
+                {
+                    if (!r.IsNewRow && Convert.ToString(r.Cells["chitty_code2"].Value) == c) { dt.Rows.RemoveAt(i); break; }
+                }
+            }
         }
 
 
@@ -308,6 +321,7 @@ namespace NORRORIO
 
         private void dv_grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dv_grid.CurrentRow == null) { return; }
             code = Convert.ToString(dv_grid.CurrentRow.Cells["chitty_code"].Value);
 
             getiteminfo(code);
@@ -396,6 +410,7 @@ namespace NORRORIO
 
         private void dv_grid2_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dv_grid2.CurrentCell == null) { return; }
             string s = Convert.ToString(dv_grid2.CurrentCell.RowIndex);
             dv_grid2.Rows.Remove(dv_grid2.Rows[int.Parse(s)]);
             BindData();
