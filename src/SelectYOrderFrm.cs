@@ -185,6 +185,10 @@ namespace NORRORIO
 
         private void dv_grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (this.dv_grid.CurrentRow == null)
+            {
+                return;
+            }
             code = Convert.ToString(this.dv_grid.CurrentRow.Cells["chitty_code"].Value);
             getiteminfo(code);
            
@@ -236,6 +240,10 @@ namespace NORRORIO
 
         private void dv_grid2_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (this.dv_grid2.CurrentCell == null)
+            {
+                return;
+            }
             string str = Convert.ToString(this.dv_grid2.CurrentCell.RowIndex);
             dv_grid2.Rows.Remove(dv_grid2.Rows[int.Parse(str)]);
             BindData();
