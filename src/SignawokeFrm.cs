@@ -79,7 +79,8 @@ namespace NORRORIO
 
             string sql = "select a.*,(select network_name from p_network where network_id=a.chitty_tonetwork)as tonetwork_name,(select corp_name from p_corp where corp_id=a.chitty_corp)as corp_name from p_chitty a  where a.chitty_signstate='2' and a.chitty_fromnetwork='" + Login.Mainnetwork + "'  " + sql2 + sql3 + sql4 + " order by a.chitty_id desc";
             dt = con.getDT(sql);
-            this.dv_grid.DataSource = dt;
+            bindingSource1.DataSource = dt;
+            this.dv_grid.DataSource = bindingSource1;
             this.dv_grid.SummaryColumns = new string[3] { "pro_amount", "pro_weight", "pro_buck" };
             this.dv_grid.SummaryRowVisible = true;
         }
@@ -156,7 +157,7 @@ namespace NORRORIO
             {
                 return;
             }
-            if (this.dv_grid.Rows[this.dv_grid.Rows.Count - 1].Cells[0].Value.ToString() != "")
+            if (Convert.ToString(this.dv_grid.Rows[this.dv_grid.Rows.Count - 1].Cells[0].Value) != "")
             {
                 bindingSource1.AddNew();
             }
@@ -170,7 +171,7 @@ namespace NORRORIO
                 {
                     return;
                 }
-                if (this.dv_grid.Rows[this.dv_grid.Rows.Count - 1].Cells[0].Value.ToString() == "")
+                if (Convert.ToString(this.dv_grid.Rows[this.dv_grid.Rows.Count - 1].Cells[0].Value) == "" && this.dv_grid.Rows.Count - 1 < bindingSource1.Count)
                 {
                     bindingSource1.RemoveAt(this.dv_grid.Rows.Count - 1);
                 }
