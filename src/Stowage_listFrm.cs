@@ -338,6 +338,8 @@ namespace NORRORIO
                     }
                     objCmd.Transaction = objConn.BeginTransaction();
 
+                    try
+                    {
                     //把订单状态恢复
                     DataTable dtitemcode = QueryWithParams(objCmd, "select item_chitty from p_stowageitem where item_code=?", code);
                     for (int i = 0; i < dtitemcode.Rows.Count; i++)
@@ -357,6 +359,16 @@ namespace NORRORIO
                     // next line.
                     ExecuteWithParams(objCmd, "delete from p_stowage where s_code=?", code);
                     objCmd.Transaction.Commit();
+                    }
+                    catch
+                    {
+                        objCmd.Transaction.Rollback();
+                        throw;
+                    }
+                    finally
+                    {
+                        objConn.Close();
+                    }
                     MessageBox.Show("操作成功!");
                     BindData();
                     Binditem("");
@@ -427,7 +439,7 @@ namespace NORRORIO
         {
             // A right-click moves the selection to the clicked row first, so the context menu acts
             // on that row and shows its departure state. RowIndex -1 is the header.
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 this.dv_grid.ClearSelection();
                 this.dv_grid.Rows[e.RowIndex].Selected = true;
@@ -490,6 +502,8 @@ namespace NORRORIO
                 }
                 objCmd.Transaction = objConn.BeginTransaction();
 
+                try
+                {
                 //生成发车单
                 ExecuteWithParams(objCmd, "update p_stowage set s_fcstate='2',s_fctime=? where s_id=?", nowtime, id);
                 //添加订单跟踪信息
@@ -509,6 +523,16 @@ namespace NORRORIO
 
                 tm_fc.Text = "取消发车(F)";
                 sm_fc.Text = "取消发车(F)";
+                }
+                catch
+                {
+                    objCmd.Transaction.Rollback();
+                    throw;
+                }
+                finally
+                {
+                    objConn.Close();
+                }
                 // Checking the radio button fires its CheckedChanged, which rebinds the list under
                 // the filter that now holds this manifest.
                 rbdd.Checked = true;
@@ -526,6 +550,8 @@ namespace NORRORIO
                 objCmd.Transaction = objConn.BeginTransaction();
 
 
+                try
+                {
                 //取消发车单
                 ExecuteWithParams(objCmd, "update p_stowage set s_fcstate='1',s_fctime='' where s_id=?", id);
 
@@ -543,6 +569,16 @@ namespace NORRORIO
                 objCmd.Transaction.Commit();
                 tm_fc.Text = "确认发车(F)";
                 sm_fc.Text = "确认发车(F)";
+                }
+                catch
+                {
+                    objCmd.Transaction.Rollback();
+                    throw;
+                }
+                finally
+                {
+                    objConn.Close();
+                }
                 rbtz.Checked = true;
             }
             MessageBox.Show("操作成功!");
@@ -566,6 +602,10 @@ namespace NORRORIO
             }
             string id = Convert.ToString(dv_grid.CurrentRow.Cells["s_id"].Value);//单号
             string code = Convert.ToString(dv_grid.CurrentRow.Cells["s_code"].Value);//单号
+            if (id == "")
+            {
+                return;
+            }
             // The state comes from the database, not the hidden s_fcstate column. The menu texts
             // set below are what cm_fc_Click branches on. Delete is offered only while the
             // manifest has not departed.
@@ -650,8 +690,8 @@ namespace NORRORIO
                 case "3":
                     // DayOfWeek counts Sunday as 0, so this goes back to Monday. On a Wednesday
                     // (3) it moves 2 days back, and the end is the following Sunday. On a Sunday
-                    // it moves one day forward.
-                    txtbegintime.Value = dtnow.AddDays(1 - Convert.ToInt32(dtnow.DayOfWeek.ToString("d")));
+                    // it moves six days back.
+                    txtbegintime.Value = dtnow.AddDays(-((Convert.ToInt32(dtnow.DayOfWeek.ToString("d")) + 6) % 7));
 
 
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
