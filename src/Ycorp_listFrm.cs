@@ -81,7 +81,12 @@ namespace NORRORIO
                 return;
             }
             // Column 0 holds ycorp_id and is parsed as an int for the edit form.
-            int ids = int.Parse(Convert.ToString(dv_grid.CurrentRow.Cells[0].Value));
+            string idText = Convert.ToString(dv_grid.CurrentRow.Cells[0].Value);
+            if (idText == "")
+            {
+                return;
+            }
+            int ids = int.Parse(idText);
             YcorpFrm frm = new YcorpFrm(ids, 0, "");
             frm.refreshData += new EventHandler(ff_refreshData);
             frm.ShowDialog();
@@ -131,7 +136,9 @@ namespace NORRORIO
             // An empty id, as on the blank filler row, never reaches the delete.
             if (ids != "" && DialogResult.OK == MessageBox.Show("确认要删除此数据吗？", "确认删除", MessageBoxButtons.OKCancel))
             {
-                objConn = new OleDbConnection(con.GetConnectionString());
+                // Disposing the connection closes it and rolls back any uncommitted transaction.
+                using (objConn = new OleDbConnection(con.GetConnectionString()))
+                {
                 //打开执行SQL串
                 OleDbCommand cmd = new OleDbCommand();
                 cmd.Connection = objConn;
@@ -169,6 +176,7 @@ namespace NORRORIO
                     cmd.Transaction.Commit();
                     MessageBox.Show("操作成功!");
                     BindData();
+                }
                 }
             }
 
