@@ -127,7 +127,7 @@ namespace NORRORIO
                     txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3"://本周
-                    txtbegintime.Value = dt.AddDays(1 - Convert.ToInt32(dt.DayOfWeek.ToString("d"))); //本周第一天
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7)); //本周第一天
                     txtendtime.Value = txtbegintime.Value.AddDays(6);    //本周最后一天 
                     break;
                 case "4"://上周
@@ -235,7 +235,7 @@ namespace NORRORIO
 //单元格单击
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == System.Windows.Forms.MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == System.Windows.Forms.MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dv_grid.ClearSelection();
                 dv_grid.Rows[e.RowIndex].Selected = true;
@@ -610,6 +610,7 @@ namespace NORRORIO
             this.dv_grid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dv_grid_CellClick);
             this.dv_grid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dv_grid_CellDoubleClick);
             this.dv_grid.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dv_grid_Scroll);
+            this.dv_grid.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dv_grid_CellMouseDown);
             this.dv_grid.SizeChanged += new System.EventHandler(this.dv_grid_SizeChanged);
             // 
             // finance_id
