@@ -395,15 +395,13 @@ namespace NORRORIO
                 weights = txtweight.Text.Trim() == string.Empty ? "" : txtweight.Text.Trim();
                 bucks = txtbuck.Text.Trim() == string.Empty ? "" : txtbuck.Text.Trim();
 
-                string sqls = "select corp_name from p_corp where corp_sort='1' and corp_name='" + SqlText(txtcorpname.Text.Trim()) + "' and (corp_mobile='" + SqlText(txtmobile.Text.Trim()) + "' or corp_tel='" + SqlText(txttel.Text.Trim()) + "')";
+                string sqls = "select corp_id,corp_name from p_corp where corp_sort='1' and corp_name='" + SqlText(txtcorpname.Text.Trim()) + "' and (corp_mobile='" + SqlText(txtmobile.Text.Trim()) + "' or corp_tel='" + SqlText(txttel.Text.Trim()) + "')";
                 DataTable dts = con.getDT(sqls);
                 if (dts.Rows.Count > 0)
                 {
                    // A sender counts as known when the name and either the mobile or the telephone
-                   // match a sort 1 row. This query only supplies the row count; the id comes from
-                   // the hidden txtcorpid, which the suggestion list or BandData fill in and which
-                   // starts as "0".
-                   this.sql2 = "DECLARE @corp_id VARCHAR(50);set @corp_id='" + SqlText(txtcorpid.Text.Trim()) + "';";
+                   // match a sort 1 row. The id is taken from the first matching row.
+                   this.sql2 = "DECLARE @corp_id VARCHAR(50);set @corp_id='" + SqlText(dts.Rows[0]["corp_id"].ToString()) + "';";
                 }
                 else
                 {
@@ -414,12 +412,12 @@ namespace NORRORIO
                     this.sql2 = "DECLARE @corp_id VARCHAR(50); insert into p_corp(corp_name,corp_sort,corp_company,corp_tel,corp_mobile,corp_add)  values('" + SqlText(txtcorpname.Text.Trim()) + "','1','" + SqlText(txtcompany.Text.Trim()) + "','" + SqlText(txttel.Text.Trim()) + "','" + SqlText(txtmobile.Text.Trim()) + "','" + SqlText(txtadd.Text.Trim()) + "');" +
                         "set @corp_id= @@IDENTITY;insert into p_finance(finance_corp,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network)  values(@corp_id,'corp','" + DateTime.Now.ToString("yyyy-MM-dd") + "',@corp_id,'0','" + SqlText(Login.MainUname) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','1','" + SqlText(Login.Mainnetwork) + "');";
                 }
-                sqls = "select corp_name from p_corp where corp_sort='2' and corp_name='" + SqlText(txtcorpname2.Text.Trim()) + "' and (corp_mobile='" + SqlText(txtmobile2.Text.Trim()) + "' or corp_tel='" + SqlText(txttel2.Text.Trim()) + "')";
+                sqls = "select corp_id,corp_name from p_corp where corp_sort='2' and corp_name='" + SqlText(txtcorpname2.Text.Trim()) + "' and (corp_mobile='" + SqlText(txtmobile2.Text.Trim()) + "' or corp_tel='" + SqlText(txttel2.Text.Trim()) + "')";
                 dts = con.getDT(sqls);
                 if (dts.Rows.Count > 0)
                 {
                     // Receiver counterpart of the sender step, using @corp_id2 and corp_sort 2.
-                    this.sql3 = "DECLARE @corp_id2 VARCHAR(50);set @corp_id2='" + SqlText(txtcorpid2.Text.Trim()) + "';";
+                    this.sql3 = "DECLARE @corp_id2 VARCHAR(50);set @corp_id2='" + SqlText(dts.Rows[0]["corp_id"].ToString()) + "';";
                 }
                 else
                 {
