@@ -395,11 +395,11 @@ namespace NORRORIO
             {
                 lb_del_Clicked(null, null);
             }
-            else if (e.Control && e.KeyCode == Keys.I)  //Ctrl+I
+            else if (e.Control && e.KeyCode == Keys.I && Login.s_ychittyexportprint == "1")  //Ctrl+I
             {
                 lb_export_Clicked(null, null);
             }
-            else if (e.Control && e.KeyCode == Keys.P) //Ctrl+P
+            else if (e.Control && e.KeyCode == Keys.P && Login.s_ychittyexportprint == "1") //Ctrl+P
             {
                 lb_print_Clicked(null, null);
             }
