@@ -229,7 +229,7 @@ namespace NORRORIO
                 }
                 else
                 {
-                    btn_print.Enabled = true;
+                    btn_print.Enabled = Login.s_zzysexportprint == "1";
                 }
                 string a = "select finance_code from p_finance where  finance_code='" + pr.Rows[0]["z_code"].ToString() + "' and (finance_sort='zzysxf'  or finance_sort='zzysqf' or finance_sort='zzysshfxf' or finance_sort='zzysshfqf') and finance_state=2";
                 pr = con.getDT(a);
@@ -499,6 +499,8 @@ namespace NORRORIO
             objCmd.Connection = objConn;
             objConn.Open();
             objCmd.Transaction = objConn.BeginTransaction();
+            try
+            {
             if (code == "")//保存
             {
                 for (int j = 0; j < dv_grid.Rows.Count; j++)
@@ -552,6 +554,16 @@ namespace NORRORIO
                 }
             }
             objCmd.Transaction.Commit();
+            }
+            catch
+            {
+                objCmd.Transaction.Rollback();
+                throw;
+            }
+            finally
+            {
+                objConn.Close();
+            }
             MessageBox.Show("操作成功!");
             OnRefreshData();
             this.Close();
@@ -1323,6 +1335,8 @@ namespace NORRORIO
             objCmd.Connection = objConn;
             objConn.Open();
             objCmd.Transaction = objConn.BeginTransaction();
+            try
+            {
             if (code == "")//保存
             {
                 for (int j = 0; j < dv_grid.Rows.Count; j++)
@@ -1377,6 +1391,16 @@ namespace NORRORIO
                 }
             }
             objCmd.Transaction.Commit();
+            }
+            catch
+            {
+                objCmd.Transaction.Rollback();
+                throw;
+            }
+            finally
+            {
+                objConn.Close();
+            }
             MessageBox.Show("操作成功!");
             OnRefreshData();
             this.Close();
