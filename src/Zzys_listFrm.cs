@@ -1087,11 +1087,11 @@ namespace NORRORIO
             {
                 this.lb_del_Clicked(null, null); return;
             }
-            else if (e.Control && e.KeyCode == Keys.I)
+            else if (e.Control && e.KeyCode == Keys.I && (Login.s_zzysexportprint == "1"))
             {
                 this.lb_export_Clicked(null, null); return;
             }
-            else if (e.Control && e.KeyCode == Keys.P)
+            else if (e.Control && e.KeyCode == Keys.P && (Login.s_zzysexportprint == "1"))
             {
                 this.lb_print_Clicked(null, null); return;
             }
