@@ -387,7 +387,7 @@ namespace NORRORIO
                         // DayOfWeek "d" is 0 for Sunday, so on a Wednesday (3) this goes back 2
                         // days to Monday. The time of day is kept, but BindData formats only the
                         // date.
-                        this.txtbegintime.Value = System_date.AddDays(1 - Convert.ToInt32(System_date.DayOfWeek.ToString("d")));//本周起始日期
+                        this.txtbegintime.Value = System_date.AddDays(-((Convert.ToInt32(System_date.DayOfWeek.ToString("d")) + 6) % 7));//本周起始日期
 
                         this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);//本周周末
 
