@@ -272,9 +272,9 @@ sql2 + sql3 + " and a.chitty_arstate='2' and a.chitty_pickstate!='2' and a.chitt
                     break;
                 case "3":
                     // DayOfWeek as "d" is 0 for Sunday through 6 for Saturday, and this week
-                    // starts on Monday. On a Wednesday (3), 1-3 = -2 lands on Monday and the end
+                    // starts on Monday. On a Wednesday (3), -((3 + 6) % 7) = -2 lands on Monday and the end
                     // is Sunday, 6 days later. dt carries the current time, which the query drops.
-                    txtbegintime.Value = dt.AddDays(1 - Convert.ToInt32(dt.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":

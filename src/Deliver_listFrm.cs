@@ -368,7 +368,7 @@ namespace NORRORIO
                     txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3":
-                    txtbegintime.Value = dtnow.AddDays(1 - Convert.ToInt32(dtnow.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = dtnow.AddDays(-((Convert.ToInt32(dtnow.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":

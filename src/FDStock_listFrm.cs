@@ -229,7 +229,7 @@ namespace NORRORIO
                     break;
 
                 case "3":
-                    this.txtbegintime.Value = oDT.AddDays(1 - System.Convert.ToInt32(oDT.DayOfWeek.ToString("d")));//本周 
+                    this.txtbegintime.Value = oDT.AddDays(-((System.Convert.ToInt32(oDT.DayOfWeek.ToString("d")) + 6) % 7));//本周 
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
 

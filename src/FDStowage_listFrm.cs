@@ -632,7 +632,7 @@ namespace NORRORIO
                     this.txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3":
-                    this.txtbegintime.Value = la.AddDays(1 - Convert.ToInt32(la.DayOfWeek.ToString("d")));
+                    this.txtbegintime.Value = la.AddDays(-((Convert.ToInt32(la.DayOfWeek.ToString("d")) + 6) % 7));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":

@@ -510,7 +510,7 @@ namespace NORRORIO
                     break;
                 case "3":
                     //显示本周
-                    this.txtbegintime.Value = now.AddDays(1 - Convert.ToInt32(now.DayOfWeek.ToString("d")));
+                    this.txtbegintime.Value = now.AddDays(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":

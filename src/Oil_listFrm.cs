@@ -228,7 +228,7 @@ namespace NORRORIO
                     this.txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3":     //显示本周
-                    this.txtbegintime.Value = datetime.AddDays(1 - Convert.ToInt32(datetime.DayOfWeek.ToString("d")));
+                    this.txtbegintime.Value = datetime.AddDays(-((Convert.ToInt32(datetime.DayOfWeek.ToString("d")) + 6) % 7));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":     //显示上周

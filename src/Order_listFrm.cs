@@ -475,7 +475,7 @@ namespace NORRORIO
                     }
                 case "3":
                     {
-                        txtbegintime.Value = dtLocalTime.AddDays(1 - Convert.ToInt32(dtLocalTime.DayOfWeek.ToString("d")));
+                        txtbegintime.Value = dtLocalTime.AddDays(-((Convert.ToInt32(dtLocalTime.DayOfWeek.ToString("d")) + 6) % 7));
                         txtendtime.Value = txtbegintime.Value.AddDays(6);
                         break;
                     }

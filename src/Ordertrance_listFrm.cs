@@ -126,7 +126,7 @@ namespace NORRORIO
                     txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3":
-                    txtbegintime.Value = la.AddDays(1 - Convert.ToInt32(la.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = la.AddDays(-((Convert.ToInt32(la.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":

@@ -733,7 +733,7 @@ namespace NORRORIO
 						txtendtime.Value =Convert.ToDateTime(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
 						break;
 					case "3":
-						txtbegintime.Value = dst.AddDays(1 - Convert.ToInt32(dst.DayOfWeek.ToString("d")));
+						txtbegintime.Value = dst.AddDays(-((Convert.ToInt32(dst.DayOfWeek.ToString("d")) + 6) % 7));
 						txtendtime.Value = txtbegintime.Value.AddDays(6);
 						break;
 					case "4":

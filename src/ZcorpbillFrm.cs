@@ -607,7 +607,7 @@ namespace NORRORIO
                 case "3":
                     // DayOfWeek counts Sunday as 0. On a Wednesday (3) this steps back 2 days to
                     // Monday, and the end is 6 days later, on Sunday.
-                    this.txtbegintime.Value = dtime.AddDays(1 - Convert.ToInt32(dtime.DayOfWeek.ToString("d")));
+                    this.txtbegintime.Value = dtime.AddDays(-((Convert.ToInt32(dtime.DayOfWeek.ToString("d")) + 6) % 7));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 #endregion

@@ -1002,7 +1002,7 @@ namespace NORRORIO
                     {
                         // ToString("d") yields the weekday number, Sunday being 0. On a Wednesday
                         // (3) the start is 2 days back, Monday, and the end is 6 days after that.
-                        txtbegintime.Value = dt.AddDays(1 - Convert.ToInt32(dt.DayOfWeek.ToString("d")));
+                        txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7));
                         txtendtime.Value = txtbegintime.Value.AddDays(6);
                         break;
                     }
