@@ -182,7 +182,7 @@ sql2 + sql3 + " and a.chitty_arstate='2' and a.chitty_pickstate!='2' and a.chitt
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             //右键菜单弹出时选中当前行
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 // Right-click moves the selection and current cell to the clicked row, so a menu
                 // acts on that row.

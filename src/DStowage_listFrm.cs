@@ -377,7 +377,7 @@ namespace NORRORIO
 
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dv_grid.ClearSelection();
                 dv_grid.Rows[e.RowIndex].Selected = true;
@@ -451,7 +451,7 @@ namespace NORRORIO
 
         private void dv_grid2_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dv_grid2.ClearSelection();
                 dv_grid2.Rows[e.RowIndex].Selected = true;

@@ -240,7 +240,7 @@ namespace NORRORIO
         }
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)   //判断是否是右键
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)   //判断是否是右键
             {
                 dv_grid.ClearSelection();                        //清空表格的选择   
                 dv_grid.Rows[e.RowIndex].Selected = true;        //单元格选择

@@ -296,7 +296,7 @@ namespace NORRORIO
 
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 //先选中鼠标右键点击的行  
                 dv_grid.ClearSelection();

@@ -157,7 +157,7 @@ namespace NORRORIO
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
-                if (e.RowIndex >= 0)
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
                     this.dv_grid.ClearSelection();
 

@@ -212,7 +212,7 @@ namespace NORRORIO
         /// </summary>
         private void dv_grid_CellMouseDown(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == System.Windows.Forms.MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == System.Windows.Forms.MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 (this.dv_grid).ClearSelection();
                 (this.dv_grid).Rows[e.RowIndex].Selected = true;

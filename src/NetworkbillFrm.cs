@@ -310,7 +310,7 @@ from p_network a left join p_finance b on a.network_id=b.finance_tonetwork where
         {
             if (e.Button == MouseButtons.Right)
             {
-                if (e.RowIndex >= 0)
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
                     this.dv_grid.ClearSelection();
                     dv_grid.Rows[e.RowIndex].Selected = true;

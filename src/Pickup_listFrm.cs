@@ -119,7 +119,7 @@ namespace NORRORIO
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
-                if (e.RowIndex >= 0)
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
                     dv_grid.ClearSelection();
                     dv_grid.Rows[e.RowIndex].Selected = true;

@@ -566,7 +566,7 @@ namespace NORRORIO
 		
 		void dv_grid_CellMouseDown(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
 		{
-			if ((e.Button == MouseButtons.Right) && (e.RowIndex >= 0))
+			if ((e.Button == MouseButtons.Right) && (e.RowIndex >= 0) && (e.ColumnIndex >= 0))
 			{
 				//使鼠标右击的新行为选中行
 				this.dv_grid.ClearSelection();

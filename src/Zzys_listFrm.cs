@@ -904,7 +904,7 @@ namespace NORRORIO
         {
             if (e.Button == MouseButtons.Right)
             {
-                if (e.RowIndex >= 0)
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
                     this.dv_grid.ClearSelection();
                     this.dv_grid.Rows[e.RowIndex].Selected = true;

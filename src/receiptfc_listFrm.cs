@@ -217,7 +217,7 @@ namespace NORRORIO
 
             // A right click selects the row under the cursor, so the context menu toggle acts on
             // that row. RowIndex -1 is the header.
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 this.dv_grid.ClearSelection();
                 this.dv_grid.Rows[e.RowIndex].Selected = true;
