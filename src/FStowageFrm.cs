@@ -694,6 +694,7 @@ namespace NORRORIO
 			this.Bandtonetwork();
 			this.BandData();
 			this.BandItem();
+			this.checkrole();
 			this.dv_grid.SummaryColumns = new string[]
 			{
 				"pro_amount",

@@ -596,6 +596,7 @@ namespace NORRORIO
             BandData();
             //字段
             BandItem();
+            checkrole();
 
 
             //开启列合计
