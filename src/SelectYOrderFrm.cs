@@ -145,10 +145,23 @@ namespace NORRORIO
             ",(select corp_name from p_corp where corp_id=a.chitty_corp)as corp_name" +
             ",(select corp_name from p_corp where corp_id=a.chitty_corp2)as corp_name2 from p_ychitty a  where 1=1 and chitty_state!='2' and chitty_code not in("+ codes +") "+ sql2 + sql3 + "  order by a.chitty_id desc";
             dt = con.getDT(sql);
+            RemovePickedRows(dt);
             bindingSource1.DataSource = dt;
             dv_grid.DataSource = dt;
             dv_grid.SummaryColumns = new string[] { "pro_amount", "pro_weight", "pro_buck" };
             dv_grid.SummaryRowVisible = true;
+        }
+
+        private void RemovePickedRows(DataTable dt)
+        {
+            for (int i = dt.Rows.Count - 1; i >= 0; i--)
+            {
+                string c = Convert.ToString(dt.Rows[i]["chitty_code"]);
+                foreach (DataGridViewRow r in dv_grid2.Rows)
+                {
+                    if (!r.IsNewRow && Convert.ToString(r.Cells["chitty_code2"].Value) == c) { dt.Rows.RemoveAt(i); break; }
+                }
+            }
         }
 
         private void btn_ok_Click(object sender, EventArgs e)
