@@ -129,6 +129,20 @@ namespace NORRORIO.Tests
                     Ui.Call(list, "lb_add_Clicked");
                     DataGridViewRow row = Row(Ui.Get<DataGridViewSummary>(list, "dv_grid"), "pro_name", "布料" + stamp);
                     listed = row == null ? null : row.Cells["corp_name"].Value + "|" + row.Cells["corp_name2"].Value + "|" + row.Cells["state_name"].Value;
+                    // A second reservation types the same shipper and consignee in again instead of picking them.
+                    When<YorderFrm>(f =>
+                    {
+                        Ui.Get<KryptonTextBox>(f, "txtproname").Text = "再来" + stamp;
+                        Ui.Get<KryptonTextBox>(f, "txtamount").Text = "1";
+                        Ui.Get<KryptonComboBox>(f, "ddltoarea").SelectedValue = 1;
+                        Ui.Get<KryptonComboBox>(f, "ddlpack").SelectedValue = 1;
+                        Ui.Get<KryptonTextBox>(f, "txtcorpname").Text = "发货人" + stamp;
+                        Ui.Get<KryptonTextBox>(f, "txtmobile").Text = "139" + stamp.Substring(stamp.Length - 8);
+                        Ui.Get<KryptonTextBox>(f, "txtcorpname2").Text = "收货人" + stamp;
+                        Ui.Get<KryptonTextBox>(f, "txtmobile2").Text = "138" + stamp.Substring(stamp.Length - 8);
+                        Ui.Call(f, "btn_save_Click");
+                    });
+                    Ui.Call(list, "lb_add_Clicked");
                     DisposeDialogs();
                 }
             });
@@ -139,6 +153,9 @@ namespace NORRORIO.Tests
             string shipper = Value("select corp_id from p_corp where corp_sort='1' and corp_name=?", "发货人" + stamp);
             string consignee = Value("select corp_id from p_corp where corp_sort='2' and corp_name=?", "收货人" + stamp);
             Assert.Equal(shipper + "|" + consignee, r["chitty_corp"] + "|" + r["chitty_corp2"]);
+            // The second one is booked on those same customers.
+            DataRow again = con.getDT("select * from p_ychitty where pro_name=?", "再来" + stamp).Rows[0];
+            Assert.Equal(shipper + "|" + consignee, again["chitty_corp"] + "|" + again["chitty_corp2"]);
             Assert.Equal("1", Value("select count(*) from p_finance where finance_sort='corp' and finance_code=? and finance_corp=?", shipper, shipper));
             Assert.Equal("1", Value("select count(*) from p_finance where finance_sort='corp' and finance_code=? and finance_corp=?", consignee, consignee));
         }

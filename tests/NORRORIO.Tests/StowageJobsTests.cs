@@ -145,7 +145,7 @@ namespace NORRORIO.Tests
             string w2 = NewWaybill("3");
             string plain = NewWaybill(null);
             string code = null;
-            string[] offered = null;
+            string[] offered = null, offeredAgain = null;
             InMain(main =>
             {
                 FStowage_listFrm list = Embedded<FStowage_listFrm>(main, "sm_fstowagelist_Click");
@@ -153,7 +153,19 @@ namespace NORRORIO.Tests
                 {
                     Ui.Get<KryptonComboBox>(f, "ddltonetwork").SelectedValue = 3;
                     Ui.Call(f, "btn_item_Click");
-                    offered = Pick(w1, w2);
+                    // Both are chosen and w2 is taken back, which queries the list again.
+                    SelectOrderFrm picker = Application.OpenForms.OfType<SelectOrderFrm>().Single();
+                    DataGridView grid = Ui.Get<DataGridView>(picker, "dv_grid");
+                    offered = Column(grid, "chitty_code");
+                    foreach (string w in new[] { w1, w2 })
+                    {
+                        Select(grid, "chitty_code", w);
+                        Ui.Call(picker, "dv_grid_CellDoubleClick", null, null);
+                    }
+                    Select(Ui.Get<DataGridView>(picker, "dv_grid2"), "chitty_code2", w2);
+                    Ui.Call(picker, "dv_grid2_CellDoubleClick", null, null);
+                    offeredAgain = Column(grid, "chitty_code");
+                    Pick(w2);
                     FillCarDriverAndFee(f);
                     Ui.Get<KryptonTextBox>(f, "txtremark").Text = "分拨";
                     code = Ui.Get<KryptonTextBox>(f, "txtcode").Text;
@@ -165,6 +177,8 @@ namespace NORRORIO.Tests
             });
             Assert.Contains(w1, offered);
             Assert.DoesNotContain(plain, offered);
+            Assert.Contains(w2, offeredAgain);
+            Assert.DoesNotContain(w1, offeredAgain);
             Assert.Equal(new[] { "1/3/粤A12345/1/13800000001/300/100/200.00/分拨/管理员/1" },
                 Rows("select s_fromnetwork,s_tonetwork,s_carcode,s_driver,s_mobile,s_money,s_xfmoney,s_qfmoney,s_remark,s_oper,s_arstate from p_fstowage where s_code=?", code));
             Assert.Equal(new[] { w1, w2 }.OrderBy(x => x), Rows("select item_chitty from p_fstowageitem where item_code=?", code).OrderBy(x => x));
