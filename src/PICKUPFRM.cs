@@ -391,7 +391,7 @@ namespace NORRORIO
             if (corpmobile != "")
             {
                 content = mbcontent.Replace("$发货人$", corpname).Replace("$托运单号$", chittycode).Replace("$货号$", corporder).Replace("$货物名称$", proname).Replace("$货物数量$", proamount).Replace("$始发地$", fromareaname).Replace("$目的地$", toareaname).Replace("$到货网点$", tonetworkname).Replace("$网点电话$", tonetworktel).Replace("$提货时间$", picktime);
-                string data = "CorpID=" + uid + "&Pwd=" + pwd + "&Mobile=" + corpmobile + "&Content=" + content;
+                string data = "CorpID=" + Uri.EscapeDataString(uid ?? "") + "&Pwd=" + Uri.EscapeDataString(pwd ?? "") + "&Mobile=" + Uri.EscapeDataString(corpmobile) + "&Content=" + Uri.EscapeDataString(content);
 
                 byte[] bData = System.Text.Encoding.GetEncoding("UTF-8").GetBytes(data);
 
