@@ -420,14 +420,19 @@ namespace NORRORIO
             else
             { strqfmoney = txtqfmoney.Text.Trim().Replace(",", ""); }
 
-            // decimal.Parse runs before the connection is opened. A non-numeric amount throws
-            // here, before any statement runs.
-            var sum1 = decimal.Parse(strmoney);
+            // decimal.TryParse runs before the connection is opened. A non-numeric amount stops
+            // the save here, before any statement runs.
+            decimal sum1, dxf, dqf;
+            if (!decimal.TryParse(strmoney, out sum1) || !decimal.TryParse(strxfmoney, out dxf) || !decimal.TryParse(strqfmoney, out dqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             // Both sides are formatted with N2, so they are compared as text rounded to two
             // decimals. For example, fee 1250 against paid 800 plus owed 450 gives "1,250.00" on
             // both sides.
             string cash1 = sum1.ToString("N2");
-            string cash2 = (decimal.Parse(strxfmoney) + decimal.Parse(strqfmoney)).ToString("N2");
+            string cash2 = (dxf + dqf).ToString("N2");
             // Any non-zero result means the fee differs from paid plus owed, and the save stops.
             int res = String.Compare(cash1, cash2);
             if (res.ToString() != "0")
@@ -453,6 +458,7 @@ namespace NORRORIO
             objCmd.Transaction = objConn.BeginTransaction();
             try
             {
+                sql1 = sql2 = sql3 = sql4 = sql8 = "";
                 //执行单据表头操作
                 if (code == "")
                 {
@@ -537,9 +543,11 @@ namespace NORRORIO
                 // refreshData twice after a successful save.
                 this.Close();
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("操作失败!");
+                objCmd.Transaction.Rollback();
+                objConn.Close();
+                MessageBox.Show("操作失败!" + ex.Message);
                 return;
             }
         }
@@ -777,12 +785,21 @@ namespace NORRORIO
             strsql = "select car_id,car_code from p_car where car_state='2' and car_code like '%" + sqlstr(name) + "%'";
             dt = con.getDT(strsql);
 
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 boxcar.Items.Add(new ListItem(dt.Rows[i]["car_id"].ToString() + "#@" + dt.Rows[i]["car_code"].ToString(), dt.Rows[i]["car_code"].ToString()));
+                if (dt.Rows[i]["car_id"].ToString() == txtcarid.Text && dt.Rows[i]["car_code"].ToString().Trim() == name)
+                {
+                    matched = true;
+                }
             }
             // The add-new entry "0#@0" is always last, so the list is never empty.
             boxcar.Items.Add(new ListItem("0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtcarid.Text = "0";
+            }
             // No hits set the car id to "0", which save rejects.
             if (dt.Rows.Count == 0)
             {
@@ -1020,12 +1037,21 @@ namespace NORRORIO
             strsql = "select driver_id,driver_name,driver_mobile from p_driver where driver_state='2' and driver_name like '%" + sqlstr(name) + "%'";
             dt = con.getDT(strsql);
 
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 boxdriver.Items.Add(new ListItem(dt.Rows[i]["driver_id"].ToString() + "#@" + dt.Rows[i]["driver_name"].ToString() + "#@" + dt.Rows[i]["driver_mobile"].ToString(), dt.Rows[i]["driver_name"].ToString()));
+                if (dt.Rows[i]["driver_id"].ToString() == txtdriverid.Text && dt.Rows[i]["driver_name"].ToString().Trim() == name)
+                {
+                    matched = true;
+                }
             }
             // The add-new entry "0#@0#@0" is always last.
             boxdriver.Items.Add(new ListItem("0#@0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtdriverid.Text = "0";
+            }
             // No hits set the driver id to "0", which save rejects.
             if (dt.Rows.Count == 0)
             {
@@ -1328,9 +1354,14 @@ namespace NORRORIO
             else
             { strqfmoney = txtqfmoney.Text.Trim().Replace(",", ""); }
 
-            var sum1 = decimal.Parse(strmoney);
+            decimal sum1, dxf, dqf;
+            if (!decimal.TryParse(strmoney, out sum1) || !decimal.TryParse(strxfmoney, out dxf) || !decimal.TryParse(strqfmoney, out dqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             string cash1 = sum1.ToString("N2");
-            string cash2 = (decimal.Parse(strxfmoney) + decimal.Parse(strqfmoney)).ToString("N2");
+            string cash2 = (dxf + dqf).ToString("N2");
             // Same check as in save(): fee and paid plus owed must render to the same two-decimal
             // text.
             int res = String.Compare(cash1, cash2);
@@ -1352,6 +1383,7 @@ namespace NORRORIO
             objCmd.Transaction = objConn.BeginTransaction();
             try
             {
+                sql1 = sql2 = sql3 = sql4 = sql8 = "";
                 //执行单据表头操作
                 if (code == "")
                 {
@@ -1421,9 +1453,11 @@ namespace NORRORIO
                 this.Close();
 
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("操作失败!");
+                objCmd.Transaction.Rollback();
+                objConn.Close();
+                MessageBox.Show("操作失败!" + ex.Message);
                 return;
             }
             // Reached only after a successful commit, because the catch returns first.
@@ -1453,7 +1487,10 @@ namespace NORRORIO
             { txtqfmoney.Text.Trim().Replace(",", ""); }
 
             // The N2 format adds group separators, which the save paths strip before parsing.
-            txtqfmoney.Text = (decimal.Parse(strmoney) - decimal.Parse(strxfmoney)).ToString("N2");
+            decimal p1, p2;
+            decimal.TryParse(strmoney, out p1);
+            decimal.TryParse(strxfmoney, out p2);
+            txtqfmoney.Text = (p1 - p2).ToString("N2");
         }
 
         /// <summary>
