@@ -446,9 +446,14 @@ namespace NORRORIO
 			{
 				text3 = this.txtqfmoney.Text.Trim().Replace(",", "");
 			}
-			decimal num = decimal.Parse(text);
+			decimal num, dxf, dqf;
+			if (!decimal.TryParse(text, out num) || !decimal.TryParse(text2, out dxf) || !decimal.TryParse(text3, out dqf))
+			{
+				MessageBox.Show("金额格式不正确!");
+				return;
+			}
 			string s = num.ToString("N2");
-			string s2 = (decimal.Parse(text2) + decimal.Parse(text3)).ToString("N2");
+			string s2 = (dxf + dqf).ToString("N2");
 			int num2 = string.Compare(s, s2);
 			if (num2.ToString() != "0")
 			{
@@ -655,9 +660,11 @@ namespace NORRORIO
 					this.OnRefreshData();
 					base.Close();
 				}
-				catch
+				catch (Exception ex)
 				{
-					MessageBox.Show("操作失败!");
+					oleDbCommand.Transaction.Rollback();
+					this.objConn.Close();
+					MessageBox.Show("操作失败!" + ex.Message);
 				}
 			}
 		}
@@ -854,11 +861,20 @@ namespace NORRORIO
 			string text = this.txtcarcode.Text.Trim();
 			this.strsql = "select car_id,car_code from p_car where car_state='2' and car_code like '%" + SqlText(text) + "%'";
 			this.dt = this.con.getDT(this.strsql);
+			bool matched = false;
 			for (int i = 0; i < this.dt.Rows.Count; i++)
 			{
 				this.boxcar.Items.Add(new ListItem(this.dt.Rows[i]["car_id"].ToString() + "#@" + this.dt.Rows[i]["car_code"].ToString(), this.dt.Rows[i]["car_code"].ToString()));
+				if (this.dt.Rows[i]["car_id"].ToString() == this.txtcarid.Text && this.dt.Rows[i]["car_code"].ToString().Trim() == text)
+				{
+					matched = true;
+				}
 			}
 			this.boxcar.Items.Add(new ListItem("0#@0", "新增..."));
+			if (!matched && sender != null)
+			{
+				this.txtcarid.Text = "0";
+			}
 			if (this.dt.Rows.Count == 0)
 			{
 				this.txtcarid.Text = "0";
@@ -1026,11 +1042,20 @@ namespace NORRORIO
 			string text = this.txtdriver.Text.Trim();
 			this.strsql = "select driver_id,driver_name,driver_mobile from p_driver where driver_state='2' and driver_name like '%" + SqlText(text) + "%'";
 			this.dt = this.con.getDT(this.strsql);
+			bool matched = false;
 			for (int i = 0; i < this.dt.Rows.Count; i++)
 			{
 				this.boxdriver.Items.Add(new ListItem(this.dt.Rows[i]["driver_id"].ToString() + "#@" + this.dt.Rows[i]["driver_name"].ToString() + "#@" + this.dt.Rows[i]["driver_mobile"].ToString(), this.dt.Rows[i]["driver_name"].ToString()));
+				if (this.dt.Rows[i]["driver_id"].ToString() == this.txtdriverid.Text && this.dt.Rows[i]["driver_name"].ToString().Trim() == text)
+				{
+					matched = true;
+				}
 			}
 			this.boxdriver.Items.Add(new ListItem("0#@0#@0", "新增..."));
+			if (!matched && sender != null)
+			{
+				this.txtdriverid.Text = "0";
+			}
 			if (this.dt.Rows.Count == 0)
 			{
 				this.txtdriverid.Text = "0";
@@ -1296,9 +1321,14 @@ namespace NORRORIO
 			{
 				text3 = this.txtqfmoney.Text.Trim().Replace(",", "");
 			}
-			decimal num = decimal.Parse(text);
+			decimal num, dxf, dqf;
+			if (!decimal.TryParse(text, out num) || !decimal.TryParse(text2, out dxf) || !decimal.TryParse(text3, out dqf))
+			{
+				MessageBox.Show("金额格式不正确!");
+				return;
+			}
 			string s = num.ToString("N2");
-			string s2 = (decimal.Parse(text2) + decimal.Parse(text3)).ToString("N2");
+			string s2 = (dxf + dqf).ToString("N2");
 			int num2 = string.Compare(s, s2);
 			if (num2.ToString() != "0")
 			{
@@ -1506,9 +1536,11 @@ namespace NORRORIO
 					this.OnRefreshData();
 					base.Close();
 				}
-				catch
+				catch (Exception ex)
 				{
-					MessageBox.Show("操作失败!");
+					oleDbCommand.Transaction.Rollback();
+					this.objConn.Close();
+					MessageBox.Show("操作失败!" + ex.Message);
 					return;
 				}
 				this.btn_print_Click(null, null);
@@ -1534,7 +1566,10 @@ namespace NORRORIO
 			{
 				text2 = this.txtxfmoney.Text.Trim().Replace(",", "");
 			}
-			this.txtqfmoney.Text = (decimal.Parse(text) - decimal.Parse(text2)).ToString("N2");
+			decimal p1, p2;
+			decimal.TryParse(text, out p1);
+			decimal.TryParse(text2, out p2);
+			this.txtqfmoney.Text = (p1 - p2).ToString("N2");
 		}
 		private void FStowageFrm_FormClosing(object sender, FormClosingEventArgs e)
 		{
