@@ -335,8 +335,8 @@ namespace NORRORIO
             }
             txtpickmoney.Text =pickmoney.ToString("N2");
             txtdsmoney.Text = dsmoney.ToString("N2");
-            zzfmoney = decimal.Parse(txtzzfmoney.Text.Trim() == "" ? "0" : txtzzfmoney.Text.Trim());
-            zzfmoney = decimal.Parse(txtzzfmoney.Text.Trim()== "" ?"0":txtzzfmoney.Text.Trim());
+            decimal.TryParse(txtzzfmoney.Text.Trim() == "" ? "0" : txtzzfmoney.Text.Trim(), out zzfmoney);
+            decimal.TryParse(txtzzfmoney.Text.Trim()== "" ?"0":txtzzfmoney.Text.Trim(), out zzfmoney);
 
             txtmoney.Text =(zzfmoney-(pickmoney+dsmoney)).ToString("N2");
 
@@ -344,9 +344,10 @@ namespace NORRORIO
             money = decimal.Parse(txtmoney.Text.Trim() == "" ? "0" : txtmoney.Text.Trim());// y原应中转付
 
             decimal xfmoney = new decimal(0);
-            xfmoney = decimal.Parse(txtxfmoney.Text.Trim() == "" ? "0" : txtxfmoney.Text.Trim()); // 到达中转时的现付
+            decimal.TryParse(txtxfmoney.Text.Trim() == "" ? "0" : txtxfmoney.Text.Trim(), out xfmoney); // 到达中转时的现付
 
-            decimal qfmoney = decimal.Parse(txtqfmoney.Text.Trim() == "" ? "0" : txtqfmoney.Text.Trim());//到达中转时的欠付
+            decimal qfmoney;
+            decimal.TryParse(txtqfmoney.Text.Trim() == "" ? "0" : txtqfmoney.Text.Trim(), out qfmoney);//到达中转时的欠付
 
             txtqfmoney.Text =(zzfmoney - (pickmoney + dsmoney) - xfmoney).ToString("N2");
             
@@ -468,9 +469,14 @@ namespace NORRORIO
                 qfmoney = txtqfmoney.Text.Trim().Replace(",", "");
                
             }
-            decimal dmoney = decimal.Parse(money);
+            decimal dmoney, dxfmoney, dqfmoney;
+            if (!decimal.TryParse(money, out dmoney) || !decimal.TryParse(xfmoney, out dxfmoney) || !decimal.TryParse(qfmoney, out dqfmoney))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             string m1 = dmoney.ToString("N2");
-            decimal dmoney2 = decimal.Parse(xfmoney) + decimal.Parse(qfmoney);
+            decimal dmoney2 = dxfmoney + dqfmoney;
             string m2 = dmoney2.ToString("N2");
 
             int rzhf = System.String.Compare(m1, m2);
@@ -511,9 +517,14 @@ namespace NORRORIO
                 shfqfmoney = txtshfqfmoney.Text.Trim().Replace(",", "");
                
             }
-            decimal dshfmoney = decimal.Parse(shfmoney);
+            decimal dshfmoney, dshfxfmoney, dshfqfmoney;
+            if (!decimal.TryParse(shfmoney, out dshfmoney) || !decimal.TryParse(shfxfmoney, out dshfxfmoney) || !decimal.TryParse(shfqfmoney, out dshfqfmoney))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             string  m3 = dshfmoney.ToString("N2");
-            string  m4 = (decimal.Parse(shfxfmoney) + decimal.Parse(shfqfmoney)).ToString("N2");
+            string  m4 = (dshfxfmoney + dshfqfmoney).ToString("N2");
 
             int rzhf2 = System.String.Compare(m3, m4);
             if (rzhf2.ToString() != "0")
@@ -527,11 +538,14 @@ namespace NORRORIO
             objConn = new OleDbConnection(con.GetConnectionString());
             OleDbCommand objCmd = new OleDbCommand();
             objCmd.Connection = objConn;
+            try
+            {
             if (objConn.State != ConnectionState.Open)
             {
                 objConn.Open();
             }
             objCmd.Transaction = objConn.BeginTransaction();
+            sql1 = sql2 = sql3 = sql4 = sql5 = sql6 = sql7 = sql8 = sql9 = sql10 = sql11 = sql12 = sql13 = "";
             if (code == "")
             {
                 //插入数据
@@ -599,6 +613,19 @@ namespace NORRORIO
             }
 
             objCmd.Transaction.Commit();
+            }
+            catch
+            {
+                if (objCmd.Transaction != null)
+                {
+                    objCmd.Transaction.Rollback();
+                }
+                throw;
+            }
+            finally
+            {
+                objConn.Close();
+            }
             MessageBox.Show("操作成功!");
             OnRefreshData();
             this.Close();
@@ -764,11 +791,20 @@ namespace NORRORIO
             string cardo = txtcarcode.Text.Trim();
             strsql = "select car_id,car_code from p_car where car_state='2' and car_code like '%" + SqlText(cardo) + "%'";
             dt = con.getDT(strsql);
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 boxcar.Items.Add(new ListItem(dt.Rows[i]["car_id"].ToString()+"#@"+dt.Rows[i]["car_code"].ToString(), dt.Rows[i]["car_code"].ToString()));
+                if (dt.Rows[i]["car_id"].ToString() == txtcarid.Text && dt.Rows[i]["car_code"].ToString().Trim() == cardo)
+                {
+                    matched = true;
+                }
             }
             boxcar.Items.Add(new ListItem("0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtcarid.Text = "0";
+            }
 
             if (dt.Rows.Count == 0)
             {
@@ -808,11 +844,20 @@ namespace NORRORIO
             string cardo = txtdriver.Text.Trim();
             strsql = "select driver_id,driver_name,driver_mobile from p_driver where driver_state='2' and driver_name like '%" + SqlText(cardo) + "%'";
             dt = con.getDT(strsql);
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 boxdriver.Items.Add(new ListItem(dt.Rows[i]["driver_id"].ToString() + "#@" + dt.Rows[i]["driver_name"].ToString() + "#@" + dt.Rows[i]["driver_mobile"].ToString(), dt.Rows[i]["driver_name"].ToString()));
+                if (dt.Rows[i]["driver_id"].ToString() == txtdriverid.Text && dt.Rows[i]["driver_name"].ToString().Trim() == cardo)
+                {
+                    matched = true;
+                }
             }
             boxdriver.Items.Add(new ListItem("0#@0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtdriverid.Text = "0";
+            }
 
             if (dt.Rows.Count == 0)
             {
@@ -1205,7 +1250,10 @@ namespace NORRORIO
                 shfxfmoney = txtshfxfmoney.Text.Trim().Replace(",", "");            
             }
 
-            txtshfqfmoney.Text = (decimal.Parse(shfmoney) - decimal.Parse(shfxfmoney)).ToString("N2");           
+            decimal dshfmoney, dshfxfmoney;
+            decimal.TryParse(shfmoney, out dshfmoney);
+            decimal.TryParse(shfxfmoney, out dshfxfmoney);
+            txtshfqfmoney.Text = (dshfmoney - dshfxfmoney).ToString("N2");           
         }
 
         //删除此行
@@ -1354,9 +1402,14 @@ namespace NORRORIO
                 qfmoney = txtqfmoney.Text.Trim().Replace(",", "");
                
             }
-            decimal dmoney = decimal.Parse(money);
+            decimal dmoney, dxfmoney, dqfmoney;
+            if (!decimal.TryParse(money, out dmoney) || !decimal.TryParse(xfmoney, out dxfmoney) || !decimal.TryParse(qfmoney, out dqfmoney))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             string m1 = dmoney.ToString("N2");
-            decimal dmoney2 = decimal.Parse(xfmoney) + decimal.Parse(qfmoney);
+            decimal dmoney2 = dxfmoney + dqfmoney;
             string m2 = dmoney2.ToString("N2");
 
             int rzhf = System.String.Compare(m1, m2);
@@ -1397,9 +1450,14 @@ namespace NORRORIO
                 shfqfmoney = txtshfqfmoney.Text.Trim().Replace(",", "");
                
             }
-            decimal dshfmoney = decimal.Parse(shfmoney);
+            decimal dshfmoney, dshfxfmoney, dshfqfmoney;
+            if (!decimal.TryParse(shfmoney, out dshfmoney) || !decimal.TryParse(shfxfmoney, out dshfxfmoney) || !decimal.TryParse(shfqfmoney, out dshfqfmoney))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             string  m3 = dshfmoney.ToString("N2");
-            string  m4 = (decimal.Parse(shfxfmoney) + decimal.Parse(shfqfmoney)).ToString("N2");
+            string  m4 = (dshfxfmoney + dshfqfmoney).ToString("N2");
 
             int rzhf2 = System.String.Compare(m3, m4);
             if (rzhf2.ToString() != "0")
@@ -1413,11 +1471,14 @@ namespace NORRORIO
             objConn = new OleDbConnection(con.GetConnectionString());
             OleDbCommand objCmd = new OleDbCommand();
             objCmd.Connection = objConn;
+            try
+            {
             if (objConn.State != ConnectionState.Open)
             {
                 objConn.Open();
             }
             objCmd.Transaction = objConn.BeginTransaction();
+            sql1 = sql2 = sql3 = sql4 = sql5 = sql6 = sql7 = sql8 = sql9 = sql10 = sql11 = sql12 = sql13 = "";
             if (code == "")
             {
                 //插入数据
@@ -1486,6 +1547,19 @@ namespace NORRORIO
             }
 
             objCmd.Transaction.Commit();
+            }
+            catch
+            {
+                if (objCmd.Transaction != null)
+                {
+                    objCmd.Transaction.Rollback();
+                }
+                throw;
+            }
+            finally
+            {
+                objConn.Close();
+            }
             MessageBox.Show("操作成功!");
             OnRefreshData();
             this.Close();
