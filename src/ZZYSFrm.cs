@@ -341,16 +341,16 @@ namespace NORRORIO
             txtpickmoney.Text = pickmoney.ToString("N2");
             txtdsmoney.Text = dsmoney.ToString("N2");
 
-            zzfmoney = decimal.Parse(string.IsNullOrEmpty(txtzzfmoney.Text.Trim()) == true ? "0" : txtzzfmoney.Text.Trim());
-            zzfmoney = decimal.Parse(string.IsNullOrEmpty(txtzzfmoney.Text.Trim()) == true ? "0" : txtzzfmoney.Text.Trim());
+            decimal.TryParse(string.IsNullOrEmpty(txtzzfmoney.Text.Trim()) == true ? "0" : txtzzfmoney.Text.Trim(), out zzfmoney);
+            decimal.TryParse(string.IsNullOrEmpty(txtzzfmoney.Text.Trim()) == true ? "0" : txtzzfmoney.Text.Trim(), out zzfmoney);
             txtmoney.Text = (zzfmoney - (pickmoney + dsmoney)).ToString("N2");
 
             decimal moneys = 0;
-            moneys = decimal.Parse(string.IsNullOrEmpty(txtmoney.Text.Trim()) == true ? "0" : txtmoney.Text.Trim());
+            decimal.TryParse(string.IsNullOrEmpty(txtmoney.Text.Trim()) == true ? "0" : txtmoney.Text.Trim(), out moneys);
             decimal xfmoney = 0;
             decimal qfmoney = 0;
-            xfmoney = decimal.Parse(string.IsNullOrEmpty(txtxfmoney.Text.Trim()) == true ? "0" : txtxfmoney.Text.Trim());
-            qfmoney = decimal.Parse(string.IsNullOrEmpty(txtqfmoney.Text.Trim()) == true ? "0" : txtqfmoney.Text.Trim());
+            decimal.TryParse(string.IsNullOrEmpty(txtxfmoney.Text.Trim()) == true ? "0" : txtxfmoney.Text.Trim(), out xfmoney);
+            decimal.TryParse(string.IsNullOrEmpty(txtqfmoney.Text.Trim()) == true ? "0" : txtqfmoney.Text.Trim(), out qfmoney);
             txtqfmoney.Text = (zzfmoney - (pickmoney + dsmoney) - xfmoney).ToString("N2");
         }
         //保存
@@ -449,9 +449,14 @@ namespace NORRORIO
             }
             else
             { qfmoney = txtqfmoney.Text.Trim().Replace(",", ""); }
-            decimal m1 = decimal.Parse(money);
+            decimal m1, dxf, dqf;
+            if (!decimal.TryParse(money, out m1) || !decimal.TryParse(xfmoney, out dxf) || !decimal.TryParse(qfmoney, out dqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             string m11 = m1.ToString("N2");
-            decimal m2 = decimal.Parse(xfmoney) + decimal.Parse(qfmoney);
+            decimal m2 = dxf + dqf;
             string m22 = m2.ToString("N2");
             int mm = string.Compare(m11, m22);
             if (mm.ToString() != "0")
@@ -481,9 +486,14 @@ namespace NORRORIO
             }
             else
             { shfqfmoney = txtshfqfmoney.Text.Trim().Replace(",", ""); }
-            decimal m3 = decimal.Parse(shfmoney);
+            decimal m3, dshfxf, dshfqf;
+            if (!decimal.TryParse(shfmoney, out m3) || !decimal.TryParse(shfxfmoney, out dshfxf) || !decimal.TryParse(shfqfmoney, out dshfqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             string m33 = m3.ToString("N2");
-            decimal m4 = decimal.Parse(shfxfmoney) + decimal.Parse(shfqfmoney);
+            decimal m4 = dshfxf + dshfqf;
             string m44 = m4.ToString("N2");
             int mm2 = string.Compare(m33, m44);
             if (mm2.ToString() != "0")
@@ -501,6 +511,7 @@ namespace NORRORIO
             objCmd.Transaction = objConn.BeginTransaction();
             try
             {
+            sql1 = sql2 = sql3 = sql4 = sql5 = sql6 = sql7 = sql8 = sql9 = sql10 = sql11 = sql12 = sql13 = "";
             if (code == "")//保存
             {
                 for (int j = 0; j < dv_grid.Rows.Count; j++)
@@ -765,11 +776,20 @@ namespace NORRORIO
             string sfvalue = txtcarcode.Text.Trim();
             this.strsql = "select car_id,car_code from p_car where car_state='2' and car_code like '%" + SqlText(sfvalue) + "%'";
             this.dt = con.getDT(this.strsql);
+            bool matched = false;
             for (int i = 0; i < this.dt.Rows.Count; i++)
             {
                 boxcar.Items.Add(new NORRORIO.API.ListItem(this.dt.Rows[i]["car_id"].ToString() + "#@" + this.dt.Rows[i]["car_code"].ToString(), this.dt.Rows[i]["car_code"].ToString()));
+                if (this.dt.Rows[i]["car_id"].ToString() == txtcarid.Text && this.dt.Rows[i]["car_code"].ToString().Trim() == sfvalue)
+                {
+                    matched = true;
+                }
             }
             boxcar.Items.Add(new NORRORIO.API.ListItem("0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtcarid.Text = "0";
+            }
             if (this.dt.Rows.Count == 0)
             {
                 txtcarid.Text = "0";
@@ -804,11 +824,20 @@ namespace NORRORIO
             string sfvalue = txtdriver.Text.Trim();
             this.strsql = "select driver_id,driver_name,driver_mobile from p_driver where driver_state='2' and driver_name like '%" + SqlText(sfvalue) + "%'";
             this.dt = con.getDT(this.strsql);
+            bool matched = false;
             for (int i = 0; i < this.dt.Rows.Count; i++)
             {
                 boxdriver.Items.Add(new NORRORIO.API.ListItem(this.dt.Rows[i]["driver_id"].ToString() + "#@" + this.dt.Rows[i]["driver_name"].ToString() + "#@" + this.dt.Rows[i]["driver_mobile"].ToString(), this.dt.Rows[i]["driver_name"].ToString()));
+                if (this.dt.Rows[i]["driver_id"].ToString() == txtdriverid.Text && this.dt.Rows[i]["driver_name"].ToString().Trim() == sfvalue)
+                {
+                    matched = true;
+                }
             }
             boxdriver.Items.Add(new NORRORIO.API.ListItem("0#@0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtdriverid.Text = "0";
+            }
             if (this.dt.Rows.Count == 0)
             {
                 txtdriverid.Text = "0";
@@ -1168,7 +1197,10 @@ namespace NORRORIO
             }
             else
             { shfxfmoney = txtshfxfmoney.Text.Trim().Replace(",", ""); }
-            txtshfqfmoney.Text = (decimal.Parse(shfmoney) - decimal.Parse(shfxfmoney)).ToString("N2");
+            decimal p1, p2;
+            decimal.TryParse(shfmoney, out p1);
+            decimal.TryParse(shfxfmoney, out p2);
+            txtshfqfmoney.Text = (p1 - p2).ToString("N2");
         }
 
         private void sm_del_Click(object sender, EventArgs e)//删除本行
@@ -1285,9 +1317,14 @@ namespace NORRORIO
             }
             else
             { qfmoney = txtqfmoney.Text.Trim().Replace(",", ""); }
-            decimal m3 = decimal.Parse(money);
+            decimal m3, dxf, dqf;
+            if (!decimal.TryParse(money, out m3) || !decimal.TryParse(xfmoney, out dxf) || !decimal.TryParse(qfmoney, out dqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             string m33 = m3.ToString("N2");
-            decimal m4 = decimal.Parse(xfmoney) + decimal.Parse(qfmoney);
+            decimal m4 = dxf + dqf;
             string m44 = m4.ToString("N2");
             int mmk = string.Compare(m33, m44);
             if (mmk.ToString() != "0")
@@ -1317,9 +1354,14 @@ namespace NORRORIO
             }
             else
             { shfqfmoney = txtshfqfmoney.Text.Trim().Replace(",", ""); }
-            decimal m5 = decimal.Parse(shfmoney);
+            decimal m5, dshfxf, dshfqf;
+            if (!decimal.TryParse(shfmoney, out m5) || !decimal.TryParse(shfxfmoney, out dshfxf) || !decimal.TryParse(shfqfmoney, out dshfqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             string m55 = m5.ToString("N2");
-            decimal m6 = decimal.Parse(shfxfmoney) + decimal.Parse(shfqfmoney);
+            decimal m6 = dshfxf + dshfqf;
             string m66 = m6.ToString("N2");
             int m77 = string.Compare(m55, m66);
             if (m77.ToString() != "0")
@@ -1337,6 +1379,7 @@ namespace NORRORIO
             objCmd.Transaction = objConn.BeginTransaction();
             try
             {
+            sql1 = sql2 = sql3 = sql4 = sql5 = sql6 = sql7 = sql8 = sql9 = sql10 = sql11 = sql12 = sql13 = "";
             if (code == "")//保存
             {
                 for (int j = 0; j < dv_grid.Rows.Count; j++)
