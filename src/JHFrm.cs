@@ -154,8 +154,8 @@ namespace NORRORIO
                 txttime.Value = Convert.ToDateTime(dthead.Rows[0]["jh_time"].ToString());
                 txtcarcode.Text = dthead.Rows[0]["jh_carcode"].ToString();
                 txtcarid.Text = dthead.Rows[0]["car_id"].ToString();
-                txtdriverid.Text = dthead.Rows[0]["jh_driver"].ToString();
                 txtdriver.Text = dthead.Rows[0]["driver_name"].ToString();
+                txtdriverid.Text = dthead.Rows[0]["jh_driver"].ToString();
                 txtmoney.Text = dthead.Rows[0]["jh_money"].ToString();
                 txtxfmoney.Text = dthead.Rows[0]["jh_xfmoney"].ToString();
                 txtqfmoney.Text = dthead.Rows[0]["jh_qfmoney"].ToString();
@@ -310,9 +310,14 @@ namespace NORRORIO
 
             //判断付款金额是否相等
             string m, fee;
-            decimal dec1 = decimal.Parse(money);
+            decimal dec1, dxf, dqf;
+            if (!decimal.TryParse(money, out dec1) || !decimal.TryParse(xfmoney, out dxf) || !decimal.TryParse(qfmoney, out dqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             m = dec1.ToString("N2");
-            fee = (decimal.Parse(xfmoney) + decimal.Parse(qfmoney)).ToString("N2");
+            fee = (dxf + dqf).ToString("N2");
             int retn;
             this.sql1 = this.sql2 = this.sql3 = this.sql4 = "";
             retn = String.Compare(m, fee);
@@ -421,6 +426,7 @@ namespace NORRORIO
                     }
                 }
                 mycmd.Transaction.Commit();
+                objConn.Close();
                 MessageBox.Show("操作成功!");
                 OnRefreshData();
                 this.Close();
@@ -757,12 +763,21 @@ namespace NORRORIO
             string key = txtcarcode.Text.Trim();
             strsql = "select car_id,car_code from p_car where car_state='2' and car_code like '%" + SqlText(key) + "%'";
             dt = con.getDT(strsql);
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 boxcar.Items.Add(new ListItem(dt.Rows[i]["car_id"].ToString() + "#@" + dt.Rows[i]["car_code"].ToString(),
                     dt.Rows[i]["car_code"].ToString()));
+                if (dt.Rows[i]["car_id"].ToString() == txtcarid.Text && dt.Rows[i]["car_code"].ToString().Trim() == key)
+                {
+                    matched = true;
+                }
             }
             boxcar.Items.Add(new ListItem("0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtcarid.Text = "0";
+            }
             if (dt.Rows.Count == 0) { txtcarid.Text = "0"; }
             else
             {
@@ -865,9 +880,14 @@ namespace NORRORIO
 
             //判断付款金额是否相等
             string m, fee;
-            decimal dec1 = decimal.Parse(money);
+            decimal dec1, dxf, dqf;
+            if (!decimal.TryParse(money, out dec1) || !decimal.TryParse(xfmoney, out dxf) || !decimal.TryParse(qfmoney, out dqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
             m = dec1.ToString("N2");
-            fee = (decimal.Parse(xfmoney) + decimal.Parse(qfmoney)).ToString("N2");
+            fee = (dxf + dqf).ToString("N2");
             int retn;
             this.sql1 = this.sql2 = this.sql3 = this.sql4 = "";
             retn = String.Compare(m, fee);
@@ -976,6 +996,7 @@ namespace NORRORIO
                     }
                 }
                 mycmd.Transaction.Commit();
+                objConn.Close();
                 MessageBox.Show("操作成功!");
                 DialogResult = DialogResult.OK;
                 #endregion
@@ -1032,12 +1053,21 @@ namespace NORRORIO
             string key = txtdriver.Text.Trim();
             strsql = "select driver_id,driver_name,driver_mobile from p_driver where driver_state='2' and driver_name like '%" + SqlText(key) + "%'";
             dt = con.getDT(strsql);
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 boxdriver.Items.Add(new ListItem(dt.Rows[i]["driver_id"].ToString() + "#@" + dt.Rows[i]["driver_name"].ToString()+"#@"+dt.Rows[i]["driver_mobile"].ToString(),
                     dt.Rows[i]["driver_name"].ToString()));
+                if (dt.Rows[i]["driver_id"].ToString() == txtdriverid.Text && dt.Rows[i]["driver_name"].ToString().Trim() == key)
+                {
+                    matched = true;
+                }
             }
             boxdriver.Items.Add(new ListItem("0#@0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtdriverid.Text = "0";
+            }
             if (dt.Rows.Count == 0) { txtdriverid.Text = "0"; }
             else
             {
@@ -1218,7 +1248,10 @@ namespace NORRORIO
             if (txtxfmoney.Text.Trim() == "") { xfmoney = "0"; }
             else { xfmoney = txtxfmoney.Text.Trim().Replace(",", ""); }
 
-            txtqfmoney.Text = (decimal.Parse(money) - decimal.Parse(xfmoney)).ToString("N2");
+            decimal p1, p2;
+            decimal.TryParse(money, out p1);
+            decimal.TryParse(xfmoney, out p2);
+            txtqfmoney.Text = (p1 - p2).ToString("N2");
         }
 
         /// <summary>
