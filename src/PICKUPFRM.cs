@@ -273,7 +273,13 @@ namespace NORRORIO
                 dsstate = "1";
             }
             time = txttime.Value.ToString("yyyy-MM-dd");
-            if (decimal.Parse(money).ToString("N2").CompareTo((decimal.Parse(pxfmoney) + decimal.Parse(pqfmoney)).ToString("N2")) != 0)
+            decimal dmoney, dpxf, dpqf;
+            if (!decimal.TryParse(money, out dmoney) || !decimal.TryParse(pxfmoney, out dpxf) || !decimal.TryParse(pqfmoney, out dpqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
+            if (dmoney.ToString("N2").CompareTo((dpxf + dpqf).ToString("N2")) != 0)
             {
                 MessageBox.Show("支付总金额不相等!");
                 return;
@@ -534,7 +540,11 @@ namespace NORRORIO
                 chitty_fxfee = txtbgfmoney.Text.Trim().Replace(",", "");
             }
 
-            txtmoney.Text = (decimal.Parse(pickmoney) + decimal.Parse(moneys1) + decimal.Parse(chitty_fxfee)).ToString("N2");
+            decimal p1, p2, p3;
+            decimal.TryParse(pickmoney, out p1);
+            decimal.TryParse(moneys1, out p2);
+            decimal.TryParse(chitty_fxfee, out p3);
+            txtmoney.Text = (p1 + p2 + p3).ToString("N2");
         }
 
         private void txtpickxfmoney_KeyPress(object sender, KeyPressEventArgs e)
@@ -646,7 +656,10 @@ namespace NORRORIO
             {
                 pickqfmoney = txtpickqfmoney.Text.Trim().Replace(",", "");
             }
-            txtpickqfmoney.Text = (decimal.Parse(money) - decimal.Parse(pickxfmoney)).ToString("N2");
+            decimal p1, p2;
+            decimal.TryParse(money, out p1);
+            decimal.TryParse(pickxfmoney, out p2);
+            txtpickqfmoney.Text = (p1 - p2).ToString("N2");
         }
 
         private void PickupFrm_FormClosing(object sender, FormClosingEventArgs e)

@@ -260,8 +260,14 @@ namespace NORRORIO
             }
 
              time = this.txttime.Value.ToString("yyyy-MM-dd");
-            string chidmoney = decimal.Parse(money).ToString("N2");
-            string fanmoney = (decimal.Parse(pickxfmoney) + decimal.Parse(pickqfmoney)).ToString("N2");
+            decimal dmoney, dxf, dqf;
+            if (!decimal.TryParse(money, out dmoney) || !decimal.TryParse(pickxfmoney, out dxf) || !decimal.TryParse(pickqfmoney, out dqf))
+            {
+                MessageBox.Show("金额格式不正确!");
+                return;
+            }
+            string chidmoney = dmoney.ToString("N2");
+            string fanmoney = (dxf + dqf).ToString("N2");
             int result = string.Compare(chidmoney, fanmoney);
             if (result.ToString() != "0")
             {
@@ -386,7 +392,11 @@ namespace NORRORIO
             {
                 bgfmoney = txtbgfmoney.Text.Trim().Replace(",", "");
             }
-            this.txtmoney.Text = (decimal.Parse(money) + decimal.Parse(ddmoney) + decimal.Parse(bgfmoney)).ToString("N2");
+            decimal p1, p2, p3;
+            decimal.TryParse(money, out p1);
+            decimal.TryParse(ddmoney, out p2);
+            decimal.TryParse(bgfmoney, out p3);
+            this.txtmoney.Text = (p1 + p2 + p3).ToString("N2");
         }
 
         private void txtpickxfmoney_KeyPress(object sender, KeyPressEventArgs e)
@@ -458,7 +468,10 @@ namespace NORRORIO
             {
                 pickqfmoney = txtpickqfmoney.Text.Trim().Replace(",", "");
             }
-            this.txtpickqfmoney.Text = (decimal.Parse(money) - decimal.Parse(pickxfmoney)).ToString("N2");
+            decimal p1, p2;
+            decimal.TryParse(money, out p1);
+            decimal.TryParse(pickxfmoney, out p2);
+            this.txtpickqfmoney.Text = (p1 - p2).ToString("N2");
         }
         private void txtpickqfmoney_KeyPress(object sender, KeyPressEventArgs e)
         {
