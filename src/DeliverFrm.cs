@@ -1208,11 +1208,20 @@ namespace NORRORIO
             string keycode = txtcarcode.Text.Trim();
             strsql = "select car_id,car_code from p_car where car_state='2' and car_code like '%" + Esc(keycode) + "%'";
             dt = con.getDT(strsql);
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 boxcar.Items.Add(new ListItem(dt.Rows[i]["car_id"].ToString() + "#@" + dt.Rows[i]["car_code"].ToString(), dt.Rows[i]["car_code"].ToString()));
+                if (dt.Rows[i]["car_id"].ToString() == txtcarid.Text && dt.Rows[i]["car_code"].ToString().Trim() == keycode)
+                {
+                    matched = true;
+                }
             }
             boxcar.Items.Add(new ListItem("0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtcarid.Text = "0";
+            }
 
             if (dt.Rows.Count == 0)
             {

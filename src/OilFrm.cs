@@ -335,11 +335,20 @@ namespace NORRORIO
             // Only drivers with driver_state '2' are offered.
             strsql = "select driver_id,driver_name,driver_mobile from p_driver where driver_state='2' and driver_name like '%" + cx + "%'";
             dt = con.getDT(strsql);
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 // The item value packs "id#@name#@mobile"; the handlers read part 0 as id and part
                 // 1 as name.
                 boxdriver.Items.Add(new ListItem(dt.Rows[i]["driver_id"].ToString() + "#@" + dt.Rows[i]["driver_name"].ToString() + "#@" + dt.Rows[i]["driver_mobile"].ToString(), dt.Rows[i]["driver_name"].ToString()));
+                if (dt.Rows[i]["driver_id"].ToString() == txtdriverid.Text && dt.Rows[i]["driver_name"].ToString().Trim() == txtdriver.Text.Trim())
+                {
+                    matched = true;
+                }
+            }
+            if (!matched && sender != null)
+            {
+                txtdriverid.Text = "0";
             }
             boxdriver.Items.Add(new ListItem("0#@0#@0", "新增..."));
             if (dt.Rows.Count == 0)

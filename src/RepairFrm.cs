@@ -148,10 +148,10 @@ namespace NORRORIO
                 // afterwards and the lists are hidden at the end.
                 txtcarcode.Text = dt.Rows[0]["r_carcode"].ToString();
                 txtcarid.Text = dt.Rows[0]["car_id"].ToString();
-                txtdriverid.Text = dt.Rows[0]["r_driver"].ToString();
-                // This also fires txtdriver_TextChanged, which sets txtdriverid to "0" when no
-                // active driver matches the stored name.
+                // This also fires txtdriver_TextChanged, which may set txtdriverid to "0", so the
+                // stored driver id is written afterwards.
                 txtdriver.Text = dt.Rows[0]["driver_name"].ToString();
+                txtdriverid.Text = dt.Rows[0]["r_driver"].ToString();
                 txtmoney.Text = dt.Rows[0]["r_money"].ToString();
                 txtremark.Text = dt.Rows[0]["r_remark"].ToString();
                 try
@@ -195,13 +195,22 @@ namespace NORRORIO
             string code = txtcarcode.Text.Trim();
             strsql = "select car_id,car_code from p_car where 1=1 and car_code like '%" + SqlStr(code) + "%'";
             dt = con.getDT(strsql);
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 // Each item's value is "car_id#@car_code". The trailing "0#@0" item is the
                 // placeholder that opens the car entry form.
                 boxcar.Items.Add(new ListItem(dt.Rows[i]["car_id"].ToString() + "#@" + dt.Rows[i]["car_code"], dt.Rows[i]["car_code"].ToString()));
+                if (dt.Rows[i]["car_id"].ToString() == txtcarid.Text && dt.Rows[i]["car_code"].ToString().Trim() == code)
+                {
+                    matched = true;
+                }
             }
             boxcar.Items.Add(new ListItem("0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtcarid.Text = "0";
+            }
             if (dt.Rows.Count == 0)
             {
                 txtcarid.Text = "0";
@@ -242,13 +251,22 @@ namespace NORRORIO
             string name = txtdriver.Text.Trim();
             strsql = "select driver_id,driver_name,driver_mobile from p_driver where driver_state='2' and driver_name like '%" + SqlStr(name) + "%'";
             dt = con.getDT(strsql);
+            bool matched = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 // Each item's value is "driver_id#@driver_name#@driver_mobile", and "0#@0#@0" is
                 // the placeholder. Only drivers with driver_state '2' are listed.
                 boxdriver.Items.Add(new ListItem(dt.Rows[i]["driver_id"].ToString() + "#@" + dt.Rows[i]["driver_name"] + "#@" + dt.Rows[i]["driver_mobile"], dt.Rows[i]["driver_name"].ToString()));
+                if (dt.Rows[i]["driver_id"].ToString() == txtdriverid.Text && dt.Rows[i]["driver_name"].ToString().Trim() == name)
+                {
+                    matched = true;
+                }
             }
             boxdriver.Items.Add(new ListItem("0#@0#@0", "新增..."));
+            if (!matched && sender != null)
+            {
+                txtdriverid.Text = "0";
+            }
             if (dt.Rows.Count == 0)
             {
                 txtdriverid.Text = "0";
