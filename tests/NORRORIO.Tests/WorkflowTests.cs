@@ -9,7 +9,7 @@ using Xunit;
 namespace NORRORIO.Tests
 {
     /// <summary>
-    /// The workflow and SMS forms of issue 7, opened as their menus and lists open them, on rows
+    /// The workflow and SMS forms, opened as their menus and lists open them, on rows
     /// made for each test.
     /// </summary>
     public class WorkflowTests
