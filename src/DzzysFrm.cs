@@ -336,7 +336,6 @@ namespace NORRORIO
             txtpickmoney.Text =pickmoney.ToString("N2");
             txtdsmoney.Text = dsmoney.ToString("N2");
             decimal.TryParse(txtzzfmoney.Text.Trim() == "" ? "0" : txtzzfmoney.Text.Trim(), out zzfmoney);
-            decimal.TryParse(txtzzfmoney.Text.Trim()== "" ?"0":txtzzfmoney.Text.Trim(), out zzfmoney);
 
             txtmoney.Text =(zzfmoney-(pickmoney+dsmoney)).ToString("N2");
 

@@ -342,7 +342,6 @@ namespace NORRORIO
             txtdsmoney.Text = dsmoney.ToString("N2");
 
             decimal.TryParse(string.IsNullOrEmpty(txtzzfmoney.Text.Trim()) == true ? "0" : txtzzfmoney.Text.Trim(), out zzfmoney);
-            decimal.TryParse(string.IsNullOrEmpty(txtzzfmoney.Text.Trim()) == true ? "0" : txtzzfmoney.Text.Trim(), out zzfmoney);
             txtmoney.Text = (zzfmoney - (pickmoney + dsmoney)).ToString("N2");
 
             decimal moneys = 0;
