@@ -114,35 +114,25 @@ namespace NORRORIO.Tests
                 using (MainFrm main = new MainFrm("admin"))
                 {
                     Yorder_listFrm list = Embedded<Yorder_listFrm>(main, "sm_yorderlist_Click");
-                    When<YorderFrm>(f =>
+                    // The second reservation types the same shipper and consignee in again instead of picking them.
+                    foreach (string goods in new[] { "布料" + stamp, "再来" + stamp })
                     {
-                        Ui.Get<KryptonTextBox>(f, "txtproname").Text = "布料" + stamp;
-                        Ui.Get<KryptonTextBox>(f, "txtamount").Text = "3";
-                        Ui.Get<KryptonComboBox>(f, "ddltoarea").SelectedValue = 1;
-                        Ui.Get<KryptonComboBox>(f, "ddlpack").SelectedValue = 1;
-                        Ui.Get<KryptonTextBox>(f, "txtcorpname").Text = "发货人" + stamp;
-                        Ui.Get<KryptonTextBox>(f, "txtmobile").Text = "139" + stamp.Substring(stamp.Length - 8);
-                        Ui.Get<KryptonTextBox>(f, "txtcorpname2").Text = "收货人" + stamp;
-                        Ui.Get<KryptonTextBox>(f, "txtmobile2").Text = "138" + stamp.Substring(stamp.Length - 8);
-                        Ui.Call(f, "btn_save_Click");
-                    });
-                    Ui.Call(list, "lb_add_Clicked");
+                        When<YorderFrm>(f =>
+                        {
+                            Ui.Get<KryptonTextBox>(f, "txtproname").Text = goods;
+                            Ui.Get<KryptonTextBox>(f, "txtamount").Text = "3";
+                            Ui.Get<KryptonComboBox>(f, "ddltoarea").SelectedValue = 1;
+                            Ui.Get<KryptonComboBox>(f, "ddlpack").SelectedValue = 1;
+                            Ui.Get<KryptonTextBox>(f, "txtcorpname").Text = "发货人" + stamp;
+                            Ui.Get<KryptonTextBox>(f, "txtmobile").Text = "139" + stamp.Substring(stamp.Length - 8);
+                            Ui.Get<KryptonTextBox>(f, "txtcorpname2").Text = "收货人" + stamp;
+                            Ui.Get<KryptonTextBox>(f, "txtmobile2").Text = "138" + stamp.Substring(stamp.Length - 8);
+                            Ui.Call(f, "btn_save_Click");
+                        });
+                        Ui.Call(list, "lb_add_Clicked");
+                    }
                     DataGridViewRow row = Row(Ui.Get<DataGridViewSummary>(list, "dv_grid"), "pro_name", "布料" + stamp);
                     listed = row == null ? null : row.Cells["corp_name"].Value + "|" + row.Cells["corp_name2"].Value + "|" + row.Cells["state_name"].Value;
-                    // A second reservation types the same shipper and consignee in again instead of picking them.
-                    When<YorderFrm>(f =>
-                    {
-                        Ui.Get<KryptonTextBox>(f, "txtproname").Text = "再来" + stamp;
-                        Ui.Get<KryptonTextBox>(f, "txtamount").Text = "1";
-                        Ui.Get<KryptonComboBox>(f, "ddltoarea").SelectedValue = 1;
-                        Ui.Get<KryptonComboBox>(f, "ddlpack").SelectedValue = 1;
-                        Ui.Get<KryptonTextBox>(f, "txtcorpname").Text = "发货人" + stamp;
-                        Ui.Get<KryptonTextBox>(f, "txtmobile").Text = "139" + stamp.Substring(stamp.Length - 8);
-                        Ui.Get<KryptonTextBox>(f, "txtcorpname2").Text = "收货人" + stamp;
-                        Ui.Get<KryptonTextBox>(f, "txtmobile2").Text = "138" + stamp.Substring(stamp.Length - 8);
-                        Ui.Call(f, "btn_save_Click");
-                    });
-                    Ui.Call(list, "lb_add_Clicked");
                     DisposeDialogs();
                 }
             });
