@@ -24,11 +24,6 @@ namespace NORRORIO
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private static string UrlStr(string value)
-        {
-            return value == null ? "" : Uri.EscapeDataString(value);
-        }
-
         private void SignFrm_Load(object sender, EventArgs e)
         {
             Bindstate();
@@ -149,7 +144,7 @@ namespace NORRORIO
             {
                 content = mbcontent.Replace("$发货人$", corpname).Replace("$托运单号$",  chittycode).Replace("$货号$", corporder).Replace("$货物名称$", proname).Replace("$货物数量$", proamount).Replace("$始发地$", fromareaname).Replace("$目的地$", toareaname).Replace("$到货网点$", tonetworkname).Replace("$网点电话$", tonetworktel).Replace("$签收时间$", picktime);
 
-                string postData = "CorpID=" + UrlStr(uid) + "&Pwd=" + UrlStr(pwd) + "&Mobile=" + UrlStr(corpmobile) + "&Content=" + UrlStr(content);
+                string postData = "CorpID=" + Uri.EscapeDataString(uid ?? "") + "&Pwd=" + Uri.EscapeDataString(pwd ?? "") + "&Mobile=" + Uri.EscapeDataString(corpmobile ?? "") + "&Content=" + Uri.EscapeDataString(content ?? "");
                 byte[] bytes = Encoding.GetEncoding("UTF-8").GetBytes(postData);
                 string url = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "SendMessage";
                 WebClient wc = new WebClient();
