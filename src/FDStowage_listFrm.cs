@@ -420,7 +420,7 @@ namespace NORRORIO
                 tm_ar.Text = "取消到货(A)";
                 sm_ar.Text = "取消到货(A)";
             }
-            if (s_tonetwork == Login.Mainnetwork)
+            if (s_tonetwork == Login.Mainnetwork && Login.s_fdstowage == "1")
             {
                 tm_ar.Enabled = true;
                 sm_ar.Enabled = true;
@@ -666,7 +666,7 @@ namespace NORRORIO
         {
             if (e.Control && e.KeyCode == Keys.A)
             {
-                if(Login.s_ar=="1")
+                if (tm_ar.Enabled)
                 {
                     cm_ar_Click(null, null);
                 }
@@ -687,7 +687,7 @@ namespace NORRORIO
             }
             if (e.Control && e.KeyCode == Keys.Y)
             {
-                if (Login.s_ar == "1")
+                if (tm_ar2.Enabled)
                 {
                     tm_ar2_Click(null, null);
                 }

@@ -349,6 +349,38 @@ namespace NORRORIO.Tests
         }
 
         [Fact]
+        public void DistributionArrivalStaysShutToAUserWithoutItsRight()
+        {
+            Session.LogIn();
+            string w = NewWaybill("3");
+            string load = NewDistributionLoad(w);
+            Login.Mainnetwork = "3";
+            Login.s_fdstowage = "0";
+            bool enabled = true;
+            try
+            {
+                InMain(main =>
+                {
+                    FDStowage_listFrm list = Embedded<FDStowage_listFrm>(main, "sm_fdstowage_Click");
+                    Select(list.dv_grid, "s_code", load);
+                    Ui.Call(list, "dv_grid_CellClick", null, null);
+                    enabled = Ui.Get<ToolStripMenuItem>(list, "tm_ar").Enabled;
+                    Ui.Call(list, "FDStowage_listFrm_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.A));
+                    Select(list.dv_grid2, "chitty_code", w);
+                    Ui.Call(list, "dv_grid2_CellClick", null, null);
+                    Ui.Call(list, "FDStowage_listFrm_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.Y));
+                });
+            }
+            finally
+            {
+                Session.LogIn();
+            }
+            Assert.False(enabled);
+            Assert.NotEqual("2", Value("select s_arstate from p_fstowage where s_code=?", load));
+            Assert.Equal("1", Value("select chitty_farstate from p_chitty where chitty_code=?", w));
+        }
+
+        [Fact]
         public void DistributionArrivalOfAWaybillLoadedOnwardCannotBeUndone()
         {
             Session.LogIn();
