@@ -93,6 +93,8 @@ namespace NORRORIO
                 BackupDatabase.Initialize = false;
                 //开始备份
                 BackupDatabase.SQLBackup(server1);
+                MessageBox.Show("保存成功");
+                this.Close();
             }
             catch
             {
@@ -102,10 +104,8 @@ namespace NORRORIO
             finally
             {
                 // The finally block runs after success and after a thrown error alike. Either way
-                // it disconnects, shows the message and closes the form.
+                // it disconnects.
                 server1.DisConnect();
-                MessageBox.Show("保存成功");
-                this.Close();
             }
         }
         private void btn_close_Click(object sender, EventArgs e)

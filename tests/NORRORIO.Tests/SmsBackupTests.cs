@@ -120,6 +120,21 @@ namespace NORRORIO.Tests
             }
         }
 
+        [Fact]
+        public void AFailedBackupIsNotReportedAsSaved()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "missing" + DateTime.Now.Ticks, "norrorio.bak");
+            Ui.Run(() =>
+            {
+                DatabackupFrm f = new DatabackupFrm();
+                f.Show();
+                Ui.Get<Control>(f, "txtpath").Text = file;
+                Assert.Throws<InvalidOperationException>(() => Ui.Call(f, "btn_save_Click"));
+                Assert.Empty(Ui.Messages);
+            });
+            Assert.False(System.IO.File.Exists(file));
+        }
+
         /// <summary>
         /// Signs a new waybill of the seed's shipper 李先生 (mobile 13800000002) off in SignFrm, opened
         /// from Sign_listFrm, with sign-off SMS on and the gateway's account with the password given;
