@@ -656,6 +656,7 @@ namespace NORRORIO
 						}
 					}
 					oleDbCommand.Transaction.Commit();
+					this.objConn.Close();
 					MessageBox.Show("操作成功!");
 					this.OnRefreshData();
 					base.Close();
@@ -1532,6 +1533,7 @@ namespace NORRORIO
 						}
 					}
 					oleDbCommand.Transaction.Commit();
+					this.objConn.Close();
 					MessageBox.Show("操作成功!");
 					this.OnRefreshData();
 					base.Close();

@@ -537,6 +537,7 @@ namespace NORRORIO
                 }
                 //执行最终提交
                 objCmd.Transaction.Commit();//执行事务最终提交
+                objConn.Close();
                 MessageBox.Show("操作成功!");
                 OnRefreshData();
                 // Closing raises FormClosing, which calls OnRefreshData again, so listeners get
@@ -1448,6 +1449,7 @@ namespace NORRORIO
                 }
                 //执行最终提交
                 objCmd.Transaction.Commit();//执行事务最终提交
+                objConn.Close();
                 MessageBox.Show("操作成功!");
                 OnRefreshData();
                 this.Close();
