@@ -178,8 +178,16 @@ namespace NORRORIO
             string url = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "SearchStatus";
             WebClient wc = new WebClient();
             wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-            byte[] responseData = wc.UploadData(url, "POST", data);
-            string returnStr = Encoding.GetEncoding("UTF-8").GetString(responseData).Trim();
+            string returnStr;
+            try
+            {
+                byte[] responseData = wc.UploadData(url, "POST", data);
+                returnStr = Encoding.GetEncoding("UTF-8").GetString(responseData).Trim();
+            }
+            catch (WebException)
+            {
+                returnStr = null;
+            }
             if (returnStr == null || returnStr == "用户不存在")
             {
                 lbamount.Text = "0";
