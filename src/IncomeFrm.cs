@@ -98,7 +98,7 @@ namespace NORRORIO
             this.ddlman.AutoCompleteSource = AutoCompleteSource.ListItems;
 
             if (this.ddlman.Items.Count <= 1) {
-                ddlman.SelectedIndex = int.Parse(Login.MainUid);
+                ddlman.SelectedIndex = -1;
             }
         }
         #endregion

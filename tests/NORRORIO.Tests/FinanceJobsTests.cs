@@ -261,6 +261,29 @@ namespace NORRORIO.Tests
         }
 
         [Fact]
+        public void IncomeListAddsAnIncomeAtANetworkWithoutStaff()
+        {
+            string network = NewNetwork();
+            Login.Mainnetwork = network;
+            string name = "收入" + stamp;
+            After("delete from p_finance where finance_sort='income' and finance_income in (select income_id from p_income where income_name=?)", name);
+            After("delete from p_income where income_name=?", name);
+            WithMain(main =>
+            {
+                Income_listFrm list = Embedded<Income_listFrm>(main, "sm_incomelist_Click");
+                When<IncomeFrm>(f =>
+                {
+                    Ui.Get<TextBox>(f, "txtname").Text = name;
+                    Ui.Get<TextBox>(f, "txtmoney").Text = "50";
+                    Ui.Call(f, "btn_save_Click");
+                });
+                Ui.Call(list, "lb_add_Clicked");
+            });
+            Assert.Equal("0", Value("select income_man from p_income where income_name=?", name));
+            Assert.Equal(network, Value("select finance_network from p_finance where finance_sort='income' and finance_income in (select income_id from p_income where income_name=?)", name));
+        }
+
+        [Fact]
         public void IncomeListRefusesToDeleteASettledEntryAndCancelsItsSettlement()
         {
             string name = "收入" + stamp;
