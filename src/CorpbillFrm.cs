@@ -370,7 +370,7 @@ namespace NORRORIO
             }
             else
             {
-                string sql = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='',finance_billremark='' where finance_id in (" + states + ")";
+                string sql = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='',finance_billremark='' where finance_state='2' and finance_id in (" + states + ")";
                 con.getExec(sql);
                 MessageBox.Show("操作成功 !");
                 BindData();

@@ -391,9 +391,9 @@ namespace NORRORIO
             }
             else
             {
-                // Cancelling returns the records to state 1 and clears the cash amount and
+                // Cancelling returns the settled records to state 1 and clears the cash amount and
                 // settlement details.
-                string sql = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='' where finance_id in (" + id + ")";
+                string sql = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='' where finance_state='2' and finance_id in (" + id + ")";
                 con.getExec(sql);
                 MessageBox.Show("操作成功 !");
                 BindData();

@@ -382,7 +382,7 @@ from p_network a left join p_finance b on a.network_id=b.finance_tonetwork where
             else
             {
                 string stsql = "";
-                stsql = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='',finance_billremark='' where finance_id in (" + str_id + ")";
+                stsql = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='',finance_billremark='' where finance_state='2' and finance_id in (" + str_id + ")";
 
                 con.getExec(stsql);
                 MessageBox.Show("操作成功 !");

@@ -303,7 +303,7 @@ namespace NORRORIO
             }
             else
             {
-                string sssql = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='',finance_billremark='' where finance_id in (" + finaceids + ")";
+                string sssql = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='',finance_billremark='' where finance_state='2' and finance_id in (" + finaceids + ")";
                 con.getExec(sssql);
                 MessageBox.Show("操作成功 !");
                 BindData();

@@ -872,9 +872,9 @@ namespace NORRORIO
                 }
                 else
                 {
-                    // Undo sets the state back to '1' and cashmoney back to 0, and clears the
+                    // Undo sets the settled rows' state back to '1' and cashmoney back to 0, and clears the
                     // payer, time, bank and remark.
-                    string ssql1 = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='',finance_billremark='' where finance_id in (" + sids + ")";
+                    string ssql1 = "update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='',finance_billremark='' where finance_state='2' and finance_id in (" + sids + ")";
                     con.getExec(ssql1);
                     MessageBox.Show("操作成功 !");
                     BindData();

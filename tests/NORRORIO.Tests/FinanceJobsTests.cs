@@ -181,6 +181,8 @@ namespace NORRORIO.Tests
             string partyid = Value("select " + party + "_id from p_" + party + " where " + party + "_name=?", name);
             After("delete from p_" + party + " where " + party + "_id=?", partyid);
             string id = NewFinance(party == "network" ? "finance_tonetwork" : "finance_" + party, partyid, sort, anction, "60.00", "1");
+            string part = NewFinance(party == "network" ? "finance_tonetwork" : "finance_" + party, partyid, sort, anction, "60.00", "1");
+            con.getExec("update p_finance set finance_cashmoney='20.00' where finance_id=?", part);
             string listed = null, settled = null, caption = null;
             WithMain(main =>
             {
@@ -201,6 +203,8 @@ namespace NORRORIO.Tests
                 Click(grid, Row(grid, "finance_id", id));
                 ToolStripMenuItem item = (ToolStripMenuItem)grid.ContextMenuStrip.Items["sm_bill"];
                 caption = item.Text;
+                // Undone together with an unsettled row paid in part, which keeps its payment.
+                Row(grid, "finance_id", part).Selected = true;
                 item.PerformClick();
                 Assert.Equal(new[] { "操作成功!", "操作成功 !" }, Ui.Messages.ToArray());
             });
@@ -209,6 +213,7 @@ namespace NORRORIO.Tests
             Assert.Equal("取消结账(B)", caption);
             DataTable f2 = con.getDT("select finance_state,finance_cashmoney,finance_billbank,finance_billtime,finance_billman,finance_billremark from p_finance where finance_id=?", id);
             Assert.Equal(new object[] { "1", "0", "", "", "", "" }, f2.Rows[0].ItemArray);
+            Assert.Equal("20.00", Value("select finance_cashmoney from p_finance where finance_id=?", part));
         }
 
         [Fact]
