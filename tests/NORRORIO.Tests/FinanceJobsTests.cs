@@ -322,14 +322,15 @@ namespace NORRORIO.Tests
             string income = NewFinance("finance_income", "0", "income", "1", "250", "1");
             string oil = NewFinance("finance_oil", "0", "oil", "2", "80", "1");
             string open = NewFinance("finance_income", "0", "income", "1", "30", "1");
-            con.getExec("update p_finance set finance_state='2',finance_cashmoney=finance_money,finance_billbank='1',finance_billtime=?,finance_billman='管理员' where finance_id in (?,?)", today, income, oil);
+            string pick = NewFinance("finance_tonetwork", "2", "picktonetwork", "1", "40", "1");
+            con.getExec("update p_finance set finance_state='2',finance_cashmoney=finance_money,finance_billbank='1',finance_billtime=?,finance_billman='管理员' where finance_id in (?,?,?)", today, income, oil, pick);
             string[] shown = null;
             WithMain(main =>
             {
                 DataGridView grid = Ui.Get<DataGridView>(Embedded<DaybookcashFrm>(main, "sm_payitem_Click"), "dv_grid");
-                shown = new[] { income, oil, open }.Select(id => Cells(Row(grid, "payitem_id", id), "sort_name", "financemoney", "bank_name", "finance_billman")).ToArray();
+                shown = new[] { income, oil, open, pick }.Select(id => Cells(Row(grid, "payitem_id", id), "sort_name", "financemoney", "bank_name", "finance_billman")).ToArray();
             });
-            Assert.Equal(new[] { "其他收入/费用支出|250|中国工商银行|管理员", "加油费|-80|中国工商银行|管理员", null }, shown);
+            Assert.Equal(new[] { "其他收入/费用支出|250|中国工商银行|管理员", "加油费|-80|中国工商银行|管理员", null, "应收到货网点提付费|40|中国工商银行|管理员" }, shown);
         }
 
         [Fact]
