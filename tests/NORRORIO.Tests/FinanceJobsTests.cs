@@ -180,8 +180,9 @@ namespace NORRORIO.Tests
             }
             string partyid = Value("select " + party + "_id from p_" + party + " where " + party + "_name=?", name);
             After("delete from p_" + party + " where " + party + "_id=?", partyid);
-            string id = NewFinance(party == "network" ? "finance_tonetwork" : "finance_" + party, partyid, sort, anction, "60.00", "1");
-            string part = NewFinance(party == "network" ? "finance_tonetwork" : "finance_" + party, partyid, sort, anction, "60.00", "1");
+            string column = party == "network" ? "finance_tonetwork" : "finance_" + party;
+            string id = NewFinance(column, partyid, sort, anction, "60.00", "1");
+            string part = NewFinance(column, partyid, sort, anction, "60.00", "1");
             con.getExec("update p_finance set finance_cashmoney='20.00' where finance_id=?", part);
             string listed = null, settled = null, caption = null;
             WithMain(main =>
