@@ -103,10 +103,9 @@ namespace NORRORIO
                     txtendtime.Value = txtbegintime.Value.AddDays(6);//本周最后一天  
                     break;
                 case "4"://上周
-                    // This range runs Sunday to Saturday. On a Wednesday, -3 - 7 = -10 days and 6
-                    // - 3 - 7 = -4 days.
-                    txtbegintime.Value = CurrentDate.AddDays(-Convert.ToInt16(CurrentDate.DayOfWeek) - 7);    //上周第一天
-                    txtendtime.Value = CurrentDate.AddDays(6 - Convert.ToInt16(CurrentDate.DayOfWeek) - 7);   //上周最后一天
+                    // Last week runs Monday to Sunday, the seven days before this week's Monday.
+                    txtbegintime.Value = CurrentDate.AddDays(-((Convert.ToInt32(CurrentDate.DayOfWeek.ToString("d")) + 6) % 7) - 7);    //上周第一天
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);   //上周最后一天
                     break;
                 case "5": //本月
                     // The time of day is kept here, but the queries format only the date, so it

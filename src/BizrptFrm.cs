@@ -120,8 +120,8 @@ namespace NORRORIO
                     txtendtime.Value = (txtbegintime.Value.AddDays(6));//当前周日
                     break;
                 case "4"://显示上周的单
-                    txtbegintime.Value = (nowtime.AddDays(-Convert.ToInt16(nowtime.DayOfWeek) - 7));
-                    txtendtime.Value = (nowtime.AddDays(6 - Convert.ToInt16(nowtime.DayOfWeek) - 7));
+                    txtbegintime.Value = nowtime.AddDays(-((Convert.ToInt32(nowtime.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     txtbegintime.Value = (nowtime.AddDays(1 - nowtime.Day));//本月首日

@@ -168,8 +168,8 @@ namespace NORRORIO
                     break;
                 case "4":
                     //上周
-                    txtbegintime.Value = getDateString.AddDays(Convert.ToDouble(-Convert.ToInt16(getDateString.DayOfWeek)) - 7);
-                    txtendtime.Value = getDateString.AddDays(Convert.ToDouble(6 - Convert.ToInt16(getDateString.DayOfWeek)) - 7);
+                    txtbegintime.Value = getDateString.AddDays(-((Convert.ToInt32(getDateString.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
 
 
                     break;

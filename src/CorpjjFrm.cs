@@ -160,10 +160,9 @@ namespace NORRORIO
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    // On a Wednesday (3) the start is -3-7 = -10 days, the Sunday of the previous
-                    // week. The end is 6-3-7 = -4 days, that week's Saturday.
-                    txtbegintime.Value = time.AddDays(Convert.ToDouble(-Convert.ToInt16(time.DayOfWeek)) - 7);
-                    txtendtime.Value = time.AddDays(Convert.ToDouble(6 - Convert.ToInt16(time.DayOfWeek)) - 7);
+                    // Last week runs Monday to Sunday, the seven days before this week's Monday.
+                    txtbegintime.Value = time.AddDays(-((Convert.ToInt32(time.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     // Going back Day-1 days gives the 1st. Adding one month and subtracting one

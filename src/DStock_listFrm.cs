@@ -278,10 +278,9 @@ sql2 + sql3 + " and a.chitty_arstate='2' and a.chitty_pickstate!='2' and a.chitt
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    // Last week runs Sunday to Saturday. On Wednesday the 17th, -3-7 gives Sunday
-                    // the 7th, and 6-3-7 = -4 gives Saturday the 13th.
-                    txtbegintime.Value = dt.AddDays(-Convert.ToInt16(dt.DayOfWeek) - 7);
-                    txtendtime.Value = dt.AddDays(6 - Convert.ToInt16(dt.DayOfWeek) - 7);
+                    // Last week runs Monday to Sunday, the seven days before this week's Monday.
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     // On the 15th, AddDays(-14) gives the 1st. One month on, less a day, gives the

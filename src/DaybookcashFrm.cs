@@ -205,10 +205,9 @@ namespace NORRORIO
                     txtendtime.Value = txtbegintime.Value.AddDays(6);   //本周周日
                     break;
                 case "4":
-                    // This week is counted from Sunday, unlike case "3". On a Wednesday (3) the
-                    // start is 10 days back and the end is 4 days back.
-                    txtbegintime.Value = now.AddDays(-Convert.ToInt16(now.DayOfWeek) - 7 * 1); // 上周周日  
-                    txtendtime.Value = now.AddDays(6 - Convert.ToInt16(now.DayOfWeek) - 7 * 1);   //上周周六
+                    // Last week runs Monday to Sunday, the seven days before this week's Monday.
+                    txtbegintime.Value = now.AddDays(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7) - 7); // 上周周一  
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);   //上周周日
                     break;
                 case "5":
                     // On the 15th this steps back 14 days. The end is the first of next month

@@ -152,8 +152,8 @@ namespace NORRORIO
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    this.txtbegintime.Value = Today.AddDays(-Convert.ToInt16(Today.DayOfWeek) - 7);
-                    this.txtendtime.Value = Today.AddDays(6 - Convert.ToInt16(Today.DayOfWeek) - 7);
+                    this.txtbegintime.Value = Today.AddDays(-((Convert.ToInt32(Today.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     this.txtbegintime.Value = Today.AddDays(1 - Today.Day);

@@ -383,8 +383,8 @@ namespace NORRORIO
                     txtendtime.Value = txtbegintime.Value.AddDays(6); // 本周周日  
                     break;
                 case "4":
-                    txtbegintime.Value = dt.AddDays(-Convert.ToInt16(dt.DayOfWeek) - 7); // 上周周一 
-                    txtendtime.Value = dt.AddDays(6 - Convert.ToInt16(dt.DayOfWeek) - 7); // 上周周日 
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7) - 7); // 上周周一 
+                    txtendtime.Value = txtbegintime.Value.AddDays(6); // 上周周日 
                     break;
                 case "5":
                     txtbegintime.Value = dt.AddDays(1 - dt.Day); // 本月月初 

@@ -234,8 +234,8 @@ namespace NORRORIO
                     break;
 
                 case "4":
-                    this.txtbegintime.Value = oDT.AddDays(System.Convert.ToDouble(-System.Convert.ToInt16(oDT.DayOfWeek)) - 7);
-                    this.txtendtime.Value = oDT.AddDays(System.Convert.ToDouble(6 - System.Convert.ToInt16(oDT.DayOfWeek)) - 7);
+                    this.txtbegintime.Value = oDT.AddDays(-((System.Convert.ToInt32(oDT.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     this.txtbegintime.Value = oDT.AddDays(1 - oDT.Day);//本月

@@ -636,8 +636,8 @@ namespace NORRORIO
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    this.txtbegintime.Value = la.AddDays(Convert.ToDouble(-Convert.ToInt16(la.DayOfWeek)) - 7);
-                    this.txtendtime.Value = la.AddDays(Convert.ToDouble(6 - Convert.ToInt16(la.DayOfWeek)) - 7);
+                    this.txtbegintime.Value = la.AddDays(-((Convert.ToInt32(la.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     this.txtbegintime.Value = la.AddDays(1 - la.Day);

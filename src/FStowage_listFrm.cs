@@ -112,8 +112,8 @@ namespace NORRORIO
                     break;
 
                 case "4":
-                    this.txtbegintime.Value = now.AddDays((double)((-Convert.ToInt16(now.DayOfWeek) - 7)));
-                    this.txtendtime.Value = now.AddDays((double)((6 - Convert.ToInt16(now.DayOfWeek)) - 7));
+                    this.txtbegintime.Value = now.AddDays(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
 
                 case "5":

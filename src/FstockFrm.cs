@@ -139,8 +139,8 @@ namespace NORRORIO
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    txtbegintime.Value = dtnow.AddDays(Convert.ToDouble(-Convert.ToInt16(dtnow.DayOfWeek)) - 7);
-                    txtendtime.Value = dtnow.AddDays(Convert.ToDouble(6 - Convert.ToInt16(dtnow.DayOfWeek)) - 7);
+                    txtbegintime.Value = dtnow.AddDays(-((Convert.ToInt32(dtnow.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     txtbegintime.Value = dtnow.AddDays(1 - dtnow.Day);

@@ -309,10 +309,9 @@ namespace NORRORIO
                     break;
 
                 case "4":     //显示上周
-                    // Last week runs Sunday to Saturday. For example, on a Wednesday it starts 10
-                    // days back and ends 4 days back.
-                    this.txtbegintime.Value = datetime.AddDays(Convert.ToDouble(-Convert.ToInt16(datetime.DayOfWeek))-7);
-                    this.txtendtime.Value = datetime.AddDays(6 - Convert.ToDouble(Convert.ToInt16(datetime.DayOfWeek))-7);
+                    // Last week runs Monday to Sunday, the seven days before this week's Monday.
+                    this.txtbegintime.Value = datetime.AddDays(-((Convert.ToInt32(datetime.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "5":     //显示本月
                     this.txtbegintime.Value = datetime.AddDays(1 - datetime.Day);       // 本月第一天

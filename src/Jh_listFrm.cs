@@ -516,8 +516,8 @@ namespace NORRORIO
                 case "4":
                     //显示上周
 
-                    this.txtbegintime.Value = now.AddDays(0 - Convert.ToInt16(now.DayOfWeek) - 7);
-                    this.txtendtime.Value = now.AddDays(6 - Convert.ToInt16(now.DayOfWeek) - 7);
+                    this.txtbegintime.Value = now.AddDays(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     //显示本月

@@ -206,8 +206,8 @@ from p_network a left join p_finance b on a.network_id=b.finance_tonetwork where
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(+6);
                     break;
                 case "4":
-                    this.txtbegintime.Value = day.AddDays(Convert.ToDouble(-Convert.ToInt16(day.DayOfWeek)) - 7);
-                    this.txtendtime.Value = day.AddDays(Convert.ToDouble(6 - Convert.ToInt16(day.DayOfWeek)) - 7);
+                    this.txtbegintime.Value = day.AddDays(-((Convert.ToInt32(day.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     this.txtbegintime.Value = day.AddDays(1 - day.Day);

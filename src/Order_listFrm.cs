@@ -481,8 +481,8 @@ namespace NORRORIO
                     }
                 case "4":
                     {
-                        txtbegintime.Value = dtLocalTime.AddDays(-Convert.ToInt16(dtLocalTime.DayOfWeek) - 7);
-                        txtendtime.Value = dtLocalTime.AddDays(6 - Convert.ToInt16(dtLocalTime.DayOfWeek) - 7);
+                        txtbegintime.Value = dtLocalTime.AddDays(-((Convert.ToInt32(dtLocalTime.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                        txtendtime.Value = txtbegintime.Value.AddDays(6);
                         break;
                     }
                 case "5":

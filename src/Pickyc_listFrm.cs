@@ -202,8 +202,8 @@ namespace NORRORIO
                     }
                 case "4":
                     {
-                        txtbegintime.Value = dt.AddDays(Convert.ToInt16(dt.DayOfWeek) * -1 - 7);
-                        txtendtime.Value = dt.AddDays(6 - Convert.ToInt16(dt.DayOfWeek) - 7);
+                        txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                        txtendtime.Value = txtbegintime.Value.AddDays(6);
                         break;
                     }
                 case "5":

@@ -751,10 +751,9 @@ namespace NORRORIO
                     break;
                 case "4":
                     {
-                        // Last week here runs Sunday to Saturday. On Wednesday the 17th it is the
-                        // 7th to the 13th.
-                        txtbegintime.Value = t1.AddDays(-Convert.ToInt16(t1.DayOfWeek) - 7);
-                        txtendtime.Value = t1.AddDays(6 - Convert.ToInt16(t1.DayOfWeek) - 7);
+                        // Last week runs Monday to Sunday, the seven days before this week's Monday.
+                        txtbegintime.Value = t1.AddDays(-((Convert.ToInt32(t1.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                        txtendtime.Value = txtbegintime.Value.AddDays(6);
                     }
                     break;
                 case "5":

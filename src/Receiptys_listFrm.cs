@@ -737,8 +737,8 @@ namespace NORRORIO
 						txtendtime.Value = txtbegintime.Value.AddDays(6);
 						break;
 					case "4":
-						txtbegintime.Value = dst.AddDays(-Convert.ToInt16(dst.DayOfWeek) - 7);
-						txtendtime.Value = dst.AddDays(6 - Convert.ToInt16(dst.DayOfWeek) - 7);
+						txtbegintime.Value = dst.AddDays(-((Convert.ToInt32(dst.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+						txtendtime.Value = txtbegintime.Value.AddDays(6);
 						break;
 					case "5":
 						txtbegintime.Value = dst.AddDays(-dst.Day + 1);

@@ -232,8 +232,8 @@ namespace NORRORIO
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":     //显示上周
-                    this.txtbegintime.Value = datetime.AddDays(Convert.ToDouble(-Convert.ToInt16(datetime.DayOfWeek)) - 7);
-                    this.txtendtime.Value = datetime.AddDays(6 - Convert.ToDouble(Convert.ToInt16(datetime.DayOfWeek)) - 7);
+                    this.txtbegintime.Value = datetime.AddDays(-((Convert.ToInt32(datetime.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "5":     //显示本月
                     this.txtbegintime.Value = datetime.AddDays(1 - datetime.Day);

@@ -123,8 +123,8 @@ namespace NORRORIO
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    txtbegintime.Value = la.AddDays(Convert.ToDouble(-Convert.ToInt16(la.DayOfWeek)) - 7);
-                    txtendtime.Value = la.AddDays(Convert.ToDouble(6 - Convert.ToInt16(la.DayOfWeek)) - 7);
+                    txtbegintime.Value = la.AddDays(-((Convert.ToInt32(la.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     txtbegintime.Value = la.AddDays(1 - la.Day);

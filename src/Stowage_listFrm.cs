@@ -697,10 +697,9 @@ namespace NORRORIO
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    // Here the week runs Sunday to Saturday. On a Wednesday (3) the start is 10
-                    // days back, and the end (6 - 3 - 7) is 4 days back.
-                    txtbegintime.Value = dtnow.AddDays(Convert.ToDouble(-Convert.ToInt16(dtnow.DayOfWeek)) - 7);
-                    txtendtime.Value = dtnow.AddDays(Convert.ToDouble(6 - Convert.ToInt16(dtnow.DayOfWeek)) - 7);
+                    // Last week runs Monday to Sunday, the seven days before this week's Monday.
+                    txtbegintime.Value = dtnow.AddDays(-((Convert.ToInt32(dtnow.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     txtbegintime.Value = dtnow.AddDays(1 - dtnow.Day);

@@ -131,8 +131,8 @@ namespace NORRORIO
                     txtendtime.Value = txtbegintime.Value.AddDays(6);    //本周最后一天 
                     break;
                 case "4"://上周
-                    txtbegintime.Value = dt.AddDays(Convert.ToDouble(-Convert.ToInt16(dt.DayOfWeek)) - 7);
-                    txtendtime.Value = dt.AddDays(Convert.ToDouble(6 - Convert.ToInt16(dt.DayOfWeek)) - 7);
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5"://本月
                     txtbegintime.Value = dt.AddDays(1 - dt.Day);

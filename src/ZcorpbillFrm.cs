@@ -615,10 +615,9 @@ namespace NORRORIO
                 #region 上周
 
                 case "4":
-                    // Last week runs Sunday to Saturday. On a Wednesday (3) the start is -3-7 =
-                    // -10 days and the end is 6-3-7 = -4 days.
-                    this.txtbegintime.Value = dtime.AddDays(Convert.ToDouble(-Convert.ToInt16(dtime.DayOfWeek)) - 7);
-                    this.txtendtime.Value = dtime.AddDays(Convert.ToDouble(6 - Convert.ToInt16(dtime.DayOfWeek)) - 7);
+                    // Last week runs Monday to Sunday, the seven days before this week's Monday.
+                    this.txtbegintime.Value = dtime.AddDays(-((Convert.ToInt32(dtime.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 #endregion
 

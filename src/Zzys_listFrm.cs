@@ -1008,10 +1008,9 @@ namespace NORRORIO
                     }
                 case "4":
                     {
-                        // Last week runs Sunday to Saturday: on a Wednesday the start is 10 days
-                        // back and the end 4 days back.
-                        txtbegintime.Value = dt.AddDays(Convert.ToInt16(dt.DayOfWeek) * (-1) - 7);
-                        txtendtime.Value = dt.AddDays(6 - Convert.ToInt16(dt.DayOfWeek) - 7);
+                        // Last week runs Monday to Sunday, the seven days before this week's Monday.
+                        txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                        txtendtime.Value = txtbegintime.Value.AddDays(6);
                         break;
                     }
                 case "5":

@@ -403,11 +403,10 @@ namespace NORRORIO
                 case "4"://上周
                     {
 
-                        // This range runs Sunday to Saturday. On a Wednesday (3) the start is 10
-                        // days back and the end is 4 days back.
-                        this.txtbegintime.Value = System_date.AddDays(-Convert.ToInt16(System_date.DayOfWeek) - 7);
+                        // Last week runs Monday to Sunday, the seven days before this week's Monday.
+                        this.txtbegintime.Value = System_date.AddDays(-((Convert.ToInt32(System_date.DayOfWeek.ToString("d")) + 6) % 7) - 7);
 
-                        this.txtendtime.Value = System_date.AddDays(6 - Convert.ToInt16(System_date.DayOfWeek) - 7);
+                        this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
 
                         break;
                     }

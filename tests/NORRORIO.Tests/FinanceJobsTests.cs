@@ -326,12 +326,19 @@ namespace NORRORIO.Tests
             string pick = NewFinance("finance_tonetwork", "2", "picktonetwork", "1", "40", "1");
             con.getExec("update p_finance set finance_state='2',finance_cashmoney=finance_money,finance_billbank='1',finance_billtime=?,finance_billman='管理员' where finance_id in (?,?,?)", today, income, oil, pick);
             string[] shown = null;
+            string lastWeek = null;
             WithMain(main =>
             {
-                DataGridView grid = Ui.Get<DataGridView>(Embedded<DaybookcashFrm>(main, "sm_payitem_Click"), "dv_grid");
+                DaybookcashFrm journal = Embedded<DaybookcashFrm>(main, "sm_payitem_Click");
+                DataGridView grid = Ui.Get<DataGridView>(journal, "dv_grid");
                 shown = new[] { income, oil, open, pick }.Select(id => Cells(Row(grid, "payitem_id", id), "sort_name", "financemoney", "bank_name", "finance_billman")).ToArray();
+                Ui.Get<ComboBox>(journal, "ddltime").SelectedValue = "4";
+                lastWeek = Ui.Get<DateTimePicker>(journal, "txtbegintime").Value.ToString("yyyy-MM-dd") + "/" + Ui.Get<DateTimePicker>(journal, "txtendtime").Value.ToString("yyyy-MM-dd");
             });
             Assert.Equal(new[] { "其他收入/费用支出|250|中国工商银行|管理员", "加油费|-80|中国工商银行|管理员", null, "应收到货网点提付费|40|中国工商银行|管理员" }, shown);
+            // 上周 runs Monday to Sunday as 本周 does: the seven days before this week's Monday.
+            DateTime monday = DateTime.Today.AddDays(-((int)DateTime.Today.DayOfWeek + 6) % 7);
+            Assert.Equal(monday.AddDays(-7).ToString("yyyy-MM-dd") + "/" + monday.AddDays(-1).ToString("yyyy-MM-dd"), lastWeek);
         }
 
         [Fact]
