@@ -302,7 +302,7 @@ namespace NORRORIO
             else
             {
                 sql2 = "update p_chitty set chitty_receiptfcstate='1',chitty_receiptfctime='' where chitty_id=" + chitty_id + "";
-                sql3 = "update p_finance set finance_time='NULL' where finance_code='" + chitty_code + "' and finance_sort='orderreceipt'";
+                sql3 = "update p_finance set finance_time=NULL where finance_code='" + chitty_code + "' and finance_sort='orderreceipt'";
                 sql4 = "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + chitty_code + "','receiptfc','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','取消回单返厂','" + SqlText(Login.Mainnetwork) + "','" + SqlText(Login.MainUname) + "')";
                 con.getExecS(sql2, sql3, sql4, "", "", "", "", "", "", "", "", "");
 

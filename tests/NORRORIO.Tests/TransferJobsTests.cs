@@ -495,6 +495,7 @@ namespace NORRORIO.Tests
                 }
             });
             Assert.Equal("1/", Value("select concat(chitty_receiptfcstate,'/',chitty_receiptfctime) from p_chitty where chitty_code=?", w));
+            Assert.Equal("1", Value("select count(*) from p_finance where finance_code=? and finance_sort='orderreceipt' and finance_time is null", w));
             Assert.Equal("回单已返厂,取消回单返厂", string.Join(",", con.getDT("select ot_content from p_ordertrance where ot_chitty=? and ot_sort='receiptfc' order by ot_id", w).Rows.Cast<DataRow>().Select(r => r[0].ToString())));
         }
 
