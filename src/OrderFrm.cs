@@ -318,8 +318,7 @@ namespace NORRORIO
         }
 		void txtbqfs_KeyPress(object sender, KeyPressEventArgs e)
 		{
-        		// Same digit and single-dot filter as the other amount boxes. This box's last
-        		// check uses j==0 in place of j==2.
+        		// Same digit and single-dot filter as the other amount boxes.
         		if((Char.IsNumber(e.KeyChar))||(e.KeyChar==(char)8)||(e.KeyChar==(char)46))
         	{
         		e.Handled=false;
@@ -340,7 +339,7 @@ namespace NORRORIO
                     {	e.Handled =true;}
                     if(!ispot&&(e.KeyChar==(char)46)&&((txtbqfs.Text.Length-txtbqfs.SelectionStart-txtbqfs.SelectedText.Length)>2))
                     {	e.Handled =true;}
-                    if(j==0&&txtbqfs.SelectionStart>txtbqfs.Text.IndexOf('.')&&txtbqfs.SelectedText.Length==0&&e.KeyChar!=(char)46&&e.KeyChar!=(char)8)
+                    if(j==2&&txtbqfs.SelectionStart>txtbqfs.Text.IndexOf('.')&&txtbqfs.SelectedText.Length==0&&e.KeyChar!=(char)46&&e.KeyChar!=(char)8)
                     {e.Handled =true;}
                 }
         	}

@@ -248,5 +248,23 @@ namespace NORRORIO.Tests
             Assert.Equal(new[] { "支付金额不相等!" }, shown);
             Assert.Empty(Db.getDT("select chitty_id from p_chitty where chitty_corp in (select corp_id from p_corp where corp_name=?)", "发货人" + stamp).Rows);
         }
+
+        [Fact]
+        public void TheLabelCopiesBoxTakesASecondDigit()
+        {
+            Session.LogIn();
+            bool refused = Ui.Run(() =>
+            {
+                OrderFrm f = new OrderFrm(0, 0);
+                KryptonTextBox box = Ui.Get<KryptonTextBox>(f, "txtbqfs");
+                box.Text = "1";
+                box.SelectionStart = 1;
+                KeyPressEventArgs key = new KeyPressEventArgs('2');
+                Ui.Call(f, "txtbqfs_KeyPress", box, key);
+                f.Dispose();
+                return key.Handled;
+            });
+            Assert.False(refused);
+        }
     }
 }
