@@ -1517,7 +1517,7 @@ namespace NORRORIO
                         chitty_code = dv_grid.Rows[i].Cells["chitty_code"].Value == null ? "0" : dv_grid.Rows[i].Cells["chitty_code"].Value.ToString();
 
                         sql6 += "insert into p_zzysitem(item_code,item_chitty)  values('" + SqlText(txtcode.Text.Trim()) + "','" + chitty_code + "')|";
-                        sql7 += "update p_chitty set chitty_zzyscode='" + SqlText(txtcode.Text.Trim()) + "',chitty_zzysstate='2' where chitty_code='" + chitty_code + "'|";
+                        sql7 += "update p_chitty set chitty_zzyscode='" + SqlText(txtcode.Text.Trim()) + "',chitty_zzysstate='2',chitty_zzystime='" + ctime + "' where chitty_code='" + chitty_code + "'|";
 
                         sql13 += "update p_ordertrance set ot_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',ot_content='正在到达中转',ot_network='" + Login.Mainnetwork + "',ot_oper='" + Login.MainUname + "' where ot_chitty='" + chitty_code + "' and ot_sort='dzzys'|";  
                     }

@@ -1449,7 +1449,7 @@ namespace NORRORIO
 							{
 								this.chittycode = SqlText((this.dv_grid.Rows[i].Cells["chitty_code"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["chitty_code"].Value.ToString());
 								this.sql3 += "insert into p_fstowageitem(item_code,item_chitty)  values('" + SqlText(this.txtcode.Text.Trim()) + "','" + this.chittycode + "')|";
-								this.sql4 += "update p_chitty set chitty_fstowagecode='" + SqlText(this.txtcode.Text.Trim()) + "',chitty_fstowagestate='2' where chitty_code='" + this.chittycode + "'|";
+								this.sql4 += "update p_chitty set chitty_fstowagecode='" + SqlText(this.txtcode.Text.Trim()) + "',chitty_fstowagestate='2',chitty_fstowagetime='" + text4 + "' where chitty_code='" + this.chittycode + "'|";
 								this.sql8 += "update p_ordertrance set ot_time='" + this.txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',ot_content='已完成配载，正准备发车',ot_network='" + Login.Mainnetwork + "',ot_oper='" + Login.MainUname + "' where ot_chitty='" + this.chittycode + "' and ot_sort='fstowage'|";
 							}
 						}

@@ -1421,9 +1421,7 @@ namespace NORRORIO
                         {
                             chittycode = (dv_grid.Rows[i].Cells["chitty_code"].Value == null ? "0" : dv_grid.Rows[i].Cells["chitty_code"].Value.ToString());
                             sql3 = sql3 + "insert into p_stowageitem(item_code,item_chitty)  values('" + sqlstr(txtcode.Text.Trim()) + "','" + sqlstr(chittycode) + "')|";
-                            // Unlike save(), this edit path sets the list code and state but
-                            // leaves chitty_stowagetime as it is.
-                            sql4 = sql4 + "update p_chitty set chitty_stowagecode='" + sqlstr(txtcode.Text.Trim()) + "',chitty_stowagestate='2' where chitty_code='" + sqlstr(chittycode) + "'|";
+                            sql4 = sql4 + "update p_chitty set chitty_stowagecode='" + sqlstr(txtcode.Text.Trim()) + "',chitty_stowagestate='2',chitty_stowagetime='" + strtime + "' where chitty_code='" + sqlstr(chittycode) + "'|";
                             sql8 = sql8 + "update p_ordertrance set ot_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',ot_content='已完成配载，正准备发车',ot_network='" + Login.Mainnetwork + "',ot_oper='" + Login.MainUname + "' where ot_chitty='" + sqlstr(chittycode) + "' and ot_sort='stowage'|";
                         }
                     }

@@ -303,6 +303,31 @@ namespace NORRORIO.Tests
             Assert.Equal(new[] { "已到达分拨中心", "取消到达分拨中心" }, Trace("fdsstowage", w2));
         }
 
+        [Fact]
+        public void ALoadEditedWithSaveAndPrintKeepsItsWaybillsStowed()
+        {
+            Session.LogIn();
+            string w1 = NewWaybill(null);
+            string w2 = NewWaybill("3");
+            string load = NewLineHaulLoad(w1);
+            string distribution = NewDistributionLoad(w2);
+            Ui.Run(() =>
+            {
+                using (StowageFrm f = new StowageFrm(load))
+                {
+                    f.Show();
+                    Ui.Call(f, "btn_saveprint_Click");
+                }
+                using (FStowageFrm f = new FStowageFrm(distribution))
+                {
+                    f.Show();
+                    Ui.Call(f, "btn_saveprint_Click");
+                }
+            });
+            Assert.Equal(new[] { "2/" + today }, Rows("select chitty_stowagestate,chitty_stowagetime from p_chitty where chitty_code=?", w1));
+            Assert.Equal(new[] { "2/" + today }, Rows("select chitty_fstowagestate,chitty_fstowagetime from p_chitty where chitty_code=?", w2));
+        }
+
         /// <summary>Confirms or undoes one waybill of the load current in FDStowage_listFrm.</summary>
         private static void ArriveItem(FDStowage_listFrm list, string waybill)
         {

@@ -253,6 +253,23 @@ namespace NORRORIO.Tests
         }
 
         [Fact]
+        public void AnArrivedTransferEditedWithSaveAndPrintKeepsItsWaybillTransferred()
+        {
+            Session.LogIn();
+            string w = ArrivedWaybill();
+            string code = NewTransfer("2", w);
+            Ui.Run(() =>
+            {
+                using (DzzysFrm f = new DzzysFrm(code))
+                {
+                    f.Show();
+                    Ui.Call(f, "btn_saveprint_Click");
+                }
+            });
+            Assert.Equal("2/" + today, Value("select concat(chitty_zzysstate,'/',chitty_zzystime) from p_chitty where chitty_code=?", w));
+        }
+
+        [Fact]
         public void AnArrivedTransferIsSavedAndEditedWithItsCarrier()
         {
             Session.LogIn();
