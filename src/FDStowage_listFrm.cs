@@ -325,6 +325,8 @@ namespace NORRORIO
 
             #endregion
 
+            try
+            {
             if (s_farstate != "2")
             {
                 string s_artime = DateTime.Now.ToString("yyyy-MM-dd");
@@ -385,6 +387,16 @@ namespace NORRORIO
                 sm_ar2.Text = "确认到货(A)";
                 rbtz.Checked = true;
                 BindData();
+            }
+            }
+            catch
+            {
+                cmd.Transaction.Rollback();
+                throw;
+            }
+            finally
+            {
+                objConn.Close();
             }
             MessageBox.Show("操作成功!");
         }
@@ -494,6 +506,8 @@ namespace NORRORIO
         }
         private void aritem(string code)
         {
+            // Confirm or cancel follows the waybill's own state, so a scanned code need not be the selected row.
+            DataTable dt_ar = con.getDT("select chitty_farstate from p_chitty where chitty_code=? and chitty_farstate='2'", code);
             code = SqlText(code);
             string scode = SqlText(this.txtscode.Text.Trim());
             #region getstate
@@ -521,7 +535,9 @@ namespace NORRORIO
 
             cmd.Transaction = objConn.BeginTransaction();
             #endregion
-            if (tm_ar2.Text == "确认到货(Y)")
+            try
+            {
+            if (dt_ar.Rows.Count == 0)
             {
                 sql2 = "update p_chitty set chitty_farstate='2',chitty_fartime='" + s_time + "'  where chitty_code='" + code + "'";
 
@@ -580,6 +596,16 @@ namespace NORRORIO
                     sm_ar.Enabled = true;
                 }
                 Binditem(this.txtscode.Text.Trim(), this.txttonetwork.Text, this.txtwaynetwork.Text);
+            }
+            }
+            catch
+            {
+                cmd.Transaction.Rollback();
+                throw;
+            }
+            finally
+            {
+                objConn.Close();
             }
             MessageBox.Show("操作成功!");
         }

@@ -352,8 +352,11 @@ namespace NORRORIO.Tests
                 Ui.Call(list, "dv_grid_CellClick", null, null);
                 ArriveItem(list, w1);
                 states[0] = Value("select s_arstate from p_fstowage where s_code=?", load);
-                ArriveItem(list, w2);
+                // Scanned while the arrived w1 is selected, w2 is confirmed by its own state.
+                list.txtitemcode.Text = w2;
+                Ui.Call(list, "txtitemcode_KeyPress", null, new KeyPressEventArgs((char)13));
                 states[1] = Value("select s_arstate from p_fstowage where s_code=?", load);
+                Assert.Equal(ConnectionState.Closed, Ui.Call(Ui.Get<object>(list, "objConn"), "get_State"));
                 ArriveItem(list, w1);
                 states[2] = Value("select s_arstate from p_fstowage where s_code=?", load);
 
@@ -363,6 +366,7 @@ namespace NORRORIO.Tests
                 Ui.Call(list, "dv_grid_CellClick", null, null);
                 Ui.Call(list, "cm_ar_Click");
                 states[3] = Value("select s_arstate from p_fstowage where s_code=?", load);
+                Assert.Equal(ConnectionState.Closed, Ui.Call(Ui.Get<object>(list, "objConn"), "get_State"));
             });
             // In transit until the last waybill arrives; undoing one takes the load out again.
             Assert.NotEqual("2", states[0]);
